@@ -1,0 +1,32 @@
+namespace Vim25Api {
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("wsdl", "2.0.50727.3038")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlType(Namespace="urn:vim25")]
+    public class DVPortgroupSelection : SelectionSet {
+        
+        private string dvsUuidField;
+        
+        private string[] portgroupKeyField;
+        
+        public string dvsUuid {
+            get {
+                return this.dvsUuidField;
+            }
+            set {
+                this.dvsUuidField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("portgroupKey")]
+        public string[] portgroupKey {
+            get {
+                return this.portgroupKeyField;
+            }
+            set {
+                this.portgroupKeyField = value;
+            }
+        }
+    }
+}

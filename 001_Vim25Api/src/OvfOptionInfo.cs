@@ -1,0 +1,31 @@
+namespace Vim25Api {
+    [System.Serializable]
+    [System.CodeDom.Compiler.GeneratedCode("wsdl", "2.0.50727.3038")]
+    [System.Diagnostics.DebuggerStepThrough()]
+    [System.ComponentModel.DesignerCategory("code")]
+    [System.Xml.Serialization.XmlType(Namespace="urn:vim25")]
+    public class OvfOptionInfo : DynamicData {
+        
+        private string optionField;
+        
+        private LocalizableMessage descriptionField;
+        
+        public string option {
+            get {
+                return this.optionField;
+            }
+            set {
+                this.optionField = value;
+            }
+        }
+        
+        public LocalizableMessage description {
+            get {
+                return this.descriptionField;
+            }
+            set {
+                this.descriptionField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace Pelridor.Client.FileSystem
+{
+	/// <summary>
+	/// A level for how closely files are compared.
+	/// </summary>
+	public enum ComparisonAccuracyLevel
+	{
+		Low,
+		Normal,
+		High
+	}
+}

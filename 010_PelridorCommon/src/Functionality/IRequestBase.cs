@@ -1,0 +1,11 @@
+namespace Pelridor.Common.Functionality
+{
+	/// <summary>
+	/// Represents a request base interface.
+	/// </summary>
+	public interface IRequestBase
+	{
+		OperationType OperationType { get; }
+	}
+
+}

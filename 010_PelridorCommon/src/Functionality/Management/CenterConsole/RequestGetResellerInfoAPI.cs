@@ -1,0 +1,51 @@
+using System;
+using System.Runtime.Serialization;
+using Pelridor.Common.Diagnostics;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class RequestGetResellerInfoAPI : RequestBasicAuth
+    {
+        public const string RelativeUri = "centerConsole/getResellerInfoAPI";
+        protected override string getRelativeUri()
+        {
+            return RelativeUri;
+        }
+        protected override OperationType getOperationType()
+        {
+            return OperationType.Create;
+        }
+
+        protected override Type getRequestType()
+        {
+            return typeof(RequestGetResellerInfoAPI);
+        }
+
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionGetResellerInfoAPI;
+        }
+
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseGetResellerInfoAPI);
+        }
+
+        public RequestGetResellerInfoAPI() 
+        { 
+        }
+
+        [DataMember(IsRequired = true, Order = 1)]
+        public string APIKey { get; set; }
+
+        [DataMember(IsRequired = true, Order = 2)]
+        public string APIToken { get; set; }
+
+        [DataMember(IsRequired = true, Order = 3)]
+        public int ResellerId { get; set; }
+
+        [DataMember(IsRequired = true, Order = 4)]
+        public int BrandId { get; set; }
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Runtime.Serialization;
+using Pelridor.Common.Security;
+using Pelridor.Common.Diagnostics;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class RequestGetStorages : RequestBasicAuth
+    {
+        public const string RelativeUri = @"centerConsole/getStorages";
+
+        #region Service Implementation
+
+        protected override string getRelativeUri()
+        {
+            return RelativeUri;
+        }
+
+        protected override Functionality.OperationType getOperationType()
+        {
+            return Functionality.OperationType.Create;
+        }
+
+        protected override Type getRequestType()
+        {
+            return typeof(RequestGetStorages);
+        }
+
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionGetStorages;
+        }
+
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseGetStorages);
+        }
+
+        #endregion
+    }
+}

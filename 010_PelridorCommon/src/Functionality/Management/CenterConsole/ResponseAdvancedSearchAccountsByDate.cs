@@ -1,0 +1,23 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Pelridor.Common.Database.ModelDs;
+using Pelridor.Common.Database.OpsModel;
+using Pelridor.Common.Database.TypedDatasets;
+using Pelridor.Common.Diagnostics;
+using Pelridor.Common.Functionality.Management;
+using Pelridor.Common.Settings;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class ResponseAdvancedSearchAccountsByDate : ResponseBasicAuth
+    {
+        public ResponseAdvancedSearchAccountsByDate()
+            : base()
+        {
+        }
+
+        [DataMember(Order = 0)]
+        public List<Account> Value { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class ResponseCreateLicence : ResponseBasicAuth
+    {
+        [DataMember(Order = 0)]
+        public LicenceAPI Value { get; set; }
+    }
+}

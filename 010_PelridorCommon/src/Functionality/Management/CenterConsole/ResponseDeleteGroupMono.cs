@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+using Pelridor.Common.Diagnostics;
+using Pelridor.Common.Net;
+using Pelridor.Common.Serialization;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class ResponseDeleteGroupMono : ResponseBasicAuth
+    {
+        [DataMember(Order = 0)]
+        public bool Value { get; set; }
+    }
+}

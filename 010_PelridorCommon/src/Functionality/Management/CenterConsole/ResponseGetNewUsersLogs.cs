@@ -1,0 +1,19 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Pelridor.Common.Diagnostics;
+using Pelridor.Common.Functionality.Management;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class ResponseGetNewUsersLogs : ResponseBasicAuth
+    {
+        public ResponseGetNewUsersLogs()
+            : base()
+        {
+        }
+
+        [DataMember(Order = 0)]
+        public List<UsersLogsRow> Value { get; set; }
+    }
+}

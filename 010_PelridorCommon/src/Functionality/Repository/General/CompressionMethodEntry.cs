@@ -1,0 +1,29 @@
+namespace Pelridor.Common.Functionality.Repository.General
+{
+	/// <summary>
+	/// Represents a compression method of data entry.
+	/// </summary>
+	public enum CompressionMethodEntry
+	{
+		/// <summary>
+		/// Unknown compression.
+		/// </summary>
+		Unknown = 0,
+
+		/// <summary>
+		/// No compression.
+		/// </summary>
+		None = 1,
+
+		/// <summary>
+		/// Deflate compression.
+		/// </summary>
+		Deflate = 2,
+
+		/// <summary>
+		/// Deflate64 compression.
+		/// </summary>
+		Deflate64 = 3
+	}
+
+}

@@ -1,0 +1,85 @@
+using System;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using Pelridor.Common.Diagnostics;
+using Pelridor.Common.Functionality;
+using Pelridor.Common.Functionality.Repository;
+using Pelridor.Common.Functionality.Repository.Generic;
+using Pelridor.Common.Functionality.Repository.Tree;
+
+namespace Pelridor.Common.Functionality.Repository.General
+{
+	/// <summary>
+	/// Represents a host deletion request
+	/// </summary>
+	[DataContract]
+	public class RequestDeleteHost : Request
+	{
+		#region Constants
+		/// <summary>
+		/// URI relative to the web methods root address
+		/// </summary>
+		public const string RelativeUri = "general/deleteHost";
+		#endregion
+		#region Properties
+		/// <summary>
+		/// Provides the relative URI of the request
+		/// </summary>
+		/// <returns>URI relative to the web methods root address</returns>
+		protected override string getRelativeUri()
+		{
+			return RelativeUri;
+		}
+
+		/// <summary>
+		/// Provides the operation type for authorization
+		/// </summary>
+		/// <returns>Operation type to authorize</returns>
+		protected override OperationType getOperationType()
+		{
+			return OperationType.Delete;
+		}
+
+		/// <summary>
+		/// Provides the request type for serialization methods
+		/// </summary>
+		/// <returns>Serializable type</returns>
+		protected override Type getRequestType()
+		{
+			return typeof(RequestDeleteHost);
+		}
+
+		/// <summary>
+		/// Provides the function type for logging
+		/// </summary>
+		/// <returns>Function type for logging</returns>
+		protected override FunctionType getFunctionType()
+		{
+			return FunctionType.FunctionDeleteHost;
+		}
+
+		/// <summary>
+		/// Provides the response type for serialization
+		/// </summary>
+		/// <returns>Response type for serialization</returns>
+		protected override Type getResponseType()
+		{
+			return typeof(ResponseDeleteHost);
+		}
+		#endregion
+		#region Constructors
+		/// <summary>
+		/// Default constructor
+		/// </summary>
+		public RequestDeleteHost()
+			: base()
+		{
+		}
+		#endregion
+		/// <summary>
+		/// Gets or sets the host name
+		/// </summary>
+		[DataMember(IsRequired = true, Order = 0)]
+		public String HostName { get; set; }
+	}
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Runtime.Serialization;
+using Pelridor.Common.Diagnostics;
+using Pelridor.Common.Functionality.Data;
+using Pelridor.Common.Functionality.Repository.Sharing;
+using Pelridor.Common.Functionality.Security;
+using Pelridor.Common.Storage;
+
+namespace Pelridor.Common.Functionality.Repository.General
+{
+    [DataContract]
+    public class RequestFindLatestVersions : RequestBriefcaseShare
+    {
+        public const string RelativeUri = "general/findLatestVersions";
+
+        #region Construction
+
+        public RequestFindLatestVersions()
+        {
+        }
+
+        #endregion
+
+        #region Public properties
+
+        [DataMember(IsRequired = true, Order = 0)]
+        public string HostName
+        {
+            get;
+            set;
+        }
+
+        [DataMember(IsRequired = true, Order = 1)]
+        public string ProjectName
+        {
+            get;
+            set;
+        }
+
+        [DataMember(IsRequired = true, Order = 2)]
+        public string PathPrefix
+        {
+            get;
+            set;
+        }
+
+        [DataMember(IsRequired = true, Order = 3)]
+        public bool TopDirectoryOnly
+        {
+            get;
+            set;
+        }
+
+        [DataMember(IsRequired = true, Order = 4)]
+        public bool FilesOnly
+        {
+            get;
+            set;
+        }
+
+        #endregion
+
+        #region Protected methods
+
+        protected override string getRelativeUri()
+        {
+            return RequestFindLatestVersions.RelativeUri;
+        }
+
+        protected override OperationType getOperationType()
+        {
+            return OperationType.Get;
+        }
+
+        protected override Type getRequestType()
+        {
+            return typeof(RequestFindLatestVersions);
+        }
+
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionFindLatestVersions;
+        }
+
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseFindLatestVersions);
+        }
+
+        #endregion
+    }
+}

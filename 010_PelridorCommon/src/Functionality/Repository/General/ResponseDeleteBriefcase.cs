@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace Pelridor.Common.Functionality.Repository.General
+{
+	//
+	//	ResponseDeleteBriefcase
+	//
+
+	[DataContract]
+	public class ResponseDeleteBriefcase : Response
+	{
+		public ResponseDeleteBriefcase()
+		{
+		}
+	}
+}

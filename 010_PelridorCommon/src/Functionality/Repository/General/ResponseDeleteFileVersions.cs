@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace Pelridor.Common.Functionality.Repository.General
+{
+	//
+	//	ResponseDeleteFileVersions
+	//
+
+	[DataContract]
+	public class ResponseDeleteFileVersions : Response
+	{
+		public ResponseDeleteFileVersions()
+		{
+		}
+	}
+}

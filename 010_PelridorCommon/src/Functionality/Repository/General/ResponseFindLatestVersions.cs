@@ -1,0 +1,29 @@
+using System.Runtime.Serialization;
+using Pelridor.Common.Diagnostics;
+using Pelridor.Common.Functionality.Data;
+
+namespace Pelridor.Common.Functionality.Repository.General
+{
+    [DataContract]
+    public class ResponseFindLatestVersions : Response
+    {
+        #region Construction
+
+        public ResponseFindLatestVersions()
+        {
+        }
+
+        #endregion
+
+        #region Public properties
+
+        [DataMember(Order = 0)]
+        public FileVersionEntry[] Entries
+        {
+            get;
+            set;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,28 @@
+using System.Runtime.Serialization;
+using Pelridor.Common.Diagnostics;
+
+namespace Pelridor.Common.Functionality.Repository.General
+{
+    [DataContract]
+    public class ResponseGetIsFileExist : Response
+    {
+        #region Construction
+
+        public ResponseGetIsFileExist()
+        {
+        }
+
+        #endregion
+
+        #region Public properties
+
+        [DataMember(Order = 0)]
+        public bool Value
+        {
+            get;
+            set;
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,16 @@
+using System.Runtime.Serialization;
+
+namespace Pelridor.Common.Functionality.Repository.General
+{
+	//
+	//	ResponseUpdateScheduledTasks
+	//
+
+	[DataContract]
+	public class ResponseUpdateScheduledTasks : Response
+	{
+		public ResponseUpdateScheduledTasks()
+		{
+		}
+	}
+}

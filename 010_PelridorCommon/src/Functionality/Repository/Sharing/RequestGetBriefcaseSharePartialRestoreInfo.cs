@@ -1,0 +1,84 @@
+using System;
+using System.Runtime.Serialization;
+using Pelridor.Common.Diagnostics;
+using Pelridor.Common.Functionality.Data;
+using Pelridor.Common.Functionality.Security;
+using Pelridor.Common.Storage;
+
+namespace Pelridor.Common.Functionality.Repository.Sharing
+{
+    [DataContract]
+    public class RequestGetBriefcaseSharePartialRestoreInfo : RequestBriefcaseShare
+    {
+        public const string RelativeUri = "sharing/getBriefcaseSharePartialRestoreInfo";
+
+        #region Construction
+
+        public RequestGetBriefcaseSharePartialRestoreInfo()
+        {
+        }
+
+        #endregion
+
+        #region Public properties
+
+        [DataMember(IsRequired = true, Order = 0)]
+        public String HostName
+        {
+            get;
+            set;
+        }
+
+        [DataMember(IsRequired = true, Order = 1)]
+        public String ProjectName
+        {
+            get;
+            set;
+        }
+
+        [DataMember(IsRequired = true, Order = 2)]
+        public String Path
+        {
+            get;
+            set;
+        }
+
+        [DataMember(IsRequired = true, Order = 3)]
+        public String EncryptionKeyChecksum
+        {
+            get;
+            set;
+        }
+
+        #endregion
+
+        #region Protected methods
+
+        protected override string getRelativeUri()
+        {
+            return RequestGetBriefcaseSharePartialRestoreInfo.RelativeUri;
+        }
+
+        protected override OperationType getOperationType()
+        {
+            return OperationType.Create;
+        }
+
+        protected override Type getRequestType()
+        {
+            return typeof(RequestGetBriefcaseSharePartialRestoreInfo);
+        }
+
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionGetBriefcaseSharePartialRestoreInfo;
+        }
+
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseGetBriefcaseSharePartialRestoreInfo);
+        }
+
+        #endregion
+    }
+}

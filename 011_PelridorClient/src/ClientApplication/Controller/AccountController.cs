@@ -1,0 +1,352 @@
+namespace Pelridor.Client.ClientApplication.Controller
+{
+    using System;
+    using System.Diagnostics;
+    using System.ServiceProcess;
+    using Pelridor.Client.ClientApplication.Forms;
+    using Pelridor.Client.ClientApplication.Remote;
+    using Pelridor.Client.Common;
+    using Pelridor.Client.Common.Entities;
+    using Pelridor.Client.Common.Remote;
+    using Pelridor.Client.GlobalSettings;
+    using Pelridor.Client.GlobalSettings.Common;
+    using Pelridor.Client.ClientService;
+    using Pelridor.Properties;
+    using NLog;
+    using Pelridor.Client.ClientApplication;
+    using Pelridor.Client.Setup.Updater;
+    using Pelridor.Common.Net;
+    using Pelridor.Common.Security;
+    using Pelridor.Common.Runtime;
+    using Microsoft.Win32;
+    using System.Threading;
+    using WinFormsSplashWPF;
+
+    internal static class AccountController
+    {
+        private static readonly Logger nlogger = LogManager.GetCurrentClassLogger();
+        public static LoginResult loginResult = LoginResult.AccountDisabledOrDeleted;
+        public static bool breakloop = false;
+
+
+        public static AuthentiactionResult Authentication(out bool disconect)
+        {
+            var services = RemoteServices.Instance;
+            string err = null;
+            disconect = false;
+            bool SHT_BrowserLogin = false;
+
+            try
+            {
+                if (ClientService.Utils.GetAuthenticationMode() != AuthenticationMode.Local)
+                {
+                    try
+                    {
+                        var sc = new ServiceController(BrandParameters.WindowsServiceName);
+                        if (sc.Status == ServiceControllerStatus.Stopped)
+                        {
+                            sc.Start();
+                            nlogger.Error("ServiceControllerStatus.Stopped");
+                        }
+                    }
+                    catch (Exception exception)
+                    {
+                        nlogger.ErrorException(exception.Message, exception);
+                        try
+                        {
+                            AccountController.StartService();
+                        }
+                        catch (Exception exc)
+                        {
+                            nlogger.ErrorException(exc.Message, exc);
+                            return AuthentiactionResult.ServiceError;
+                        }
+                    }
+                }
+            
+                try
+                {
+                    RemoteServices.Instance.Others.ServiceWorking();
+                }
+                catch
+                {
+                    err = string.Format(AppResources.EXCEPTION_RemotingException_FORMAT, BrandParameters.WindowsServiceName);
+                    goto step1;
+                }
+
+                bool wait = false;
+                try
+                {
+                    wait = RemoteServices.Instance.Others.GetAutoLogin();
+                }
+                catch (Exception exc)
+                {
+                    nlogger.ErrorException("Others.GetAutoLogin", exc);
+                }
+
+                if (wait)
+                {
+                    for(int i = 0; i < 100000; i++)
+                    {
+                        if (breakloop)
+                        {
+                            return AuthentiactionResult.Cancel;
+                        }
+
+                        if (!RemoteServices.Instance.Others.IsServerAvailable())
+                        {
+                            App.splesh.NotificationBlink(true);
+                            err = string.Format(AppResources.SERVER_UNAVAILABLE_ERROR_FORMAT, BrandParameters.ProductName);
+                            disconect = true;
+
+                            System.Windows.Forms.Application.DoEvents();
+                            System.Threading.Thread.Sleep(1000);
+                            System.Windows.Forms.Application.DoEvents();
+                        }
+                        else
+                        {
+                            App.splesh.NotificationBlink(false);
+                            err = null;
+                            disconect = false;
+                            break;
+                        }
+                    }
+                }
+                else if (!RemoteServices.Instance.Others.IsServerAvailable())
+                {
+                    err = string.Format(AppResources.SERVER_UNAVAILABLE_ERROR_FORMAT, BrandParameters.ProductName);
+                    disconect = true;
+                }
+
+                try
+                {
+                    if (services.Account != null)
+                    {
+                        bool Authenticated;
+                        AccountController.loginResult = services.Account.TryAutoAuthorization(out Authenticated, out SHT_BrowserLogin);
+                        if (Authenticated)
+                        {
+                            if (!disconect) err = "";
+                            goto step1;
+                        }
+                    }
+                }
+                catch
+                {
+                }
+
+               
+            }
+            catch (Exception exc)
+            {
+                nlogger.ErrorException(exc.Message, exc);
+                err = string.Format(AppResources.EXCEPTION_RemotingException_FORMAT, BrandParameters.WindowsServiceName);
+
+                if (CommonUtils.IsServerUnavailable(exc))
+                {
+                    err = string.Format(AppResources.SERVER_UNAVAILABLE_ERROR_FORMAT, BrandParameters.ProductName);
+                }
+            }
+
+
+            if (err == null)
+            {
+                if (AccountController.loginResult != LoginResult.OK)
+                {
+                    switch (AccountController.loginResult)
+                    {
+                        case LoginResult.AccountDisabledOrDeleted:
+                            err = AppResources.ERROR_ACCOUNT_DISABLED;
+                            break;
+                        case LoginResult.AccountNotActive:
+                            err = AppResources.ERROR_ACCOUNT_INACTIVE;
+                            break;
+                        case LoginResult.InvalidUserNameOrPassword:
+                            err = AppResources.ERROR_INVALID_CREDENTIALS;
+                            break;
+                        case LoginResult.ProductKeyNotActive:
+                            err = AppResources.ERROR_PRODUCTKEY_NOTACTIVE;
+                            break;
+                        default:
+                            err = AccountController.loginResult.ToString();
+                            break;
+                    }
+
+                    AccountController.nlogger.Error(AppResources.ERROR_AUTOLOGIN + err);
+                }
+            }
+            step1:
+
+
+            if (!App.userName.Equals("") && !App.password.Equals(""))
+            {
+                try
+                {
+                    LoginResult lrr;
+                    if (BrandParameters.ConfigurationName == "TalvoZo SK" || BrandParameters.ConfigurationName == "TalvoZo SK2")
+                    {
+                        lrr = RemoteServices.Instance.Account.Authorization(App.userName, App.password, true);
+                    }
+                    else
+                    {
+                        lrr = RemoteServices.Instance.Account.Authorization(App.userName, new Password(App.password).HashAsString, true);
+                    }
+                    if (lrr == LoginResult.OK) return AuthentiactionResult.OK;
+                }
+                catch (Exception exc)
+                {
+                    nlogger.Error(AppResources.ERROR_AUTOLOGIN + err);
+                    err = exc.Message;
+                }
+            }
+
+
+            string Username = "";
+
+            if (BrandParameters.ConfigurationName == "CalviLia")
+            {
+                try
+                {
+                    RegistryKey regKeyL = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Pelridor");
+                    if (regKeyL == null)
+                    {
+                        regKeyL = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Pelridor");
+                    }
+
+                    if (regKeyL != null)
+                    {
+                        Username = (string)regKeyL.GetValue("O_USER");
+                        string tmppass = (string)regKeyL.GetValue("O_PASSWORD");
+
+                        Username = Username.Trim(' ');
+                        tmppass = tmppass.Trim(' ');
+
+                        if ((!String.IsNullOrEmpty(Username)) && (!String.IsNullOrEmpty(tmppass)))
+                        {
+                            LoginResult lrr = RemoteServices.Instance.Account.Authorization(Username, new Password(tmppass).HashAsString, true);
+                            if (lrr == LoginResult.OK)
+                            {
+                                regKeyL.SetValue("O_USER", " ");
+                                regKeyL.SetValue("O_PASSWORD", " ");
+                                return AuthentiactionResult.OK;
+                            }
+                        }
+                    }
+
+
+                }
+                catch (Exception re)
+                {
+                    nlogger.ErrorException("RegistryKey", re);
+                }
+            }
+
+            if (BrandParameters.ConfigurationName == "TalvoZo SK" || BrandParameters.ConfigurationName == "TalvoZo SK2")
+            {
+                if (SHT_BrowserLogin && (AccountController.loginResult == LoginResult.OK))
+                {
+                    return AuthentiactionResult.OK;
+                }
+            }
+
+            if (err != null)
+            {
+                nlogger.Error(err);
+                var loginDlg = new Login();
+                if (!String.IsNullOrEmpty(Username))
+                {
+                    loginDlg.UserName = Username;
+                }
+
+                loginDlg.ErrorMsg = err;
+
+                if (!String.IsNullOrEmpty(loginDlg.ErrorMsg)) AccountController.loginResult = loginDlg.loginResult;
+
+                if (loginDlg.ShowDialog() != System.Windows.Forms.DialogResult.OK) return AuthentiactionResult.Cancel;
+            }
+
+            return AuthentiactionResult.OK;
+        }
+
+        public static bool VerifyEncryptionKey()
+        {
+            EncryptionKeyVerificationResult encryptionKeyVerificationResult = RemoteServices.Instance.Account.VerifyEncryptionKey();
+            if (encryptionKeyVerificationResult == EncryptionKeyVerificationResult.DefineRequired)
+            {
+                if (RuntimeInfo.IsMonoRuntime)
+                {
+                    FirstRunWizzardMono firstRunWizzard = new FirstRunWizzardMono();
+                    firstRunWizzard.ShowDialog();
+                }
+                else
+                {
+                    NewFirstRunWizzard nr = new NewFirstRunWizzard();
+                    if (App.noGui) nr.Step2Only();
+                    else nr.Step1();
+                }
+            }
+            if (encryptionKeyVerificationResult == EncryptionKeyVerificationResult.ConfirmationRequired || encryptionKeyVerificationResult == EncryptionKeyVerificationResult.Invalid)
+            {
+                bool notConfirmed = false;
+                do
+                {
+                    ConfirmEncryptionKey confirmEncryptionKey = new ConfirmEncryptionKey();
+                    if (confirmEncryptionKey.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
+                    {
+                        return false;
+                    }
+                    notConfirmed = RemoteServices.Instance.Account.ConfirmEncryptionKey(confirmEncryptionKey.EncryptionKey);
+                    if (!notConfirmed)
+                    {
+                        System.Windows.Forms.MessageBox.Show(AppResources.WARNING_ENCRYPTIONKEYNOTCONFIRMED, AppResources.WARNING_INFO, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    }
+                }
+                while (!notConfirmed);
+            }
+            return true;
+        }
+
+        public static bool HostSetup()
+        {
+            try
+            {
+                
+                if (String.IsNullOrEmpty(RemoteServices.Instance.Account.HostSetup()))
+                {
+                    do
+                    {
+                        CreateOrSelectHost dlgCreateOrSelectHost = new CreateOrSelectHost();
+                        if (dlgCreateOrSelectHost.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                        {
+                            return false;
+                        }
+                    } while (RemoteServices.Instance.Account.HostSetup() == null);
+                }
+                return true;
+            }
+            catch (Exception exc)
+            {
+                nlogger.ErrorException("HostSetup", exc);
+            }
+            return false;
+        }
+
+        public static void StartService()
+        {
+            Process.Start(new ProcessStartInfo
+            {
+                FileName = @"CMD.EXE",
+                UseShellExecute = true,
+                Verb = @"runas",
+                Arguments = string.Format("/c NET START {0}", BrandParameters.WindowsServiceName),
+                WindowStyle = ProcessWindowStyle.Hidden,
+                CreateNoWindow = true
+            });
+            Thread.Sleep(3000);
+          }
+
+
+
+    
+    }
+}

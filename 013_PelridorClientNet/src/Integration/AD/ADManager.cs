@@ -1,0 +1,126 @@
+using System;
+using System.DirectoryServices;
+using System.DirectoryServices.AccountManagement;
+
+using Pelridor.Client.GlobalSettings;
+
+namespace Pelridor.Client.Net.Integration.AD
+{
+    public static class ADManager
+    {
+        static DirectorySearcher getGroupSearcher(DirectoryEntry connection)
+        {
+            return new DirectorySearcher(connection)
+                   {
+                       PropertiesToLoad = { "member", "cn" },
+                       SecurityMasks = SecurityMasks.Group,
+                   };
+        }
+        static bool isGroupEntry(SearchResult item, string groupName)
+        {
+            var res = false;
+            if (item.Properties.Contains("cn"))
+            {
+                res = Convert.ToString(item.Properties["cn"][0]) == groupName;
+            }
+            return res;
+        }
+
+        static GroupPrincipal getGroup(string groupName)
+        {
+            using (var context = new PrincipalContext(ContextType.Domain))
+            {
+                var group = GroupPrincipal.FindByIdentity(context, groupName);
+                return group;
+            }
+        }
+        static bool isGroupExist(string groupName)
+        {
+            return
+            getGroup(groupName) != null;
+        }
+        static void createGroup(string groupName)
+        {
+            using (var context = new PrincipalContext(ContextType.Domain))
+            {
+                var group = new GroupPrincipal(context, groupName)
+                            {
+                                Description = null,
+                                GroupScope = GroupScope.Global,
+                                IsSecurityGroup = true,
+                            };
+                group.Save();
+            }
+        }
+        static string getGroupUID(string groupName)
+        {
+            var guid = Guid.Empty;
+
+            var group = getGroup(groupName);
+            if (group != null)
+            {
+                if (group.Guid.HasValue)
+                {
+                    guid = group.Guid.Value;
+                }
+            }
+            return guid.ToString();
+        }
+
+        static void readWriteConfiguration(ref ServerConnectionSettings value, string groupName, bool shouldRead)
+        {
+            using (var connection = new DirectoryEntry())
+            {
+                using (var finder = getGroupSearcher(connection))
+                {
+                    using (var result = finder.FindAll())
+                    {
+                        foreach (SearchResult item in result)
+                        {
+                            if (isGroupEntry(item, groupName))
+                            {
+                                var entry = item.GetDirectoryEntry();
+                                if (shouldRead)
+                                {
+                                    var val = System.Text.Encoding.UTF8.GetString(entry.Properties["userCertificate"].Value as byte[]);
+                                    value = Utils.Decode(val, BrandParameters.WindowsApplicationId);
+                                    break;
+                                }
+                                else
+                                {
+                                    var val = Utils.Encode(value, BrandParameters.WindowsApplicationId);
+                                    entry.Properties["userCertificate"].Value = val;
+                                    entry.CommitChanges();
+                                    break;
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        public static void SaveSettings(ServerConnectionSettings settings, string groupName)
+        {
+            if (!isGroupExist(groupName))
+            {
+                createGroup(groupName);
+            }
+
+            readWriteConfiguration(ref settings, groupName, false);
+        }
+        public static ServerConnectionSettings LoadSettings(string groupName)
+        {
+            ServerConnectionSettings res = null;
+            readWriteConfiguration(ref res, groupName, true);
+            return res;
+        }
+        public static string DefaultGroupName
+        {
+            get
+            {
+                return BrandParameters.ProductName;
+            }
+        }
+    }
+}

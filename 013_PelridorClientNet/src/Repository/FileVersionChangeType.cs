@@ -1,0 +1,18 @@
+namespace Pelridor.Client.Net.Repository
+{
+	/// <summary>
+	/// Represents the file version change type
+	/// </summary>
+	public enum FileVersionChangeType
+	{
+		/// <summary>
+		/// File version has been created.
+		/// </summary>
+		Created,
+
+		/// <summary>
+		/// File version has been deleted.
+		/// </summary>
+		Deleted
+	}
+}

@@ -1,0 +1,30 @@
+using Pelridor.Client.Net.HTTP.Client;
+using Pelridor.Common.Diagnostics;
+using Pelridor.Common.Functionality.Repository.General;
+
+namespace Pelridor.Client.Net.Repository.General
+{
+	internal static class FunctionFindLatestVersions
+	{
+		public static IFileInfo[] Execute(Host host, string projectName, string pathPrefix,
+			bool topDirectoryOnly, bool filesOnly, Session session, int timeout, int maxSendAttempts)
+		{
+			RequestFindLatestVersions request = new RequestFindLatestVersions();
+			request.HostName = host.HostName;
+			request.ProjectName = projectName;
+			request.PathPrefix = pathPrefix;
+			request.TopDirectoryOnly = topDirectoryOnly;
+			request.FilesOnly = filesOnly;
+			request.SessionUID = session.SessionUID;
+			ResponseFindLatestVersions response = (ResponseFindLatestVersions) HttpClient.GetDefault(
+				session.RepositoryServerAddress).SendRequest(request, timeout, maxSendAttempts);
+			
+			session.SetLastResult(response.SystemResult);
+
+			if (response.SystemResult.ErrorType == ErrorType.NoError)
+				return FileInfo.Create(host, response.Entries);
+
+			throw new PelridorExecutionException(response.SystemResult);
+		}
+	}
+}

@@ -1,0 +1,11 @@
+using Pelridor.Common.Serialization;
+
+namespace Pelridor.Client.Net.Repository.UserLog
+{
+    public enum UserLogLevel
+    {
+        Info,
+        Warning,
+        Error
+    }
+}

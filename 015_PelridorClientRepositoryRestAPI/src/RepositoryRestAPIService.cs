@@ -1,0 +1,260 @@
+using System;
+using System.Linq;
+using System.ServiceModel;
+using System.ServiceModel.Web;
+using System.ServiceModel.Description;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
+using NLog;
+using Autodocs.ServiceModel.Web;
+using Pelridor.Common.Logging;
+using Pelridor.Common.SCMService;
+using Pelridor.Client.GlobalSettings;
+using Pelridor.Client.RepositoryAPI;
+
+namespace Pelridor.Client.RepositoryRestAPI
+{
+    /// <summary>
+    /// The RepositoryRestAPIService class.
+    /// </summary>
+    sealed public class RepositoryRestAPIService : IService
+    {
+        #region attributes
+
+        /// <summary>
+        /// The logger instance.
+        /// </summary>
+        private static readonly NLog.Logger nlogger = NLog.LogManager.GetCurrentClassLogger();
+
+        /// <summary>
+        /// The service's URL.
+        /// </summary>
+        private string serviceURL;
+
+        /// <summary>
+        /// The service's host name.
+        /// </summary>
+        private string hostName;
+
+        /// <summary>
+        /// A boolean value indicating wether the service is running.
+        /// </summary>
+        private bool isRunning;
+
+        /// <summary>
+        /// The object used for the locking mechanism.
+        /// </summary>
+        private object publicLock;
+
+        /// <summary>
+        /// The service's host.
+        /// </summary>
+        private WebServiceHost webServiceHost;
+
+        /// <summary>
+        /// The service's name.
+        /// </summary>
+        private static readonly string serviceName = BrandParameters.RepositoryRestApiServiceName;
+
+        /// <summary>
+        /// The URI for the SDK.
+        /// </summary>
+        private static readonly string sdkUri = Properties.Settings.Default.SDKUri;
+
+        /// <summary>
+        /// The buffer size.
+        /// </summary>
+        private static readonly int bufferSize = Properties.Settings.Default.BufferSize;
+
+        /// <summary>
+        /// The download timeout.
+        /// </summary>
+        private static readonly string downloadTimeout = Properties.Settings.Default.SendTimeout;
+
+        /// <summary>
+        /// The upload timeout.
+        /// </summary>
+        private static readonly string uploadTimeout = Properties.Settings.Default.ReceiveTimeout;
+
+        #endregion
+
+        #region events
+
+        /// <summary>
+        /// The onUnhandledException event handler.
+        /// </summary>
+        private void onUnhandledException(object sender, UnhandledExceptionEventArgs args)
+        {
+            Exception exception = (Exception)args.ExceptionObject;
+            nlogger.FatalException(Pelridor.Properties.GlobalResources.ExceptionMessage, exception);
+        }
+
+        #endregion
+
+        #region endpoints initializations
+
+        /// <summary>
+        /// Initializes the SDK endpoint.
+        /// </summary>
+        /// <param name="binding">The binding used for the URI.</param>
+        private void initializeSDKEndpoint(WebHttpBinding binding)
+        {
+            ServiceEndpoint sdkEndpoint = webServiceHost.AddServiceEndpoint(typeof(IRepositoryRestAPIContract), binding, RepositoryRestAPIService.sdkUri);
+            WebHttpBehavior sdkBehaviour = new WebHttpBehavior();
+            AutodocsBehavior sdkBehaviour2 = new AutodocsBehavior();
+            sdkEndpoint.Behaviors.Add(sdkBehaviour);
+            sdkEndpoint.Behaviors.Add(sdkBehaviour2);
+        }
+
+        #endregion
+
+        #region constructors (public)
+
+        /// <summary>
+        /// Prevents a default instance of the <see cref="RepositoryRestAPIService"/> class
+        /// from being created.
+        /// </summary>
+        private RepositoryRestAPIService()
+        {
+        }
+
+        /// <summary>
+        /// Finalizes an instance of the <see cref="RepositoryRestAPIService"/> class.
+        /// </summary>
+        ~RepositoryRestAPIService()
+        {
+            AppDomain.CurrentDomain.UnhandledException -= onUnhandledException;
+        }
+        /// <summary>
+        /// Initializes a new instance of  the <see cref="RepositoryRestAPIService"/> class.
+        /// </summary>
+        /// <param name="serviceURL">The service's URL.</param>
+        public RepositoryRestAPIService(string serviceURL)
+        {
+            AppDomain.CurrentDomain.UnhandledException += onUnhandledException;
+            this.serviceURL = serviceURL;
+            this.hostName = Environment.MachineName;
+            this.isRunning = false;
+            this.publicLock = new object();
+            this.webServiceHost = null;
+        }
+        #endregion
+
+        #region methods (public)
+
+        /// <summary>
+        /// Start this instance.
+        /// </summary>
+        /// <exception cref="PelridorInvalidOperationException">The host is already open.</exception>
+        public void Start()
+        {
+            lock (publicLock)
+            {
+                if (!isRunning)
+                {
+                    try
+                    {
+                        webServiceHost = new WebServiceHost(typeof(RepositoryRestAPIContract), new Uri(serviceURL));
+
+                        // overhead definition of the protocol binding for the endpoints
+                        WebHttpBinding binder = new WebHttpBinding();
+                        binder.TransferMode = TransferMode.Streamed;
+                        binder.MaxBufferSize = bufferSize;
+                        binder.SendTimeout = TimeSpan.Parse(downloadTimeout);
+                        binder.ReceiveTimeout = TimeSpan.Parse(uploadTimeout);
+                        binder.MaxReceivedMessageSize = long.MaxValue;
+                        // add the first endpoint
+                        webServiceHost.AddServiceEndpoint(typeof(IRepositoryRestAPIContract), binder, string.Empty);
+
+                        RepositoryAPIService.Start();
+
+                        webServiceHost.Open();
+
+                        nlogger.Info(Pelridor.Properties.GlobalResources.ServiceStartedMsgFormat, serviceName);
+                        isRunning = true;
+                    }
+                    catch (Exception exception)
+                    {
+                        nlogger.FatalException(Pelridor.Properties.GlobalResources.ExceptionMessage, exception);
+                        throw exception; // so sc.exe would now that the service has not started
+                    }
+                    finally
+                    {
+                        if (!isRunning)
+                        {
+                            if (RepositoryAPIService.IsRunning)
+                            {
+                                RepositoryAPIService.Stop();
+                            }
+                            if (webServiceHost != null)
+                            {
+                                webServiceHost.Close();
+                                webServiceHost = null;
+                            }
+                        }
+                    }
+                }
+                else
+                {
+                    throw new PelridorInvalidOperationException(Pelridor.Properties.GlobalResources.ServiceAlreadyRunningErrorFormat, serviceName);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stop this instance.
+        /// </summary>
+        /// <exception cref="PelridorInvalidOperationException">The host is not already running.</exception>
+        public void Stop()
+        {
+            lock (publicLock)
+            {
+                if (isRunning)
+                {
+                    RepositoryAPIService.Stop();
+
+                    webServiceHost.Close();
+                    webServiceHost = null;
+                    nlogger.Info(Pelridor.Properties.GlobalResources.ServiceStoppedMsgFormat, serviceName);
+
+                    isRunning = false;
+                }
+                else
+                {
+                    throw new PelridorInvalidOperationException(Pelridor.Properties.GlobalResources.ServiceIsNotRunningErrorFormat, serviceName);
+                }
+            }
+        }
+        #endregion
+
+        #region attributes/properties (public)
+
+        /// <summary>
+        /// Gets a value indicating whether this instance is running.
+        /// </summary>
+        /// <value><c>true</c> if this instance is running; otherwise, <c>false</c>.</value>
+        public bool IsRunning
+        {
+            get
+            {
+                bool isRunning;
+
+                lock (publicLock)
+                {
+                    isRunning = this.isRunning;
+                }
+
+                return isRunning;
+            }
+        }
+
+        /// <summary>
+        /// Gets the name of the service.
+        /// </summary>
+        public static string ServiceName
+        {
+            get { return serviceName; }
+        }
+        #endregion
+    }
+}
