@@ -16,7 +16,6 @@ using Pelridor.Client.Net.SharedModels;
 
 using Pelridor.Common;
 using Pelridor.Common.Cryptography;
-using Pelridor.Common.Database;
 using Pelridor.Common.Exceptions;
 using Pelridor.Common.FileSystem;
 using Pelridor.Common.Onic;

@@ -2,7 +2,6 @@ using System;
 using Pelridor.Common.Diagnostics;
 using System.Runtime.Serialization;
 using Pelridor.Common.Functionality;
-using Pelridor.Common.Enums;
 
 namespace Pelridor.Common.Functionality.Management.CenterConsole
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Pelridor.Common.Database.ResellerModel;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality.Management;
 

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Net;
 using Pelridor.Common.Serialization;
-using Pelridor.Common.ERM;
 
 namespace Pelridor.Common.Functionality.Management.CenterConsole
 {

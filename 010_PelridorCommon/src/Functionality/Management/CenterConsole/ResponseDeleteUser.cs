@@ -1,11 +1,6 @@
 using System.Runtime.Serialization;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality.Management;
-using Pelridor.Common.Helpers;
-using Pelridor.Common.ManagerDb;
-using Pelridor.Common.Model;
-using Pelridor.Common.Database.OpsModel;
-using Pelridor.Common.Database.TypedDatasets;
 
 namespace Pelridor.Common.Functionality.Management.CenterConsole
 {

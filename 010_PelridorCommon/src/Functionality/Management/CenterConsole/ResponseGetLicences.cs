@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Pelridor.Common.Database.OpsModel;
 using Pelridor.Common.Functionality.Management;
 
 namespace Pelridor.Common.Functionality.Management.CenterConsole

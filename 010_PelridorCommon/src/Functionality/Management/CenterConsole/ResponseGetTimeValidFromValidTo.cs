@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Pelridor.Common.Database.OpsModel;
 using Pelridor.Common.Functionality.Management;
 
 namespace Pelridor.Common.Functionality.Management.CenterConsole

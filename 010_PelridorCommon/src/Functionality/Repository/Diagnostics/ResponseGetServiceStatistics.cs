@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Pelridor.Common.Functionality.Diagnostics;
 using Pelridor.Common.Security;
 
 namespace Pelridor.Common.Functionality.Repository.Diagnostics

@@ -4,8 +4,6 @@ using System.ServiceModel;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality;
 using Pelridor.Common.Functionality.Repository;
-using Pelridor.Common.Functionality.Repository.Generic;
-using Pelridor.Common.Functionality.Repository.Tree;
 
 namespace Pelridor.Common.Functionality.Repository.General
 {

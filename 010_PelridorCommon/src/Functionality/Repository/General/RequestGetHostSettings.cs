@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Pelridor.Common.Diagnostics;
-using Pelridor.Common.Functionality.Security;
 
 namespace Pelridor.Common.Functionality.Repository.General
 {

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using Pelridor.Common.Utils;
 using Pelridor.Common.Diagnostics;
-using Pelridor.Common.Functionality.Data;
 
 namespace Pelridor.Common.Functionality.Repository.General
 {

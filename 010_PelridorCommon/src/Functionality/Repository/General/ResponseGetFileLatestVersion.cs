@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using Pelridor.Common.Diagnostics;
-using Pelridor.Common.Functionality.Data;
 
 namespace Pelridor.Common.Functionality.Repository.General
 {

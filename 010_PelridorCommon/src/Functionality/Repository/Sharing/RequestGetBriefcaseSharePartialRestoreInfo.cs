@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Pelridor.Common.Diagnostics;
-using Pelridor.Common.Functionality.Data;
-using Pelridor.Common.Functionality.Security;
 using Pelridor.Common.Storage;
 
 namespace Pelridor.Common.Functionality.Repository.Sharing

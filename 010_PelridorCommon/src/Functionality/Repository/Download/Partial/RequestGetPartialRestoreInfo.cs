@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Pelridor.Common.Diagnostics;
-using Pelridor.Common.Functionality.Data;
 
 namespace Pelridor.Common.Functionality.Repository.Download.Partial
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using Pelridor.Common.Database;
 using Pelridor.Common.Diagnostics;
 using NLog;
 
