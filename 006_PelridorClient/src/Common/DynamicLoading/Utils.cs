@@ -12,9 +12,10 @@ namespace Pelridor.Client.Common.DynamicLoading
     {
         static string getCurrentProcessDirectory()
         {
-            // Uses the running executable's folder, which can differ from
-            // GetCurrentAssemblyDirectory when this assembly is loaded from a package subfolder.
-            return Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+            // Uses the folder the program started from, which can differ from
+            // GetCurrentAssemblyDirectory when this assembly is loaded from a package subfolder
+            // (under Mono the process's main module is the mono binary, not the launcher).
+            return AppDomain.CurrentDomain.BaseDirectory;
         }
 
         public static string GetRootDirectory()

@@ -9,7 +9,7 @@ namespace Pelridor.Client.Common.DynamicLoading
     {
         static string getCurrentProcessDirectory()
         {
-            return Path.GetDirectoryName(Process.GetCurrentProcess().MainModule.FileName);
+            return AppDomain.CurrentDomain.BaseDirectory;
         }
 
         public static string GetRootDirectory()

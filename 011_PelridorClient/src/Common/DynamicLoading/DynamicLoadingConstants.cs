@@ -10,7 +10,7 @@ namespace Pelridor.Client.Common.DynamicLoading
         /// <summary>
         /// Module, root directory and version, separated by underscores.
         /// </summary>
-        public static readonly string ModuleManifestNameFormat = "Mutex_{0}_{1}_{2}";
+        public static readonly string ModuleManifestNameFormat = @"Global\Mutex_{0}_{1}_{2}";
         public static readonly char ModuleManifestPathSeparator = '_';
         /// <summary>
         /// Five seconds to acquire a module manifest mutex.

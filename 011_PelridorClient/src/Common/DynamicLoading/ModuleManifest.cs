@@ -29,7 +29,8 @@ namespace Pelridor.Client.Common.DynamicLoading
         private static string getName(ModuleType module, string rootDirectory, Version version)
         {
             // Separators become underscores since backslashes in mutex names mean a namespace.
-            return string.Format(DynamicLoadingConstants.ModuleManifestNameFormat, module.ToString(), rootDirectory, version.ToString()).Replace(Path.DirectorySeparatorChar, DynamicLoadingConstants.ModuleManifestPathSeparator);
+            var directory = rootDirectory.Replace(Path.DirectorySeparatorChar, DynamicLoadingConstants.ModuleManifestPathSeparator);
+            return string.Format(DynamicLoadingConstants.ModuleManifestNameFormat, module.ToString(), directory, version.ToString());
         }
 
         public ModuleManifest(ModuleType module, Version version)

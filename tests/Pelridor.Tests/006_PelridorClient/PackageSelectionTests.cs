@@ -1,0 +1,73 @@
+extern alias service;
+extern alias desktop;
+using System;
+using System.CodeDom.Compiler;
+using System.IO;
+using System.Reflection;
+using Microsoft.CSharp;
+using Xunit;
+using ServiceUtils = service::Pelridor.Client.Common.DynamicLoading.Utils;
+using ServicePackage = service::Pelridor.Client.Common.DynamicLoading.AssembliesPackage;
+using DesktopPackage = desktop::Pelridor.Client.Common.DynamicLoading.AssembliesPackage;
+
+namespace Pelridor.Tests.Launchers
+{
+    /// <summary>
+    /// The launchers pick a package folder beside the entry assembly: bin/ (the default) or a
+    /// folder named after a four-part version holding a newer Pelridor.Client.Common.dll.
+    /// </summary>
+    public class PackageSelectionTests
+    {
+        static readonly string root = AppDomain.CurrentDomain.BaseDirectory;
+
+        static void makeMainAssembly(string folder, string version)
+        {
+            Directory.CreateDirectory(folder);
+            var options = new CompilerParameters { OutputAssembly = Path.Combine(folder, "Pelridor.Client.Common.dll") };
+            var source = "[assembly: System.Reflection.AssemblyVersion(\"" + version + "\")]" +
+                         "[assembly: System.Reflection.AssemblyInformationalVersion(\"" + version + "\")]";
+            var result = new CSharpCodeProvider().CompileAssemblyFromSource(options, source);
+            Assert.False(result.Errors.HasErrors);
+        }
+
+        static PackageSelectionTests()
+        {
+            makeMainAssembly(Path.Combine(root, "bin"), "1.0.0.0");
+            makeMainAssembly(Path.Combine(root, "0.9.0.0"), "0.9.0.0");
+            makeMainAssembly(Path.Combine(root, "1.2.0.0"), "1.2.0.0");
+            makeMainAssembly(Path.Combine(root, "1.1.0.0"), "1.1.0.0");
+            makeMainAssembly(Path.Combine(root, "not.a.version"), "3.0.0.0");
+            // A version-named folder without its main assembly is skipped, not fatal.
+            Directory.CreateDirectory(Path.Combine(root, "5.0.0.0"));
+        }
+
+        [Fact]
+        public void TryParseVersionTakesOnlyFourNumericParts()
+        {
+            Assert.Equal(new Version(1, 2, 3, 4), ServiceUtils.TryParseVersion("1.2.3.4"));
+            Assert.Null(ServiceUtils.TryParseVersion("1.2.3"));
+            Assert.Null(ServiceUtils.TryParseVersion("1.2.3.x"));
+            Assert.Null(ServiceUtils.TryParseVersion("bin"));
+        }
+
+        [Fact]
+        public void ServiceLauncherTakesTheNewestVersionFolder()
+        {
+            var packages = ServicePackage.GetNonDefaultPackages();
+            Assert.Equal(new Version(1, 0, 0, 0), ServicePackage.Default.Version);
+            Assert.Equal(3, packages.Length);
+            var latest = ServicePackage.GetLatestPackage(packages);
+            Assert.Equal(new Version(1, 2, 0, 0), latest.Version);
+            Assert.Equal(Path.Combine(root, "1.2.0.0"), latest.Directory);
+        }
+
+        [Fact]
+        public void DesktopLauncherNeverFallsBelowDefault()
+        {
+            var older = Array.FindAll(DesktopPackage.GetNonDefaultPackages(), p => p.Version.Major == 0);
+            Assert.Single(older);
+            Assert.Same(DesktopPackage.Default, DesktopPackage.GetLatestPackage(older));
+            Assert.Same(DesktopPackage.Default, DesktopPackage.GetLatestPackage(new DesktopPackage[0]));
+        }
+    }
+}
