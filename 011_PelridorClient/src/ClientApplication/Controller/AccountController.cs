@@ -14,7 +14,6 @@ namespace Pelridor.Client.ClientApplication.Controller
     using Pelridor.Properties;
     using NLog;
     using Pelridor.Client.ClientApplication;
-    using Pelridor.Client.Setup.Updater;
     using Pelridor.Common.Net;
     using Pelridor.Common.Security;
     using Pelridor.Common.Runtime;

@@ -17,7 +17,6 @@ using System.Windows.Forms;
 using Mono.Unix;
 using Pelridor.Client.ClientApplication.Forms;
 using Pelridor.Client.ClientApplication.Remote;
-using Pelridor.Client.Setup.Updater;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.Net.Repository;

@@ -29,7 +29,6 @@ using System.Reflection;
 using Pelridor.Client.Net.HTTP.Client;
 using Pelridor.Common.Net;
 using Pelridor.Common.Runtime;
-using Pelridor.Client.Setup.Updater.Bundle;
 using System.Management.Automation;
 using Pelridor.Common.Security;
 using Pelridor.Common.Cryptography.Serialization;
