@@ -1,4 +1,4 @@
-namespace Pelridor.Common.Strings {
+namespace Pelridor.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>
@@ -25,7 +25,7 @@ namespace Pelridor.Common.Strings {
         public static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Pelridor.Common.Strings.AppResources", typeof(AppResources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Pelridor.Properties.AppResources", typeof(AppResources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;
@@ -58,6 +58,12 @@ namespace Pelridor.Common.Strings {
             get {
                 object obj = ResourceManager.GetObject("account_expirydate_image", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static string ACCESS_DENIED {
+            get {
+                return ResourceManager.GetString("ACCESS_DENIED", resourceCulture);
             }
         }
         
@@ -1635,6 +1641,12 @@ namespace Pelridor.Common.Strings {
             }
         }
         
+        public static string ERROR_PRODUCTKEY_NOTACTIVE_TMOBILE {
+            get {
+                return ResourceManager.GetString("ERROR_PRODUCTKEY_NOTACTIVE_TMOBILE", resourceCulture);
+            }
+        }
+        
         public static string ERROR_RUN_DEFAULT_BROWSER {
             get {
                 return ResourceManager.GetString("ERROR_RUN_DEFAULT_BROWSER", resourceCulture);
@@ -3003,6 +3015,12 @@ namespace Pelridor.Common.Strings {
             get {
                 object obj = ResourceManager.GetObject("normal_project_icon", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        public static string NO_PERMISSIONS {
+            get {
+                return ResourceManager.GetString("NO_PERMISSIONS", resourceCulture);
             }
         }
         

@@ -99,5 +99,17 @@ namespace Pelridor.Properties {
                 return ResourceManager.GetString("E1009", resourceCulture);
             }
         }
+        
+        public static string W1012 {
+            get {
+                return ResourceManager.GetString("W1012", resourceCulture);
+            }
+        }
+        
+        public static string W1013 {
+            get {
+                return ResourceManager.GetString("W1013", resourceCulture);
+            }
+        }
     }
 }

@@ -101,6 +101,12 @@ namespace Pelridor.Properties {
             }
         }
         
+        public static string DeleteVersionByIdQueryFormat {
+            get {
+                return ResourceManager.GetString("DeleteVersionByIdQueryFormat", resourceCulture);
+            }
+        }
+        
         public static string DeleteVersionByKeyQueryFormat {
             get {
                 return ResourceManager.GetString("DeleteVersionByKeyQueryFormat", resourceCulture);
@@ -404,6 +410,12 @@ namespace Pelridor.Properties {
         public static string SelectVersionQueryFormat {
             get {
                 return ResourceManager.GetString("SelectVersionQueryFormat", resourceCulture);
+            }
+        }
+        
+        public static string ShawshankRedemptionToBraveheartUpdateQueryFormat {
+            get {
+                return ResourceManager.GetString("ShawshankRedemptionToBraveheartUpdateQueryFormat", resourceCulture);
             }
         }
         
