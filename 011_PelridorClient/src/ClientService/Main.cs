@@ -18,8 +18,6 @@ using Pelridor.Client.Net.HTTP.Client;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net;
 using Pelridor.Common.Diagnostics;
-using Pelridor.Client.Net.HTTP.Client.Wrappers.Service;
-using Pelridor.Client.ClientService.Utils;
 
 using Pelridor.Properties;
 using NLog;

@@ -5,7 +5,6 @@
  * wrap all three paths and are disposed when Run returns.
  */
 using System;
-using Pelridor.Common.Configuration;
 using System.ServiceProcess;
 using Pelridor.Common;
 using Pelridor.Client.Common;

@@ -1,4 +1,4 @@
-using Pelridor.Client.Common.Entities.BackupSet;
+using static Pelridor.Client.Common.Entities.BackupSet;
 using Pelridor.Properties;
 
 namespace Pelridor.Client.Common

@@ -1,4 +1,3 @@
-using Pelridor.Client.Common.OperatingSystem;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common.Diagnostics;

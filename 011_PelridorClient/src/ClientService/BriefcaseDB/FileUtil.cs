@@ -1,6 +1,5 @@
 using System;
 using FirebirdSql.Data.FirebirdClient;
-using Pelridor.Client.ClientService.Util.Logging;
 using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;

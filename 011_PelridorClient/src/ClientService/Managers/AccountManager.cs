@@ -2,15 +2,12 @@ using System;
 using System.Linq;
 using System.Net;
 
-using ThirdParty.Utils;
 using NLog;
 
-using Pelridor.Common.CommonAccount;
 
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Remote;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Compression;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.GlobalSettings;
@@ -19,26 +16,18 @@ using Pelridor.Client.Net;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net.Storage;
 
-using Pelridor.Client.Cache;
 using Pelridor.Client.Net.Integration.AD;
-using Pelridor.Client.Net.Integration.MSP;
-using Pelridor.Client.Net.Integration.CloudProvider;
 
 using Pelridor.Common.Cryptography;
 using System.Reflection;
 using Pelridor.Client.Net.HTTP.Client;
 using Pelridor.Common.Net;
 using Pelridor.Common.Runtime;
-using Pelridor.Client.Setup.Updater.Bundle;
 using System.Management.Automation;
 using Pelridor.Common.Security;
-using Pelridor.Common.Cryptography.Serialization;
 using System.IO;
 using System.Management;
 using System.Configuration;
-using Pelridor.Client.Common.Communication.TIS;
-using Pelridor.Client.Common.Plugins;
-using Pelridor.Client.Common.Logging;
 
 namespace Pelridor.Client.ClientService.Managers
 {

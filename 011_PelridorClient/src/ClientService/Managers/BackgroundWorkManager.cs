@@ -21,7 +21,6 @@ using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality.Description;
 using Pelridor.Common.Functionality.Repository.General;
 using Pelridor.Common.IO;
-using Pelridor.Common.Storage.Entities;
 using Pelridor.Common.Threading;
 
 using ErrorType = Pelridor.Common.Diagnostics.ErrorType;

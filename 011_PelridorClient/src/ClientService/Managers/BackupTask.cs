@@ -10,7 +10,6 @@ using Pelridor.Client.Net.Storage;
 using System.Threading;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common.Win32;
-using Pelridor.Client.FileSystem.FTP;
 using Pelridor.Properties;
 using System.Net.Sockets;
 using Pelridor.Client.Common.LogDB;

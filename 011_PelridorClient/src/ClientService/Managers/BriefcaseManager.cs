@@ -5,7 +5,6 @@ using System.Threading;
 
 using Pelridor.Client.ClientService.BriefcaseDB;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Common.Logging;
 using Pelridor.Common.Threading;
 using Pelridor.Common.Utils;
 

@@ -3,10 +3,8 @@ using System.Linq;
 using System.ServiceProcess;
 
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.ClientService.ProcessManager;
 using Pelridor.Common.Win32.NTFS;
 using Pelridor.Common.Win32.Security;
-using Pelridor.Common.Logging;
 using Pelridor.Common.Threading;
 using Pelridor.Common.Win32.IO;
 

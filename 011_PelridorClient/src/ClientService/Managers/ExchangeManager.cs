@@ -4,7 +4,7 @@ using Pelridor.Client.ClientService.Managers.Tools.Exchange;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Common.Win32;
 using Pelridor.Client.Common;
-using Pelridor.Client.Common.Remote.ExchangeBase;
+using static Pelridor.Client.Common.Remote.ExchangeBase;
 
 namespace Pelridor.Client.ClientService.Managers
 {

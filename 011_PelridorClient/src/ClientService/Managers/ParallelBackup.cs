@@ -3,13 +3,11 @@ using System.Collections.Generic;
 using System.Threading;
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Common.Net.Http;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Common.GlobalSettings;
 using NLog;
 
-using Pelridor.Common.Logging;
 
 using Pelridor.Common.Threading;
 

@@ -25,7 +25,6 @@ using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Client.Net.Repository;
-using Pelridor.Client.Net.FileSystem;
 using Pelridor.Client.Net.Storage;
 
 using Pelridor.Properties;

@@ -12,7 +12,6 @@ using System.Xml.Serialization;
 using Pelridor.Client.ClientService.Properties;
 using NLog;
 using Pelridor.Properties;
-using Pelridor.Common.Exceptions;
 using Pelridor.Common.Utils;
 using Pelridor.Client.Common.LogDB;
 

@@ -7,18 +7,14 @@ using System.Text.RegularExpressions;
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Common.LogDB;
-using Pelridor.Client.Common.Utils;
 
 using Pelridor.Client.FileSystem;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.Net.Repository;
-using Pelridor.Client.Net.SharedModels;
 
 using Pelridor.Common;
 using Pelridor.Common.Cryptography;
-using Pelridor.Common.Exceptions;
 using Pelridor.Common.FileSystem;
-using Pelridor.Common.Onic;
 using Pelridor.Common.Utils;
 using Pelridor.Common.Win32;
 using Pelridor.Common.Win32.IO;

@@ -6,6 +6,7 @@ using Pelridor.Client.ClientService;
 using Pelridor.Client.Net;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common.Threading;
+using UserLog = Pelridor.Client.Net.Repository.UserLog;
 using NLog;
 
 namespace Pelridor.Client.ClientService.Managers

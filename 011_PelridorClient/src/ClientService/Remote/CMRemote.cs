@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.DirectoryServices.AccountManagement;
 using Pelridor;
-using Pelridor.Client.Common.System;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net;
 using Pelridor.Client.Common.Entities;
@@ -15,27 +14,16 @@ using Pelridor.Client.Common.Remote;
 using Pelridor.Client.Common;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Client.ClientService.Properties;
-using Pelridor.Client.ClientService.Managers.Tools.PostgreSQL;
 using Pelridor.Client.ClientService.Managers.Tools.HVBackup;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using ThirdParty.Utils.BusinessLayers;
 using ThirdParty.Utils.VirtualMachines;
-using Pelridor.Client.Common.CustomSettingsFile.BackupSettings;
-using Pelridor.Client.Common.ConfigText;
-using ThirdParty.Utils;
-using Pelridor.Common.Directory.ServerAgent;
-using ThirdParty.Utils.RawDisks;
-using Pelridor.Client.Agent.Common;
 using Pelridor.Common.Net;
 using Pelridor.Client.ClientService.Managers.Tools;
 using Pelridor.Common.Utils;
 using Pelridor.Common.Serialization;
 using Pelridor.Common.Win32;
-using ThirdParty.Utils.Reflection;
 using Microsoft.Win32;
-using Pelridor.Client.Common.JobExtensions;
-using Pelridor.Client.Common.Managers;
 
 namespace Pelridor.Client.ClientService.Remote
 {

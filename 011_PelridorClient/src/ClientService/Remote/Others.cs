@@ -1,14 +1,10 @@
 using System;
 using System.Linq;
-using Pelridor.Client.ClientService.PelridorException;
 using Pelridor.Common.Net;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Client.Net.Repository;
 using System.Threading;
-using Pelridor.QueueExecutor;
 using Pelridor.Client.Common.LogDB;
-using Pelridor.Client.Common.Utils;
-using Pelridor.Common.IPC.Pipes;
 using Pelridor.Common;
 using System.IO;
 using AlphaFS = Alphaleonis.Win32.Filesystem;

@@ -7,7 +7,6 @@ using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Common.Remote;
 using Pelridor.Client.Net.Repository;
-using Pelridor.Client.FileSystem.FileList;
 using Pelridor.Common.WebSockets;
 using Pelridor.Common.Functionality.Description;
 using Pelridor.Common.Serialization;

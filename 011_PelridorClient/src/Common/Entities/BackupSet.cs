@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ThirdParty.Json.LitJson;
-using Pelridor.Client.Net.Common;
 using System.IO;
 using Microsoft.Win32;
 using Pelridor.Common.Utils;

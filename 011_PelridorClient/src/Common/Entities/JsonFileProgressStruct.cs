@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using Pelridor.Client.Common.BusinessServices;
 
 namespace Pelridor.Client.Common.Entities
 {

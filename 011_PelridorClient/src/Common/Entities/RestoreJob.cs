@@ -1,8 +1,6 @@
 using System;
 using Pelridor.Client.Net.Repository;
-using Pelridor.Client.Net.Common;
 using System.IO;
-using Pelridor.Client.Net.Common.Repository;
 using Pelridor.Client.Common.Entities;
 
 namespace Pelridor.Client.Common.Entities

@@ -2,7 +2,6 @@ using Pelridor.Client.ClientService.Managers;
 using Pelridor.Common.Cryptography;
 using Pelridor.Common.Utils;
 using Pelridor.Common.Functionality.Description;
-using Pelridor.Common.ErrorHandling;
 using Pelridor.Client.Net.Repository;
 using System.Configuration;
 using Pelridor.Common.Win32;

@@ -4,7 +4,6 @@ using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Isql;
 using FirebirdSql.Data.Services;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Localization;
 
 namespace Pelridor.Client.ClientService.Managers.Tools
 {

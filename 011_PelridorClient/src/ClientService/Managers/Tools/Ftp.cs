@@ -6,7 +6,6 @@ using System.IO;
 using System.Net.FtpClient;
 using Pelridor.Client.Common.Entities;
 using System.Net;
-using Pelridor.Client.Common.Localization;
 using NLog;
 
 namespace Pelridor.Client.ClientService.Managers.Tools

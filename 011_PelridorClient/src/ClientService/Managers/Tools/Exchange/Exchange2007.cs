@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Core.Interfaces;
 using System.Text;
 using System.Xml.Serialization;
 using Microsoft.Win32;

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
-using Pelridor.Common.Entities;
-using Pelridor.Core;
 using Pelridor.Common.Win32;
 using Pelridor.Client.Common.Entities;
 

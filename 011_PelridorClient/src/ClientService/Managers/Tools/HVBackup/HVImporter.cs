@@ -3,12 +3,6 @@ using System.IO;
 using System.Management.Automation;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Common.Win32;
-using Pelridor.Core.Common.Entities;
-using Pelridor.Core.Common.Enums;
-using Pelridor.Core.Common.Events;
-using Pelridor.Core.Common.Interfaces;
-using Pelridor.Core.Entities;
-using Pelridor.Core.Entities.Config.Server;
 using Pelridor.Properties;
 using NLog;
 
