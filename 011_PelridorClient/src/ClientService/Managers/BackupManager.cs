@@ -19,7 +19,6 @@ using Pelridor.Client.Common.LogDB;
 using Pelridor.Common.Win32;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.FileSystem;
-using Address = Pelridor.Client.Common.Entities.Address;
 using System.Collections.Concurrent;
 using Pelridor.Common.Win32.Monitoring;
 using System.IO;

@@ -1,7 +1,7 @@
 using System;
 using Pelridor.Client.Net.Repository;
 
-namespace Pelridor.Client.Common.Entities
+namespace Pelridor.Client
 {
     /// <summary>
     /// Proxy server the service connects through; stored in the LocalAccounts file and passed to
