@@ -53,6 +53,40 @@ namespace Pelridor.Client.GlobalSettings
 
 		public const string ProductNameConst = "Valdaza Client API";
 
+		/// <summary>The backup types a licence level offers; Soho, Standard and Advanced give a new copy on each use.</summary>
+		public class BackupTypeOn
+		{
+			public bool File { get; set; }
+			public bool MsSql { get; set; }
+			public bool FireBird { get; set; }
+			public bool MySQL { get; set; }
+			public bool PostgreSQL { get; set; }
+			public bool Exchange { get; set; }
+			public bool MsOutlook { get; set; }
+			public bool HyperV { get; set; }
+			public bool Raw { get; set; }
+			public bool SystemState { get; set; }
+			public bool Ftp { get; set; }
+			public bool NetPaths { get; set; }
+			public bool PrePost { get; set; }
+			public bool EvteToType { get; set; }
+		}
+
+		public static BackupTypeOn Soho
+		{
+			get { return new BackupTypeOn { File = true, MsOutlook = true, NetPaths = true }; }
+		}
+
+		public static BackupTypeOn Standard
+		{
+			get { return new BackupTypeOn { File = true, MsSql = true, FireBird = true, MySQL = true, PostgreSQL = true, MsOutlook = true, Ftp = true, NetPaths = true, PrePost = true }; }
+		}
+
+		public static BackupTypeOn Advanced
+		{
+			get { return new BackupTypeOn { File = true, MsSql = true, FireBird = true, MySQL = true, PostgreSQL = true, Exchange = true, MsOutlook = true, HyperV = true, Raw = true, SystemState = true, Ftp = true, NetPaths = true, PrePost = true, EvteToType = true }; }
+		}
+
 		/// <summary>
 		/// Runs once before first use. int.Parse and Enum.Parse here throw if their text is not a
 		/// number or not a member name of AuthenticationMode, and that leaves the whole class
@@ -91,9 +125,17 @@ namespace Pelridor.Client.GlobalSettings
 
 		public static bool SelfSignedCertificate { get; private set; }
 
+		/// <summary>The appSettings key that overrides RepositoryHosts.</summary>
+		public const string RepositoryHostsSettingName = "RepositoryHosts";
+
 		static BrandServers()
 		{
 			RepositoryHosts = "https://repo1.storage-vendor.example/JsonRepositoryService.svc/;https://repo2.storage-vendor.example/JsonRepositoryService.svc/";
+			// The running program's .exe.config may point the client at other hosts, in the same
+			// semicolon-separated form.
+			string configuredHosts = System.Configuration.ConfigurationManager.AppSettings[RepositoryHostsSettingName];
+			if (!string.IsNullOrEmpty(configuredHosts))
+				RepositoryHosts = configuredHosts;
 			SelfSignedCertificate = bool.Parse("false");
 		}
 	}
@@ -257,6 +299,27 @@ namespace Pelridor.Client.GlobalSettings
 		public static Icon GetIcon(string contents)
 		{
 			return (Icon)deserialize(contents);
+		}
+
+		/// <summary>
+		/// A blank (fully transparent) 16x16 32-bit icon, written as an .ico file in memory.
+		/// </summary>
+		public static Icon GetBlankIcon()
+		{
+			const int size = 16;
+			using (var stream = new MemoryStream())
+			using (var writer = new BinaryWriter(stream)) {
+				int imageLength = 40 + size * size * 4 + size * 4;
+				writer.Write((short)0); writer.Write((short)1); writer.Write((short)1);
+				writer.Write((byte)size); writer.Write((byte)size); writer.Write((byte)0); writer.Write((byte)0);
+				writer.Write((short)1); writer.Write((short)32); writer.Write(imageLength); writer.Write(22);
+				writer.Write(40); writer.Write(size); writer.Write(size * 2); writer.Write((short)1); writer.Write((short)32);
+				writer.Write(0); writer.Write(size * size * 4 + size * 4); writer.Write(0); writer.Write(0); writer.Write(0); writer.Write(0);
+				writer.Write(new byte[size * size * 4 + size * 4]);
+				writer.Flush();
+				stream.Position = 0;
+				return new Icon(stream);
+			}
 		}
 	}
 }

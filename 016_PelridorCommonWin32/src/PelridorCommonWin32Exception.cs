@@ -1,5 +1,4 @@
 using System;
-using Pelridor.Exceptions;
 using System.Runtime.Serialization;
 
 namespace Pelridor.Common.Win32
