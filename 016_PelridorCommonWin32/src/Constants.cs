@@ -36,6 +36,7 @@ namespace Pelridor.Common.Win32
         public static readonly string NameWMIPropertyName = "Name";
         public static readonly string DescriptionWMIPropertyName = "Description";
         public static readonly string CaptionWMIPropertyName = "Caption";
+        public static readonly string ProcessorInfoFormat = "{0}{1}{2}{3}";
         public static readonly string FileCopyScriptFileName = "FileCopy.bat";
         public static readonly string FileCopyExecuteCommandArgumentsFormat = "\"{0}\" \"{1}\""; 
         public static readonly string DriveLetterFormat = "{0}:"; 
@@ -50,6 +51,7 @@ namespace Pelridor.Common.Win32
         #endregion
         #region Pelridor.Common.IO
         public static readonly string RdiffApplicationFileName = "rdiff.exe"; 
+        public static readonly string RdiffMonoApplicationFileName = "rdiff";
         public static readonly string RdiffVersion = "0.9.7";
         public static readonly string RdiffCreateSignatureCommandName = "Create Signature";
         public static readonly string RdiffCreateDeltaCommandName = "Create Delta";

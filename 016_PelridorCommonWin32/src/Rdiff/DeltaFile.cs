@@ -3,7 +3,7 @@ namespace Pelridor.Common.Win32.Rdiff
     /// <summary>
     /// Represents a RDiff delta.
     /// </summary>
-    public class DeltaFile : IO.TemporaryFile
+    public class DeltaFile : Pelridor.Common.IO.TemporaryFile
     {
         /// <summary>
         /// Defines a new file on disk.

@@ -3,7 +3,7 @@ namespace Pelridor.Common.Win32.Rdiff
     /// <summary>
     /// Represents a RDiff patch.
     /// </summary>
-    public class PatchFile : IO.TemporaryFile
+    public class PatchFile : Pelridor.Common.IO.TemporaryFile
     {
         /// <summary>
         /// Defines a new file on disk.
