@@ -90,8 +90,8 @@ namespace Pelridor.Common.SQLite {
         #region SQLite Wrapper Methods
 
         private static int getSQLiteErrorCode(Exception exception) {
-            //get the SQLite error code
-            int sQLiteErrorCode = Convert.ToInt32(exceptionType.GetProperty(Constants.SQLiteErrorCodePropertyName)
+            //get the SQLite error code (declared by the provider's exception, which hides the inherited ErrorCode)
+            int sQLiteErrorCode = Convert.ToInt32(exceptionType.GetProperty(Constants.SQLiteErrorCodePropertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
                 .GetValue(exception, null));
 
             return sQLiteErrorCode;
