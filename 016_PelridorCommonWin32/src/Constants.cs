@@ -42,6 +42,9 @@ namespace Pelridor.Common.Win32
         public static readonly string DriveLetterFormat = "{0}:"; 
         public static readonly string ServiceRegistryKeyFormat = "System\\CurrentControlSet\\Services\\{0}"; 
         public static readonly string ImagePathRegistryValue = "ImagePath";
+        public static readonly string ServiceControlApplicationFileName = "sc.exe";
+        public static readonly string ServiceRecoveryActionsArgumentsFormat = "failure \"{0}\" reset= {1} actions= {2}/{5}/{3}/{5}/{4}/{5}";
+        public static readonly string ServiceRecoveryActionsErrorFormat = "Unable to set the recovery actions of service {0} (sc.exe exit code {1}).";
         public static readonly string OSVersionNameStringFormat = "{0} {1}";
         #region Pelridor.Shell
         public static readonly string NetworkShareDeleteCommandArgumentsFormat = "use \"{0}\" /DELETE";
