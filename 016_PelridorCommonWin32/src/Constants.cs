@@ -14,6 +14,8 @@ namespace Pelridor.Common.Win32
         public static readonly string VolumeShadowCopyCreateCommandArgumentsFormat = "-p -script=vshadow.cfg {0}";
         public static readonly string VolumeShadowCopyGetWM2ArgumentsFormat = "-wm2";
         public static readonly string VolumeShadowCopyConfigurationFileName = "vshadow.cfg";
+        public static readonly string VolumeShadowCopyCreateErrorFormat = "vshadow made no shadow copy of {0}.";
+        public static readonly string VolumeShadowCopyCommandErrorFormat = "vshadow {0} failed (exit code {1}).";
         public static readonly string VolumeShadowCopyApplicationFileName_XP = "vshadow_xp.exe";
         public static readonly string VolumeShadowCopyApplicationFileName_Win7_x64 = "vshadow_win7_x64.exe";
         public static readonly string VolumeShadowCopyApplicationFileName_Win7 = "vshadow_win7.exe";
