@@ -17,22 +17,22 @@ namespace Pelridor.Client.RepositoryRestAPI
         /// <summary>
         /// The content type header key.
         /// </summary>
-        private static readonly string contentTypeHeaderKeyValue = Properties.Settings.Default.ContentTypeHeaderKeyValue;
+        private static readonly string contentTypeHeaderKeyValue = Settings.Default.ContentTypeHeaderKeyValue;
 
         /// <summary>
         /// The result header key.
         /// </summary>
-        private static readonly string resultHeaderKeyValue = Properties.Settings.Default.ResultHeaderKeyValue;
+        private static readonly string resultHeaderKeyValue = Settings.Default.ResultHeaderKeyValue;
 
         /// <summary>
         /// The message header key.
         /// </summary>
-        private static readonly string messageHeaderKeyValue = Properties.Settings.Default.MessageHeaderKeyValue;
+        private static readonly string messageHeaderKeyValue = Settings.Default.MessageHeaderKeyValue;
 
         /// <summary>
         /// The octet stream content type name.
         /// </summary>
-        private static readonly string octetStreamContentTypeName = Properties.Settings.Default.OctetStreamContentTypeName;
+        private static readonly string octetStreamContentTypeName = Settings.Default.OctetStreamContentTypeName;
 
         /// <summary>
         /// The response headers.

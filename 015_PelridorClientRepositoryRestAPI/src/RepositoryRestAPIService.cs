@@ -59,22 +59,22 @@ namespace Pelridor.Client.RepositoryRestAPI
         /// <summary>
         /// The URI for the SDK.
         /// </summary>
-        private static readonly string sdkUri = Properties.Settings.Default.SDKUri;
+        private static readonly string sdkUri = Settings.Default.SDKUri;
 
         /// <summary>
         /// The buffer size.
         /// </summary>
-        private static readonly int bufferSize = Properties.Settings.Default.BufferSize;
+        private static readonly int bufferSize = Settings.Default.BufferSize;
 
         /// <summary>
         /// The download timeout.
         /// </summary>
-        private static readonly string downloadTimeout = Properties.Settings.Default.SendTimeout;
+        private static readonly string downloadTimeout = Settings.Default.SendTimeout;
 
         /// <summary>
         /// The upload timeout.
         /// </summary>
-        private static readonly string uploadTimeout = Properties.Settings.Default.ReceiveTimeout;
+        private static readonly string uploadTimeout = Settings.Default.ReceiveTimeout;
 
         #endregion
 

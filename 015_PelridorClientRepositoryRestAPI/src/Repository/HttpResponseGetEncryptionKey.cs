@@ -1,3 +1,4 @@
+using Pelridor.Client.RepositoryAPI;
 using Pelridor.Client.RepositoryAPI.Repository;
 using System.Runtime.Serialization;
 
@@ -6,7 +7,7 @@ namespace Pelridor.Client.RepositoryRestAPI.Repository
   [DataContract]
   public class HttpResponseGetEncryptionKey : HttpResponseBase
   {
-    private string encryptionKey;
+    private EncryptionKeyType encryptionKeyType;
 
     public HttpResponseGetEncryptionKey()
       : base()
@@ -16,19 +17,19 @@ namespace Pelridor.Client.RepositoryRestAPI.Repository
     internal HttpResponseGetEncryptionKey(ResponseGetEncryptionKey response)
       : base(response)
     {
-      encryptionKey = response.EncryptionKey;
+      encryptionKeyType = response.EncryptionKeyType;
     }
 
     [DataMember(Order = 0)]
-    public string EncryptionKey
+    public EncryptionKeyType EncryptionKeyType
     {
       get
       {
-        return encryptionKey;
+        return encryptionKeyType;
       }
       set
       {
-        encryptionKey = value;
+        encryptionKeyType = value;
       }
     }
 

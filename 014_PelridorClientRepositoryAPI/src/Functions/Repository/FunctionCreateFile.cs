@@ -120,7 +120,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 										this.getEncryptionKey(
 											this.request.UserName,
 											userProcessor.Session ),
-										Pelridor.Client.Net.Repository.Host.Operations.Backup,
+										RemoteRepository.GetVersionsLimit( userProcessor.Session ),
 										userProcessor.Session );
 
 								if ( checkProjectFileResult.IsDifferent == true )

@@ -217,7 +217,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 						catch ( PelridorExecutionException ex )
 							{
 							if ( ex.SystemResult.ErrorType ==
-								SystemResult.ErrorCode.ProtocolOutOfDate )
+								Pelridor.Common.Diagnostics.ErrorType.ProtocolOutOfDate )
 								{
 								userProcessor.Session = null;
 								}

@@ -1,0 +1,22 @@
+namespace Pelridor.Client.RepositoryAPI.Manager {
+    public class RequestCreateUser : AnonymousRequest {
+        private string userName;
+        private string password;
+
+        private RequestCreateUser() {
+        }
+
+        public RequestCreateUser(string userName, string password) {
+            this.userName = userName;
+            this.password = password;
+        }
+
+        public string UserName {
+            get { return userName; }
+        }
+
+        public string Password {
+            get { return password; }
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Pelridor.Client.RepositoryAPI.Manager {
+    public class RequestGetUsersList : AnonymousRequest {
+        public RequestGetUsersList() {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Pelridor.Client.RepositoryAPI.Repository
+{
+    public sealed class FilesListEntity
+    {
+        #region Constructors
+
+        internal FilesListEntity() { }
+
+        #endregion // Constructors
+
+        public ResponseGetFilesList Get(RequestGetFilesList request)
+        {
+            var response = (ResponseGetFilesList)RepositoryAPIService.Execute(request, typeof(ResponseGetFilesList));
+            return response;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Pelridor.Client.RepositoryAPI.Repository
+{
+    public sealed class RepositoryInfoEntity
+    {
+        #region Constructors
+
+        internal RepositoryInfoEntity() { }
+
+        #endregion // Constructors
+
+        public ResponseGetCurrentTime GetCurrentTime(RequestGetCurrentTime request)
+        {
+            var response = (ResponseGetCurrentTime)RepositoryAPIService.Execute(request, typeof(ResponseGetCurrentTime));
+            return response;
+        }
+    }
+}

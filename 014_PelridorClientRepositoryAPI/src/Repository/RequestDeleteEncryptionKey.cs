@@ -1,0 +1,9 @@
+namespace Pelridor.Client.RepositoryAPI.Repository {
+    public class RequestDeleteEncryptionKey : UserRequest {
+        private RequestDeleteEncryptionKey() {
+        }
+
+        public RequestDeleteEncryptionKey(string userName) : base(userName) {
+        }
+    }
+}

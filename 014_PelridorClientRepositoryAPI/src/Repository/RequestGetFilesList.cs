@@ -1,0 +1,9 @@
+namespace Pelridor.Client.RepositoryAPI.Repository {
+    public class RequestGetFilesList : UserRequest {
+        private RequestGetFilesList() {
+        }
+
+        public RequestGetFilesList(string userName) : base(userName) {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Pelridor.Client.RepositoryAPI.Repository
+{
+    public sealed class VersionsEntity
+    {
+        #region Constructors
+
+        internal VersionsEntity() { }
+
+        #endregion // Constructors
+
+        public ResponseGetVersion Get(RequestGetVersion request)
+        {
+            var response = (ResponseGetVersion)RepositoryAPIService.Execute(request, typeof(ResponseGetVersion));
+            return response;
+        }
+    }
+}

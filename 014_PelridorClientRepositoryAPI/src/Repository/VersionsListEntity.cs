@@ -1,0 +1,17 @@
+namespace Pelridor.Client.RepositoryAPI.Repository
+{
+    public sealed class VersionsListEntity
+    {
+        #region Constructors
+
+        internal VersionsListEntity() { }
+
+        #endregion // Constructors
+
+        public ResponseGetVersionsList Get(RequestGetVersionsList request)
+        {
+            var response = (ResponseGetVersionsList)RepositoryAPIService.Execute(request, typeof(ResponseGetVersionsList));
+            return response;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Pelridor.Client.RepositoryAPI.Service
+{
+    public sealed class InfoEntity
+    {
+        #region Constructors
+
+        internal InfoEntity() { }
+
+        #endregion // Constructors
+
+        public ResponseGetServiceInfo Get()
+        {
+            var request = new RequestGetServiceInfo();
+            var response = (ResponseGetServiceInfo)RepositoryAPIService.Execute(request, typeof(ResponseGetServiceInfo));
+            return response;
+        }
+    }
+}

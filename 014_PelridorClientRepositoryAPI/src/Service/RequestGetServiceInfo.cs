@@ -1,0 +1,7 @@
+namespace Pelridor.Client.RepositoryAPI.Service
+{
+    public class RequestGetServiceInfo : AnonymousRequest
+    {
+        public RequestGetServiceInfo() { }
+    }
+}
