@@ -111,7 +111,7 @@ namespace Pelridor.Client.ClientService
 
                 // AuthorizationInProgress counts as ready, as does OK. Any other result is thrown
                 // with its enum name as the message.
-                if (result != LoginResult.OK && result != LoginResult.AuthorizationInProgress)
+                if (result != LoginResult.Success && result != LoginResult.AuthorizationInProgress)
                 {
                     throw new AuthorizationException(result.ToString());
                 }

@@ -33,7 +33,7 @@ namespace Pelridor.Client.Common
         return true;
       url = urlAdress;
       websocketClient = new WebSocket(url, protocol, version);
-      websocketClient.AllowUnstrustedCertificate = GlobalSettings.BrandServers.SelfSignedCertificate;
+      websocketClient.Security.AllowUnstrustedCertificate = GlobalSettings.BrandServers.SelfSignedCertificate;
       websocketClient.Error += websocketClient_Error;
       websocketClient.Opened += websocketClient_Opened;
       websocketClient.MessageReceived += websocketClient_MessageReceived;

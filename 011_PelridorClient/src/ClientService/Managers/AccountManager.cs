@@ -13,6 +13,7 @@ using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.GlobalSettings;
 
 using Pelridor.Client.Net;
+using AuthenticationManager = Pelridor.Client.Net.AuthenticationManager;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net.Storage;
 

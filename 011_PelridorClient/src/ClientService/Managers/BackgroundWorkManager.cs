@@ -59,7 +59,7 @@ namespace Pelridor.Client.ClientService.Managers
 			LoginResult loginResult = AccountManager.Instance.Authorization
 				(CredentialsManager.Instance.Username, CredentialsManager.Instance.PaswordHash, true, false);
 
-			if (loginResult != LoginResult.OK)
+			if (loginResult != LoginResult.Success)
 			{
 				// ELUnknownError is only a starting value. Every branch of the switch below
 				// overwrites it.

@@ -1583,7 +1583,7 @@ namespace Pelridor.Client.ClientService.Managers
                     Type = Client.Common.BackupTools.GetProjectTypeString(backupSet.BackupSetBackupType)
                 });
 
-                SchedulerManager.Instance.SendScheduledTasksInfo(useScheduler: false);
+                SchedulerManager.Instance.SendScheduledTasksInfo(backgroundWorker: false);
             }
             catch (Exception err)
             {

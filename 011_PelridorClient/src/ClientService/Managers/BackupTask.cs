@@ -327,7 +327,7 @@ namespace Pelridor.Client.ClientService.Managers
                                         {                                            
                                             useChanck = true;
                                         }
-                                        if (backupSet.DeduplicationType == BackupSet.Deduplication.No && BackupHelper.IsPartialFile(file_stream.Length) && !nonCompress)
+                                        if (backupSet.DeduplicationType == BackupSet.Deduplication.Non && BackupHelper.IsPartialFile(file_stream.Length) && !nonCompress)
                                         {
                                             useRdiff = true;
                                         }

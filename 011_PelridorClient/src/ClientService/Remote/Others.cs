@@ -4,6 +4,7 @@ using Pelridor.Common.Net;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Client.Net.Repository;
 using System.Threading;
+using Pelridor.Client.Common;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Common;
 using System.IO;

@@ -630,7 +630,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
 					queryStr = "SELECT SystemName, ElementName FROM Msvm_VirtualSystemSettingData WHERE SettingType = 3";
 					guidItem = "SystemName";
 				}
-				string itemName = nameType == VMNameType.VMName ? "ElementName" : guidItem;
+				string itemName = nameType == VMNameType.ElementName ? "ElementName" : guidItem;
 
 				ManagementScope wmiScope = new ManagementScope(getWMIScope());
 				// A null or empty vmGuid leaves the query unfiltered, so every machine is
