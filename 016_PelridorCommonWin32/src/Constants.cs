@@ -48,6 +48,7 @@ namespace Pelridor.Common.Win32
         public static readonly string ServiceRecoveryActionsArgumentsFormat = "failure \"{0}\" reset= {1} actions= {2}/{5}/{3}/{5}/{4}/{5}";
         public static readonly string ServiceRecoveryActionsErrorFormat = "Unable to set the recovery actions of service {0} (sc.exe exit code {1}).";
         public static readonly string OSVersionNameStringFormat = "{0} {1}";
+        public static readonly string RawDiskOpenErrorFormat = "Unable to open {0} (error {1}).";
         #region Pelridor.Shell
         public static readonly string NetworkShareDeleteCommandArgumentsFormat = "use \"{0}\" /DELETE";
         public static readonly string NetworkShareCreateCommandArgumentsFormat = "use \"{0}\" /USER:{1} {2}";

@@ -83,11 +83,11 @@ namespace Pelridor.Common.Win32
         /// <summary>
         /// Finds the volume with the given drive letter; null if none has it.
         /// </summary>
-        public static Volume GetVolumeByLetter(string driveLetter, Volume[] volumes)
+        public static Volume GetVolumeByLetter(char driveLetter, Volume[] volumes)
         {
             foreach (Volume volume in volumes)
             {
-                if (string.Equals(volume.DriveLetter, driveLetter, StringComparison.OrdinalIgnoreCase))
+                if (!string.IsNullOrEmpty(volume.DriveLetter) && char.ToUpperInvariant(volume.DriveLetter[0]) == char.ToUpperInvariant(driveLetter))
                 {
                     return volume;
                 }
