@@ -16,6 +16,13 @@ namespace Pelridor.Common.Compression
         /// <summary>
         /// Default deflation, used by the ZIP format, with file size upto 2^32 bytes.
         /// </summary>
-        Deflate
+        Deflate,
+        LZ4,
+        Zlib,
+        Store = None,
+        Uncompressed = None,
+        Normal = Deflate,
+        Gzip = Deflate,
+        ArcFourHuffSortZipFlate = Deflate,
     }
 }

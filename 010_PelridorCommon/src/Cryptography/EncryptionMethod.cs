@@ -21,5 +21,22 @@ namespace Pelridor.Common.Cryptography
         /// Shared encryption key.
         /// </summary>
         Shared,
+        AES,
+        AESCNG,
+        AESCryptoAPI,
+        AES256,
+        Default = DefaultKey,
+        AccountPassword = DefaultKey,
+        Aes128 = DefaultKey,
+        Custom = CustomKey,
+        CustomPassword = CustomKey,
+        Rc4 = CustomKey,
+        Empty = None,
+        NONE = None,
+        NoEncryption = None,
+        UnceryptedData = None,
+        SharedKey = Shared,
+        ServerShared = Shared,
+        AccountPasswordGeneratedKey = Shared,
     }
 }

@@ -25,5 +25,10 @@ namespace Pelridor.Common.Data
         /// This data block is the partial data block for delta incremental files ("Delta Incremental Backup" type on the platform).
         /// </summary>
         RdiffPartialIncremental,
+        Regular = PelridorRegular,
+        Partial = PelridorPartial,
+        Full = RdiffPartialFull,
+        Differential = RdiffPartialDifferential,
+        Incremental = RdiffPartialIncremental,
     }
 }

@@ -17,5 +17,6 @@ namespace Pelridor.Common.DataDescription
         /// The status of this file is undetermined. This usually doesn't happen and might be a sign of corrupt file system or disk.
         /// </summary>
         Unknown,
+        Complete = Unlocked,
     }
 }

@@ -25,5 +25,15 @@ namespace Pelridor.Common.DataDescription
         /// The Rdiff partial data delta type.
         /// </summary>
         PartialRdiffDelta,
+        Description,
+        Regular = RegularData,
+        Full = RegularData,
+        Complete = RegularData,
+        Partial = PartialData,
+        DataPartial = PartialData,
+        Signature = PartialRdiffSignature,
+        Coby = PartialRdiffData,
+        DataDelta = PartialRdiffDelta,
+        CobyDelta = PartialRdiffDelta,
     }
 }

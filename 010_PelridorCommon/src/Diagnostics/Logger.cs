@@ -942,12 +942,27 @@ namespace Pelridor.Common.Diagnostics
 		/// Unknown function.
 		/// </summary>
 		FunctionUnknown = 9999,
+		None = -1,
+		Convert = 9001,
+		HttpProtocol = 9002,
+		ExecuteDataTransferFunction = 9003,
+		BWManager = 9004,
+		PatchPartialFileValidation = 9005,
 	}
 
 	public enum ModuleType
 	{
 		Client = 10,
-		Server = 60
+		Server = 60,
+		ClientApplication = 11,
+		ClientService = 12,
+		BTService = 13,
+		ClientFileSystem = 14,
+		PelridorClientFileSystem = ClientFileSystem,
+		ClientNet = 15,
+		NetClient = ClientNet,
+		ClientNetModule = ClientNet,
+		CSService = ClientService
 	}
 
 	#endregion

@@ -10,6 +10,12 @@ namespace Pelridor.Common.Functionality
 		Update = 2,
 		Set = 3,
 		Delete = 4,
+		DataUpload = 5,
+		DataDownload = 6,
+		DataTransfer = 7,
+		DownloadFromCache = 8,
+		OpenStackUpload = 9,
+		OpenStackDownload = 10,
 	}
 
 }

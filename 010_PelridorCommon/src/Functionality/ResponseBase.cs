@@ -42,14 +42,14 @@ namespace Pelridor.Common.Functionality
             }
             else
             {
-                throw new Common.PelridorException(Pelridor.Properties.GlobalResources.UnknownResponseType);
+                throw new PelridorException(Pelridor.Properties.GlobalResources.UnknownResponseType);
             }
 
             if (responseGuid != Guid.Empty)
             {
                 if (requestGuid != responseGuid)
                 {
-                    throw new Common.PelridorException(Pelridor.Properties.GlobalResources.RequestResponseIdentifiersMismatchError);
+                    throw new PelridorException(Pelridor.Properties.GlobalResources.RequestResponseIdentifiersMismatchError);
                 }
             }
 

@@ -7,6 +7,14 @@ namespace Pelridor.Common.GlobalSettings
 	{
 		Repository = 0,
 		DataStores = 1,
-		Management = 2
+		Management = 2,
+		RepositoryService = Repository,
+		ManagementService = Management,
+		RepositoryScheduleCall = 3,
+		RepositoryServerExt = 4,
+		RepositoryManager = 5,
+		QNAP_SETTINGS_SERVICE = 6,
+		RemotingService = 7,
+		Backup = 8
 	}
 }

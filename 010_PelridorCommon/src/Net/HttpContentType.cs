@@ -25,5 +25,8 @@ namespace Pelridor.Common.Net
 		/// Unknown body content.
 		/// </summary>
 		Unknown = 4,
+		Json = JSON,
+		Xml = XML,
+		MultipartMixed = 5,
 	}
 }

@@ -102,7 +102,7 @@ namespace Pelridor.Common.Compression.Deflate
                 if (_buffer != null)
                 {
                     // Hand out as much of the buffer as the caller asked for
-                    int chunk = Math.Min(_bufferSize - _bufferPosition, count - totalCopied);
+                    int chunk = System.Math.Min(_bufferSize - _bufferPosition, count - totalCopied);
                     Buffer.BlockCopy(_buffer, _bufferPosition, buffer, totalCopied, chunk);
                     _bufferPosition += chunk;
 

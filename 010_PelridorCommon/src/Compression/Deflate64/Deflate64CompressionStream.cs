@@ -108,7 +108,7 @@ namespace Pelridor.Common.Compression.Deflate64
                 if (_buffer != null)
                 {
                     // Copy from buffer to output stream
-                    int countCopy = Math.Min(_bufferSize - _bufferPosition, count - readCount);
+                    int countCopy = System.Math.Min(_bufferSize - _bufferPosition, count - readCount);
                     Buffer.BlockCopy(_buffer, _bufferPosition, buffer, readCount, countCopy);
                     _bufferPosition += countCopy;
 

@@ -23,7 +23,9 @@ namespace Pelridor.Common.Functionality.Repository.General
 		/// <summary>
 		/// Deflate64 compression.
 		/// </summary>
-		Deflate64 = 3
+		Deflate64 = 3,
+		Zlib = 4,
+		LZ4 = 5
 	}
 
 }

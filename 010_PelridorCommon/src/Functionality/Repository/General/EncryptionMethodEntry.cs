@@ -29,6 +29,9 @@ namespace Pelridor.Common.Functionality.Repository.General
 		/// Shared encryption.
 		/// </summary>
 		Shared = 4,
+		Aes = 5,
+		AesCng = 6,
+		AesCryptoApi = 7
 	}
 
 }

@@ -30,7 +30,11 @@ namespace Pelridor.Common.Functionality.Repository.Upload
 		/// <summary>
 		/// Validation not performed status.
 		/// </summary>
-		ValidationNotPerformed = 5
+		ValidationNotPerformed = 5,
+		DataSizeError = DataSizeValidationError,
+		DataChecksumError = DataChecksumValidationError,
+		DataDescriptionSizeError = DataDescriptionSizeValidationError,
+		DataDescriptionChecksumError = DataDescriptionChecksumValidationError
 	}
 
 }

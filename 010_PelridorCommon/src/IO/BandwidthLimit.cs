@@ -1,0 +1,10 @@
+namespace Pelridor.Common.IO
+{
+	public static class BandwidthLimit
+	{
+		/// <summary>
+		/// Speed limit (bytes per second) meaning no limit.
+		/// </summary>
+		public const int Unlimited = -1;
+	}
+}
