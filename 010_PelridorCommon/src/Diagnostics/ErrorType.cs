@@ -417,7 +417,7 @@ namespace Pelridor.Common.Diagnostics
         AmazonUnsupportedRequest = UnknownAmazonS3Request,
         Undefined = UnknownError,
         ELUnknownError = UnknownError,
-        AccountEntryNotFound = 1011,
+        AccountEntryNotFound = InvalidUserNameOrPassword,
         SessionExpired = 1012,
         SessionExpiredError = SessionExpired,
         ReadRequestError = 3028,

@@ -939,6 +939,15 @@ namespace Pelridor.Common.Diagnostics
 		FunctionExecute = 9000,
 
 		/// <summary>
+		/// DeleteVersionByPaths function.
+		/// </summary>
+		FunctionDeleteVersionByPaths = 9010,
+		/// <summary>
+		/// GetResellerId function.
+		/// </summary>
+		FunctionGetResellerId = 9011,
+
+		/// <summary>
 		/// Unknown function.
 		/// </summary>
 		FunctionUnknown = 9999,

@@ -149,5 +149,14 @@ namespace Pelridor.Common.Functionality.Repository.General
         /// </summary>
         [DataMember(IsRequired = false, Order = 10)]
         public bool ShouldSkipLog { get; set; }
+
+        [DataMember(IsRequired = false, Order = 11)]
+        public string PlainTextPassword { get; set; }
+
+        [DataMember(IsRequired = false, Order = 12)]
+        public string AdministratorUserName { get; set; }
+
+        [DataMember(IsRequired = false, Order = 13)]
+        public string AdministratorPlainTextPassword { get; set; }
 	}
 }

@@ -42,5 +42,8 @@ namespace Pelridor.Common.Functionality.Repository.General
 
 		[DataMember(Order = 8)]
 		public string InfrastuctureSerialNumber { get; set; }
+
+		[DataMember(Order = 9)]
+		public System.Collections.Generic.Dictionary<string, string> InfrastuctureProperties { get; set; }
 	}
 }
