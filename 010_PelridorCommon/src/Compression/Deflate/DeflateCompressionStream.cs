@@ -103,7 +103,7 @@ namespace Pelridor.Common.Compression.Deflate
                 {
                     // Hand out as much of the buffer as the caller asked for
                     int chunk = System.Math.Min(_bufferSize - _bufferPosition, count - totalCopied);
-                    Buffer.BlockCopy(_buffer, _bufferPosition, buffer, totalCopied, chunk);
+                    Buffer.BlockCopy(_buffer, _bufferPosition, buffer, offset + totalCopied, chunk);
                     _bufferPosition += chunk;
 
                     if (_bufferPosition == _bufferSize)

@@ -109,7 +109,7 @@ namespace Pelridor.Common.Compression.Deflate64
                 {
                     // Copy from buffer to output stream
                     int countCopy = System.Math.Min(_bufferSize - _bufferPosition, count - readCount);
-                    Buffer.BlockCopy(_buffer, _bufferPosition, buffer, readCount, countCopy);
+                    Buffer.BlockCopy(_buffer, _bufferPosition, buffer, offset + readCount, countCopy);
                     _bufferPosition += countCopy;
 
                     if (_bufferPosition == _bufferSize)
