@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using Pelridor.Common.SQLite;
 using Pelridor.Common.Utils;
-using Pelridor.Properties;
+using Pelridor.Client.ClientService.Properties;
 
 namespace Pelridor.Client.ClientService.BriefcaseDB
 {

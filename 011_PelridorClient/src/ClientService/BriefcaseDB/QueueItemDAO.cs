@@ -4,7 +4,7 @@ using System.Data.Common;
 using Pelridor.Common.SQLite;
 using Pelridor.Common.Utils;
 using ClientCommon = Pelridor.Client.Common.Entities;
-using Pelridor.Properties;
+using Pelridor.Client.ClientService.Properties;
 
 namespace Pelridor.Client.ClientService.BriefcaseDB
 {
