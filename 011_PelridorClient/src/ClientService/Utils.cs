@@ -14,12 +14,9 @@ using System.ServiceProcess;
 using System.Text;
 using Pelridor.Common;
 using Pelridor.Common.Input;
-using Pelridor.Client.Io.Input;
 using Pelridor.Client.Common;
 using System.Security.Cryptography;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.ClientService.Exceptions;
-using Pelridor.Client.Io.Processes;
 using Pelridor.Client.ClientService.Managers;
 using System.Management;
 using System.Runtime.InteropServices;
@@ -28,7 +25,6 @@ using System.DirectoryServices.AccountManagement;
 using Pelridor.Common.Net;
 using System.Reflection;
 using Pelridor.Client.Net;
-using Pelridor.Client.Common.Selection;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net.Integration.AD;
 using Pelridor.Common.Runtime;
@@ -115,7 +111,7 @@ namespace Pelridor.Client.ClientService
 
                 // AuthorizationInProgress counts as ready, as does OK. Any other result is thrown
                 // with its enum name as the message.
-                if (result != LoginResult.OK && result != LoginResult.AuthorizationInProgress)
+                if (result != LoginResult.Success && result != LoginResult.AuthorizationInProgress)
                 {
                     throw new AuthorizationException(result.ToString());
                 }

@@ -10,7 +10,6 @@ using Pelridor.Client.Net.Storage;
 using System.Threading;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common.Win32;
-using Pelridor.Client.FileSystem.FTP;
 using Pelridor.Properties;
 using System.Net.Sockets;
 using Pelridor.Client.Common.LogDB;
@@ -328,7 +327,7 @@ namespace Pelridor.Client.ClientService.Managers
                                         {                                            
                                             useChanck = true;
                                         }
-                                        if (backupSet.DeduplicationType == BackupSet.Deduplication.No && BackupHelper.IsPartialFile(file_stream.Length) && !nonCompress)
+                                        if (backupSet.DeduplicationType == BackupSet.Deduplication.Non && BackupHelper.IsPartialFile(file_stream.Length) && !nonCompress)
                                         {
                                             useRdiff = true;
                                         }
