@@ -49,6 +49,7 @@ namespace Pelridor.Common
         public const int FileUtilIdleInterval = 1000;
 
         public const string BackgroundWriterTaskName = "Pelridor BackgroundWriter";
+        public const string BackgroundReaderTaskName = "Pelridor BackgroundReader";
         public const string TemporaryFileNameFormat = "{0}.{1}";
         public const string TemporaryFileNameExtension = "tmp";
 

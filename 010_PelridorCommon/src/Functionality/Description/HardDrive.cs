@@ -91,3 +91,15 @@ namespace Pelridor.Common.Functionality.Description
         public string Value { get; set; }
     }
 }
+
+namespace Pelridor.Common.Functionality.Description
+{
+    /// <summary>
+    /// Whether an upload task was started by the user or by the scheduler.
+    /// </summary>
+    public enum BackupType
+    {
+        Manual = 0,
+        Scheduled = 1,
+    }
+}

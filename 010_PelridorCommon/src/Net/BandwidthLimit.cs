@@ -1,4 +1,4 @@
-namespace Pelridor.Common.IO
+namespace Pelridor.Common.Net
 {
 	public static class BandwidthLimit
 	{
