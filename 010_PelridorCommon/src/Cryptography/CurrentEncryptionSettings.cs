@@ -20,7 +20,9 @@ namespace Pelridor.Common.Cryptography
             /// <summary>
             /// Represents a custom encryption key.
             /// </summary>
-            Custom
+            Custom,
+
+            DefaultKey = Default
         }
         private CurrentEncryptionSettings.Type type;
         private string checksum;   
