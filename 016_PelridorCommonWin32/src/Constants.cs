@@ -58,6 +58,7 @@ namespace Pelridor.Common.Win32
         #region Pelridor.Common.IO
         public static readonly string RdiffApplicationFileName = "rdiff.exe"; 
         public static readonly string RdiffMonoApplicationFileName = "rdiff";
+        public static readonly string RdiffMonoForceArgument = "--force ";
         public static readonly string RdiffVersion = "0.9.7";
         public static readonly string RdiffCreateSignatureCommandName = "Create Signature";
         public static readonly string RdiffCreateDeltaCommandName = "Create Delta";

@@ -30,7 +30,10 @@ namespace Pelridor.Common.Win32.Rdiff
                 process.StartInfo.FileName = RuntimeInfo.IsWindows
                     ? Path.Combine(CurrentAssembly.GetDirectory(), Constants.RdiffApplicationFileName)
                     : Constants.RdiffMonoApplicationFileName;
-                process.StartInfo.Arguments = command.getArguments();
+                // rdiff 0.9.7 overwrites its output files; later versions do that only when forced.
+                process.StartInfo.Arguments = RuntimeInfo.IsWindows
+                    ? command.getArguments()
+                    : Constants.RdiffMonoForceArgument + command.getArguments();
                 process.StartInfo.UseShellExecute = false;
                 process.StartInfo.CreateNoWindow = true;
                 process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;

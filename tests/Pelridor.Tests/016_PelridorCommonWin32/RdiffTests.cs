@@ -33,6 +33,8 @@ namespace Pelridor.Tests.CommonWin32
             File.WriteAllBytes(newPath, newData);
             ManualResetEvent abort = new ManualResetEvent(false);
 
+            // an old signature file in the way is overwritten, as rdiff 0.9.7 does
+            File.WriteAllText(Path.Combine(directory, "old.sig"), "stale");
             SignatureFile signature = SignatureFile.Define(Path.Combine(directory, "old.sig"));
             Assert.True(CreateSignatureCommand.Execute(oldPath, signature, 2048, true, abort).IsSuccess);
             DeltaFile delta = DeltaFile.Define(directory, "dlt", true);
