@@ -25,15 +25,12 @@ using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.Net;
 using Pelridor.Client.Net.Integration.AD;
 using Pelridor.Common;
-using Pelridor.Common.DBMS;
-using Pelridor.Common.Misc;
 using Pelridor.Common.Net;
 using Pelridor.Common.Runtime;
 using Pelridor.Common.Utils;
 using Pelridor.Common.Win32;
 using Pelridor.Properties;
 using System.ServiceProcess;
-using Pelridor.Client.Common.Permissions;
 using System.Security.AccessControl;
 using Pelridor.Client.FileSystem;
 using System.Security.Cryptography;
@@ -258,12 +255,12 @@ namespace Pelridor.Client.ClientApplication
                     }
 
 
-                    if (Utils.GetAuthenticationMode() == AuthenticationMode.Domain)
+                    if (ClientService.Utils.GetAuthenticationMode() == AuthenticationMode.Domain)
                     {
-                        if (!Utils.IsGroupMember())
+                        if (!ClientService.Utils.IsGroupMember())
                         {
                             //Can't use localized strings from group policy string! The policy 'user context' server might not be loaded!
-                            Utils.LastError = string.Format(AppResources.DomainNotGroupMemberErrorFormat,
+                            Forms.Utils.LastError = string.Format(AppResources.DomainNotGroupMemberErrorFormat,
                                 BrandParameters.ProductName,
                                 ADManager.StandardGroupName,
                                 ADManager.AdvancedGroupName);
@@ -272,7 +269,7 @@ namespace Pelridor.Client.ClientApplication
 
                     // In domain mode the service is hosted in this process and must be stopped in
                     // the finally block below.
-                    if (Utils.GetAuthenticationMode() == AuthenticationMode.Domain)
+                    if (ClientService.Utils.GetAuthenticationMode() == AuthenticationMode.Domain)
                     {
                         myService = new PelridorService();
                         myService.OnStartDebug(null);

@@ -9,7 +9,6 @@ namespace Pelridor.Client.ClientApplication.Controller
     using Pelridor.Client.Common.Entities;
     using Pelridor.Client.Common.Remote;
     using Pelridor.Client.GlobalSettings;
-    using Pelridor.Client.GlobalSettings.Common;
     using Pelridor.Client.ClientService;
     using Pelridor.Properties;
     using NLog;
@@ -19,7 +18,6 @@ namespace Pelridor.Client.ClientApplication.Controller
     using Pelridor.Common.Runtime;
     using Microsoft.Win32;
     using System.Threading;
-    using WinFormsSplashWPF;
 
     internal static class AccountController
     {
@@ -37,7 +35,9 @@ namespace Pelridor.Client.ClientApplication.Controller
 
             try
             {
-                if (ClientService.Utils.GetAuthenticationMode() != AuthenticationMode.Local)
+                // Under Mono there is no service control manager: the service runs as its own
+                // process and the ServiceWorking call below probes it over remoting.
+                if (ClientService.Utils.GetAuthenticationMode() != AuthenticationMode.Local && !RuntimeInfo.IsMonoRuntime)
                 {
                     try
                     {

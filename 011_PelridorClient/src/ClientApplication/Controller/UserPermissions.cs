@@ -1,5 +1,4 @@
 using Pelridor.Common.Functionality.Description;
-using Pelridor.Client.Common.Remote.Entities;
 using Pelridor.Client.Common.Entities;
 
 namespace Pelridor.Client.ClientApplication.Controller

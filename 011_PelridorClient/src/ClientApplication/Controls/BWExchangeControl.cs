@@ -1,5 +1,4 @@
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Helpers;
 using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.Common.Remote;
 using Pelridor.Properties;

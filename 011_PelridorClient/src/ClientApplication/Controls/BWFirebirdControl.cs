@@ -6,6 +6,7 @@ using Pelridor.Client.ClientApplication.Remote;
 
 namespace Pelridor.Client.ClientApplication.Controls
 {
+	using Properties = Pelridor.Properties;
 	public partial class BWFirebirdControl : Pelridor.Client.ClientApplication.Controls.BackupWizardControl
 	{
 		/// <summary>

@@ -5,9 +5,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.NetCommon;
-using Pelridor.Client.NetCommon.Extenders;
-using Pelridor.Client.NetCommon.ModulesConfiguration;
 
 using Microsoft.Win32;
 

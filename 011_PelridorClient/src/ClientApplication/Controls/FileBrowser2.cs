@@ -19,7 +19,6 @@ using LogicNP.FolderViewControl;
 using LogicNP.FileViewControl;
 using System.IO;
 using System.Threading;
-using Pelridor.Client.Common.SOAP;
 using Pelridor.Common.Win32;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;

@@ -9,15 +9,12 @@ using System.Threading;
 using System.Windows.Forms;
 using NLog;
 using Pelridor.Client.ClientApplication.Controller;
-using Pelridor.Client.ClientApplication.Dialogs;
 using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.Common;
-using Pelridor.Client.Common.ClientCacheDB;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Client.Common.Utils;
 using Pelridor.Client.GlobalSettings;
-using Pelridor.Client.LocalOptions;
 using Pelridor.Common.Runtime;
 using Pelridor.Common.Utils;
 
@@ -25,6 +22,7 @@ using Pelridor.Common.Utils;
 
 namespace Pelridor.Client.ClientApplication.Forms
 {
+    using Properties = Pelridor.Properties;
     public class BackupStatus : FormExt
     {
         private static readonly Logger nlogger = LogManager.GetCurrentClassLogger();

@@ -7,6 +7,7 @@ using System;
 using System.Windows.Forms;
 
 namespace Pelridor.Client.ClientApplication.Forms {
+  using Properties = Pelridor.Properties;
   public partial class ChangeEncryptionKey : Form {
     public ChangeEncryptionKey()
     {

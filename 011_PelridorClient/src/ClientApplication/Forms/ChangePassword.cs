@@ -7,6 +7,7 @@ using System;
 using System.Windows.Forms;
 
 namespace Pelridor.Client.ClientApplication.Forms {
+  using Properties = Pelridor.Properties;
   public partial class ChangePassword : Form {
     /// <summary>
     /// Returns the first new-password box; after OK it equals the confirmation box.

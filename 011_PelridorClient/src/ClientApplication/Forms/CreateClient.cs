@@ -23,13 +23,10 @@ using NLog;
 using Pelridor;
 using Pelridor.Properties;
 using Pelridor.Client.ClientApplication.Controls;
-using Pelridor.Client.ClientApplication.Database;
-using Pelridor.Client.ClientApplication.Startup;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Common.Security;
 using Pelridor.Common.Utils;
 using File = System.IO.File;
-using Pelridor.Common.Network.Base;
 using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.ClientApplication.Forms;
 

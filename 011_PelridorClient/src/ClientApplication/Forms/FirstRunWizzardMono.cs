@@ -12,7 +12,6 @@
 using Pelridor.Properties;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.ClientApplication.Remote;
-using Pelridor.Client.ClientApplication.Updates;
 using Pelridor.Client.Common.Entities;
 using System;
 using System.ComponentModel;

@@ -5,6 +5,7 @@ using Pelridor.Client.ClientApplication.Controls;
 
 namespace Pelridor.Client.ClientApplication.Forms
 {
+	using Properties = Pelridor.Properties;
 	partial class LogDetailesList
 	{
 		private IContainer components;

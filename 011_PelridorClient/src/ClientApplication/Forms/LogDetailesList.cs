@@ -14,6 +14,7 @@ using Pelridor.Client.ClientApplication.Remote;
 
 namespace Pelridor.Client.ClientApplication.Forms
 {
+	using Properties = Pelridor.Properties;
 	public partial class LogDetailesList : Form
 	{
 		public LogDetailesList()

@@ -16,6 +16,7 @@ using Pelridor.Common.Runtime;
 
 namespace Pelridor.Client.ClientApplication.Forms
 {
+	using Properties = Pelridor.Properties;
 	public partial class LogDetails : Form
 	{
 		private LogEntry logEntry;

@@ -13,17 +13,9 @@ using NLog;
 using Pelridor.Client.ClientApplication.Controls;
 using Pelridor.Client.ClientApplication.Controller;
 using Pelridor.Client.ClientApplication.Remote;
-using Pelridor.Client.Common.Backup;
-using Pelridor.Client.Common.Backup.Configuration;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Installation;
-using Pelridor.Client.Common.Security;
-using Pelridor.Client.Common.Transfer;
 using Pelridor.Client.GlobalSettings;
-using Pelridor.Client.Setup.Common.Installation;
-using Pelridor.Client.Setup.Common.VersionControl;
 using Pelridor.Common.IO;
-using Pelridor.Common.Shell;
 using Pelridor.Properties;
 using System;
 using System.Collections.Generic;
@@ -45,6 +37,7 @@ using Pelridor.Client.Net.Repository;
 
 namespace Pelridor.Client.ClientApplication.Forms
 {
+	using Properties = Pelridor.Properties;
 	/// <summary>
 	/// Main form
 	/// </summary>

@@ -15,12 +15,13 @@ using Pelridor.Client.Common.Entities;
 using Pelridor.Client.ClientApplication.Controls;
 using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.GlobalSettings;
-using Pelridor.Client.Common.Remote.ExchangeBase;
+using static Pelridor.Client.Common.Remote.ExchangeBase;
 using System.Drawing;
 using System.Text.RegularExpressions;
 
 namespace Pelridor.Client.ClientApplication.Forms
 {
+	using Properties = Pelridor.Properties;
 	public class RestoreExchange : Form
 	{
 		/// <summary>

@@ -22,7 +22,6 @@ using Pelridor.Properties;
 using Pelridor.Client.ClientService.Managers;
 using System.Threading;
 using System.IO;
-using Pelridor.Client.ClientApplication.Other;
 
 namespace Pelridor.Client.ClientApplication.Forms
 {

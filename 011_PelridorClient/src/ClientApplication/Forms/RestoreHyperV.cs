@@ -13,10 +13,7 @@ using Pelridor.Client.ClientApplication.Controls;
 using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Settings;
 using Pelridor.Common;
-using Pelridor.Common.Entities.Settings;
-using Pelridor.FileSystem.Common;
 using Pelridor.Properties;
 
 namespace Pelridor.Client.ClientApplication.Forms {

@@ -13,7 +13,6 @@ using Pelridor.Client.Common;
 using Pelridor.Properties;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.ClientApplication.Controls;
-using Pelridor.Client.Common.Contracts;
 using System.ServiceModel;
 
 using System.Security.Principal;
@@ -21,7 +20,6 @@ using System.DirectoryServices.AccountManagement;
 using System.ServiceProcess;
 using Microsoft.Win32;
 using System.Net.NetworkInformation;
-using Pelridor.Client.Common.Logging;
 using System.Net.Mail;
 using Pelridor.Common;
 using System.Drawing;

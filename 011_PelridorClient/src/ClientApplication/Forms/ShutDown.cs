@@ -7,8 +7,6 @@ using System;
 using System.Windows.Forms;
 using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.GlobalSettings;
-using Pelridor.Entities;
-using BUtil;
 namespace Pelridor.Client.ClientApplication.Forms
 {
 	public class ShutDown : Form
