@@ -15,6 +15,7 @@ using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Net;
 using Pelridor.Client.Net.Repository;
+using Pelridor.Common.Functionality.Description;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Common.Win32;
 using Pelridor.Client.GlobalSettings;

@@ -5,6 +5,7 @@ using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Common.Remote;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Common.Functionality;
+using Pelridor.Common.Functionality.Description;
 using Pelridor.Client.Net.Repository;
 using System.IO;
 using Pelridor.Common.Win32;

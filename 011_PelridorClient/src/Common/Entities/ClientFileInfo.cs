@@ -20,7 +20,7 @@ namespace Pelridor.Client.Common.Entities
         {
         }
 
-        public ClientFileInfo(string projectName, string path, VersionInfo versionInfo, VersionInfo[] versions)
+        public ClientFileInfo(string projectName, string path, VersionInfo versionInfo, VersionInfo[] versions = null)
         {
             this.projectName = projectName;
             this.path = path;

@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Net.Repository;
-using Pelridor.Common.Win32.RawDisk;
+using Pelridor.Common.Functionality.Description;
+using Pelridor.Common.Win32;
 
 namespace Pelridor.Client.Common.Remote
 {

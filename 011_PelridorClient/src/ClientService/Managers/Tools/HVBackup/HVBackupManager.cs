@@ -559,7 +559,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
 					// Each entry is cut back to its volume-relative part and rejoined to the
 					// original volume root, so the recursive call maps it onto the snapshot the
 					// same way.
-					string shortFile = file.Substring(snapshotPath.EndsWith(Path.PathSeparator) ? snapshotPath.Length : snapshotPath.Length + 1);
+					string shortFile = file.Substring(snapshotPath.EndsWith(Path.DirectorySeparatorChar.ToString()) ? snapshotPath.Length : snapshotPath.Length + 1);
 					string longFile = Path.Combine(vmPath.Substring(0,volumePathLength), shortFile);
 					getPaths(snapshotPath, volumePathLength, longFile, result);
 				}
