@@ -292,7 +292,7 @@ namespace Pelridor.Client.ClientService
             // The endpoint is the configured protocol, server and port joined with the relative
             // path of the repository manager service. The Windows user name is sent along with the
             // administrator credentials taken from the settings.
-            UriBuilder uriBuilder = new UriBuilder(serverConnectionSettings.Protocol, serverConnectionSettings.Server, serverConnectionSettings.Port, GlobalSettings.Services.GetRelativeUri(ServiceType.RepositoryManager));
+            UriBuilder uriBuilder = new UriBuilder(serverConnectionSettings.Protocol, serverConnectionSettings.Server, serverConnectionSettings.Port, Pelridor.Common.GlobalSettings.Services.GetRelativeUri(Pelridor.Common.GlobalSettings.ServiceType.RepositoryManager));
             AdministratorCredentials credentials = new AdministratorCredentials
             {
                 UserName = serverConnectionSettings.UserName,
