@@ -867,7 +867,7 @@ namespace Pelridor.Client.ClientService.Managers
                     // An expired session is dropped and rebuilt once before retrying; other
                     // execution errors leave hosts null, and the length check then throws into the
                     // outer catch.
-                    if (ex.SystemResult != null && ex.SystemResult.ErrorType == PluginErrorTypes.InvalidSession)
+                    if (ex.SystemResult != null && ex.SystemResult.ErrorType == Pelridor.Common.Diagnostics.ErrorType.SessionExpired)
                     {
                         CurrentSession.Value = null;
                         Utils.RepositoryReady();
