@@ -126,3 +126,26 @@ namespace Pelridor.Common.Utils
 		}
 	}
 }
+
+namespace Pelridor.Common.Utils
+{
+	public static class Formatter
+	{
+		private static readonly string[] units = { "B", "KB", "MB", "GB", "TB" };
+
+		/// <summary>
+		/// A size in bytes as text in the largest unit it reaches, e.g. 1.5 MB.
+		/// </summary>
+		public static string FormatSize(long size)
+		{
+			double value = size;
+			int unit = 0;
+			while (SizeUnit.KB <= System.Math.Abs(value) && unit < units.Length - 1)
+			{
+				value /= SizeUnit.KB;
+				unit++;
+			}
+			return string.Format("{0:0.##} {1}", value, units[unit]);
+		}
+	}
+}
