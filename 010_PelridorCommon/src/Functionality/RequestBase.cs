@@ -106,6 +106,13 @@ namespace Pelridor.Common.Functionality
             set;
         }
 
+        [DataMemberAttribute(IsRequired = false, Order = 2)]
+        public bool IsAccountModeTurnedOn
+        {
+            get;
+            set;
+        }
+
         public FunctionType FunctionType
         {
             get { return getFunctionType(); }

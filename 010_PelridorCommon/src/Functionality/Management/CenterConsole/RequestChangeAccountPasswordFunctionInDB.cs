@@ -1,0 +1,41 @@
+using Pelridor.Common.Diagnostics;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Pelridor.Common.Security;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class RequestChangeAccountPasswordFunctionInDB : RequestBasicAuth
+    {
+        public const string RelativeUri = "centerConsole/changeAccountPasswordFunctionInDB";
+
+        [DataMember(IsRequired = true, Order = 1)]
+        public int AccountId { get; set; }
+
+        [DataMember(IsRequired = true, Order = 2)]
+        public Password NewPassword { get; set; }
+
+        protected override string getRelativeUri()
+        {
+            return RelativeUri;
+        }
+        protected override OperationType getOperationType()
+        {
+            return OperationType.Update;
+        }
+        protected override Type getRequestType()
+        {
+            return typeof(RequestChangeAccountPasswordFunctionInDB);
+        }
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionChangeAccountPasswordFunctionInDB;
+        }
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseChangeAccountPasswordFunctionInDB);
+        }
+    }
+}

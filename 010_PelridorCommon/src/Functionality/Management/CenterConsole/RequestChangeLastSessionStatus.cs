@@ -1,0 +1,44 @@
+using Pelridor.Common.Diagnostics;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Pelridor.Common.Security;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class RequestChangeLastSessionStatus : RequestBasicAuth
+    {
+        public const string RelativeUri = "centerConsole/changeLastSessionStatus";
+
+        [DataMember(IsRequired = true, Order = 1)]
+        public int AccountId { get; set; }
+
+        [DataMember(IsRequired = true, Order = 2)]
+        public int HostId { get; set; }
+
+        [DataMember(IsRequired = true, Order = 3)]
+        public int SessionStatusId { get; set; }
+
+        protected override string getRelativeUri()
+        {
+            return RelativeUri;
+        }
+        protected override OperationType getOperationType()
+        {
+            return OperationType.Update;
+        }
+        protected override Type getRequestType()
+        {
+            return typeof(RequestChangeLastSessionStatus);
+        }
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionChangeLastSessionStatus;
+        }
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseChangeLastSessionStatus);
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using Pelridor.Common.Diagnostics;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Pelridor.Common.Security;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class RequestGetDisksOnQnap : RequestBasicAuth
+    {
+        public const string RelativeUri = "centerConsole/getDisksOnQnap";
+
+        protected override string getRelativeUri()
+        {
+            return RelativeUri;
+        }
+        protected override OperationType getOperationType()
+        {
+            return OperationType.Get;
+        }
+        protected override Type getRequestType()
+        {
+            return typeof(RequestGetDisksOnQnap);
+        }
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionGetDisksOnQnap;
+        }
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseGetDisksOnQnap);
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using Pelridor.Common.Diagnostics;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Pelridor.Common.Security;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class RequestGetLogOfRunningProjectFromHost : RequestBasicAuth
+    {
+        public const string RelativeUri = "centerConsole/getLogOfRunningProjectFromHost";
+
+        [DataMember(IsRequired = true, Order = 1)]
+        public int AccountId { get; set; }
+
+        [DataMember(IsRequired = true, Order = 2)]
+        public int HostId { get; set; }
+
+        protected override string getRelativeUri()
+        {
+            return RelativeUri;
+        }
+        protected override OperationType getOperationType()
+        {
+            return OperationType.Get;
+        }
+        protected override Type getRequestType()
+        {
+            return typeof(RequestGetLogOfRunningProjectFromHost);
+        }
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionGetLogOfRunningProjectFromHost;
+        }
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseGetLogOfRunningProjectFromHost);
+        }
+    }
+}

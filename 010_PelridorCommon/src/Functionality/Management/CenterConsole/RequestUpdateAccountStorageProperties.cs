@@ -1,0 +1,41 @@
+using Pelridor.Common.Diagnostics;
+using System;
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using Pelridor.Common.Security;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class RequestUpdateAccountStorageProperties : RequestBasicAuth
+    {
+        public const string RelativeUri = "centerConsole/updateAccountStorageProperties";
+
+        [DataMember(IsRequired = true, Order = 1)]
+        public int AccountId { get; set; }
+
+        [DataMember(IsRequired = true, Order = 2)]
+        public string StorageProperties { get; set; }
+
+        protected override string getRelativeUri()
+        {
+            return RelativeUri;
+        }
+        protected override OperationType getOperationType()
+        {
+            return OperationType.Update;
+        }
+        protected override Type getRequestType()
+        {
+            return typeof(RequestUpdateAccountStorageProperties);
+        }
+        protected override FunctionType getFunctionType()
+        {
+            return FunctionType.FunctionUpdateAccountStorageProperties;
+        }
+        protected override Type getResponseType()
+        {
+            return typeof(ResponseUpdateAccountStorageProperties);
+        }
+    }
+}
