@@ -939,15 +939,39 @@ namespace Pelridor.Common.Diagnostics
 		FunctionExecute = 9000,
 
 		/// <summary>
+		/// DeleteVersionByPaths function.
+		/// </summary>
+		FunctionDeleteVersionByPaths = 9010,
+		/// <summary>
+		/// GetResellerId function.
+		/// </summary>
+		FunctionGetResellerId = 9011,
+
+		/// <summary>
 		/// Unknown function.
 		/// </summary>
 		FunctionUnknown = 9999,
+		None = -1,
+		Convert = 9001,
+		HttpProtocol = 9002,
+		ExecuteDataTransferFunction = 9003,
+		BWManager = 9004,
+		PatchPartialFileValidation = 9005,
 	}
 
 	public enum ModuleType
 	{
 		Client = 10,
-		Server = 60
+		Server = 60,
+		ClientApplication = 11,
+		ClientService = 12,
+		BTService = 13,
+		ClientFileSystem = 14,
+		PelridorClientFileSystem = ClientFileSystem,
+		ClientNet = 15,
+		NetClient = ClientNet,
+		ClientNetModule = ClientNet,
+		CSService = ClientService
 	}
 
 	#endregion
