@@ -14,6 +14,8 @@ namespace Pelridor.Common.Win32
         public static readonly string VolumeShadowCopyCreateCommandArgumentsFormat = "-p -script=vshadow.cfg {0}";
         public static readonly string VolumeShadowCopyGetWM2ArgumentsFormat = "-wm2";
         public static readonly string VolumeShadowCopyConfigurationFileName = "vshadow.cfg";
+        public static readonly string VolumeShadowCopyCreateErrorFormat = "vshadow made no shadow copy of {0}.";
+        public static readonly string VolumeShadowCopyCommandErrorFormat = "vshadow {0} failed (exit code {1}).";
         public static readonly string VolumeShadowCopyApplicationFileName_XP = "vshadow_xp.exe";
         public static readonly string VolumeShadowCopyApplicationFileName_Win7_x64 = "vshadow_win7_x64.exe";
         public static readonly string VolumeShadowCopyApplicationFileName_Win7 = "vshadow_win7.exe";
@@ -36,12 +38,17 @@ namespace Pelridor.Common.Win32
         public static readonly string NameWMIPropertyName = "Name";
         public static readonly string DescriptionWMIPropertyName = "Description";
         public static readonly string CaptionWMIPropertyName = "Caption";
+        public static readonly string ProcessorInfoFormat = "{0}{1}{2}{3}";
         public static readonly string FileCopyScriptFileName = "FileCopy.bat";
         public static readonly string FileCopyExecuteCommandArgumentsFormat = "\"{0}\" \"{1}\""; 
         public static readonly string DriveLetterFormat = "{0}:"; 
         public static readonly string ServiceRegistryKeyFormat = "System\\CurrentControlSet\\Services\\{0}"; 
         public static readonly string ImagePathRegistryValue = "ImagePath";
+        public static readonly string ServiceControlApplicationFileName = "sc.exe";
+        public static readonly string ServiceRecoveryActionsArgumentsFormat = "failure \"{0}\" reset= {1} actions= {2}/{5}/{3}/{5}/{4}/{5}";
+        public static readonly string ServiceRecoveryActionsErrorFormat = "Unable to set the recovery actions of service {0} (sc.exe exit code {1}).";
         public static readonly string OSVersionNameStringFormat = "{0} {1}";
+        public static readonly string RawDiskOpenErrorFormat = "Unable to open {0} (error {1}).";
         #region Pelridor.Shell
         public static readonly string NetworkShareDeleteCommandArgumentsFormat = "use \"{0}\" /DELETE";
         public static readonly string NetworkShareCreateCommandArgumentsFormat = "use \"{0}\" /USER:{1} {2}";
@@ -50,6 +57,8 @@ namespace Pelridor.Common.Win32
         #endregion
         #region Pelridor.Common.IO
         public static readonly string RdiffApplicationFileName = "rdiff.exe"; 
+        public static readonly string RdiffMonoApplicationFileName = "rdiff";
+        public static readonly string RdiffMonoForceArgument = "--force ";
         public static readonly string RdiffVersion = "0.9.7";
         public static readonly string RdiffCreateSignatureCommandName = "Create Signature";
         public static readonly string RdiffCreateDeltaCommandName = "Create Delta";
