@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using NLog;
 using Autodocs.ServiceModel.Web;
-using Pelridor.Common.Logging;
 using Pelridor.Common.SCMService;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.RepositoryAPI;
