@@ -25,7 +25,7 @@ namespace Pelridor.Client.Common
 
             Buffer.BlockCopy(buffer, 0, macBytes, 0, FinderResponse.macLength);
 
-            return macBytes.GetHexString();
+            return Pelridor.Common.Conversion.HexConverter.GetHexString(macBytes);
         }
 
         private static byte[] findTag(byte tagId, byte[] buffer)

@@ -158,7 +158,7 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
                     else
                     {
                         result += database.ExecuteNonQuery(
-                            cmdText: string.Format(DatabaseResources.InsertBriefcaseMultipleQueryFormat, batchQuery)
+                            commandText: string.Format(DatabaseResources.InsertBriefcaseMultipleQueryFormat, batchQuery)
                         );
                         batchCount = 0;
                         batchQuery = string.Empty;
@@ -170,7 +170,7 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
                 if (batchCount != 0)
                 {
                     result += database.ExecuteNonQuery(
-                        cmdText: string.Format(DatabaseResources.InsertBriefcaseMultipleQueryFormat, batchQuery)
+                        commandText: string.Format(DatabaseResources.InsertBriefcaseMultipleQueryFormat, batchQuery)
                     );
                 }
             }

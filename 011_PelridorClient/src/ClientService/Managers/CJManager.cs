@@ -60,12 +60,12 @@ namespace Pelridor.Client.ClientService.Managers
             {
                 try
                 {
-                    if (FileSystem.IsFileExist(path))
+                    if (Pelridor.Common.Win32.IO.FileSystem.IsFileExist(path))
                     {
                         ret = false;
                         break;
                     }
-                    else if (!FileSystem.IsDirectoryEmpty(path))
+                    else if (!Pelridor.Common.Win32.IO.FileSystem.IsDirectoryEmpty(path))
                     {
                         ret = false;
                         break;

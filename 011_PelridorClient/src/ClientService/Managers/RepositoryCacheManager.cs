@@ -1,4 +1,5 @@
 using NLog;
+using Pelridor.Common.Diagnostics;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Net;
 using Pelridor.Client.Net.Repository;

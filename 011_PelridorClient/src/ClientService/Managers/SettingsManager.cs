@@ -11,6 +11,7 @@ using System.IO;
 using System.Xml.Serialization;
 using Pelridor.Client.ClientService.Properties;
 using NLog;
+using Pelridor.Common.Diagnostics;
 using Pelridor.Properties;
 using Pelridor.Common.Utils;
 using Pelridor.Client.Common.LogDB;

@@ -8,6 +8,7 @@ using Pelridor.Client.Net.Repository;
 using Pelridor.Common.Threading;
 using UserLog = Pelridor.Client.Net.Repository.UserLog;
 using NLog;
+using Pelridor.Common.Diagnostics;
 
 namespace Pelridor.Client.ClientService.Managers
 {
