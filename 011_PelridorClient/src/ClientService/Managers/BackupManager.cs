@@ -10,6 +10,7 @@ using System.Configuration;
 using System.Runtime.Serialization;
 using Microsoft.Win32;
 using NLog;
+using PelridorErrorType = Pelridor.Common.Diagnostics.ErrorType;
 using Pelridor.Properties;
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;

@@ -16,6 +16,7 @@ using Pelridor.Client.Common.LogDB;
 using Pelridor.Client.ClientService.Managers.Tools;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting;
+using PelridorErrorType = Pelridor.Common.Diagnostics.ErrorType;
 
 namespace Pelridor.Client.ClientService.Managers
 {

@@ -27,7 +27,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
             {
                 fbc.Open();
                 // Read version number
-                Int32 ver = fbc.ServerVersionNumber;
+                string ver = fbc.ServerVersion;
                 fbc.Close();
             }
             return true;
