@@ -1,0 +1,40 @@
+using System;
+using Pelridor.Client.ClientService.Remote;
+using Pelridor.Client.Common;
+using Pelridor.Client.Common.Remote;
+using Xunit;
+
+namespace Pelridor.Tests.ClientService
+{
+    public class RemotingTests
+    {
+        private const int port = 18911;
+
+        private static void startService()
+        {
+            IPCHelper.SetupServer(port, typeof(Others));
+        }
+
+        [Fact]
+        public void ServiceWorkingAnswersTrueOverRemoting()
+        {
+            // The service side runs in its own application domain, as it runs in its own process:
+            // a server and a client TCP channel cannot be registered in one domain.
+            AppDomain service = AppDomain.CreateDomain("service", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                service.DoCallBack(startService);
+
+                IPCHelper.SetupClient(null);
+                OthersBase others = (OthersBase)IPCHelper.ConnectToService(typeof(OthersBase), "tcp://localhost:" + port + "/" + typeof(Others).Name);
+
+                Assert.True(others.ServiceWorking());
+            }
+            finally
+            {
+                IPCHelper.CloseClientChannel();
+                AppDomain.Unload(service);
+            }
+        }
+    }
+}
