@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using Pelridor.Client.ClientService.BriefcaseDB;
+using Pelridor.Client.Common.Entities;
+using Xunit;
+
+namespace Pelridor.Tests.ClientService
+{
+    public class BriefcaseDatabaseTests
+    {
+        [Fact]
+        public void QueueAndHistoryAreStoredUpdatedAndDeleted()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "briefcase-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(directory);
+            try
+            {
+                BriefcaseDatabase.Open(directory, "user");
+                DateTime created = new DateTime(2026, 12, 16, 10, 0, 0);
+                BriefcaseDatabase.InsertToQueue(new[]
+                {
+                    new QueueItemEntity(new QueueItem(@"C:\brief\a.txt", created, QueueItemOperationType.Create, QueueItemStatus.ToSynchronize)),
+                    new QueueItemEntity(new QueueItem(@"C:\brief\o'neil.txt", created, QueueItemOperationType.Update, QueueItemStatus.ToSynchronize)),
+                    new QueueItemEntity(new QueueItem(@"C:\brief\c.txt", created, QueueItemOperationType.Delete, QueueItemStatus.ToSynchronize))
+                });
+
+                Assert.Equal(3, BriefcaseDatabase.GetQueue().Length);
+                Assert.Equal(2, BriefcaseDatabase.GetQueue(2).Length);
+                QueueItem item = BriefcaseDatabase.GetQueueItem(@"C:\brief\o'neil.txt");
+                Assert.Equal(QueueItemOperationType.Update, item.OperationType);
+                Assert.Equal(created, item.CreationDate);
+
+                BriefcaseDatabase.UpdateQueue(QueueItemStatus.Suspended);
+                Assert.Equal(QueueItemStatus.Suspended, BriefcaseDatabase.GetQueueItem(@"C:\brief\a.txt").Status);
+                BriefcaseDatabase.DeleteFromQueue(@"C:\brief\a.txt");
+                Assert.Null(BriefcaseDatabase.GetQueueItem(@"C:\brief\a.txt"));
+
+                BriefcaseDatabase.InsertToHistory(new HistoryItem(@"C:\brief\c.txt", created, created.AddMinutes(1), QueueItemOperationType.Delete));
+                Assert.Single(BriefcaseDatabase.GetHistory(10));
+
+                BriefcaseDatabase.DeleteAll();
+                Assert.Empty(BriefcaseDatabase.GetQueue());
+                Assert.Empty(BriefcaseDatabase.GetHistory(10));
+            }
+            finally
+            {
+                BriefcaseDatabase.Close();
+                Directory.Delete(directory, true);
+            }
+        }
+    }
+}
