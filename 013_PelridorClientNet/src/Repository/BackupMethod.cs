@@ -23,6 +23,13 @@ namespace Pelridor.Client.Net.Repository
 		/// <summary>
 		/// Partial incremental file version.
 		/// </summary>
-		PartialIncremental
+		PartialIncremental,
+
+		/// <summary>
+		/// The names 011 uses for a differential and a regular (compressed) version.
+		/// </summary>
+		Differential = PartialDifferential,
+
+		Compressed = Regular
 	}
 }

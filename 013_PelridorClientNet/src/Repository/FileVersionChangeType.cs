@@ -8,11 +8,11 @@ namespace Pelridor.Client.Net.Repository
 		/// <summary>
 		/// File version has been created.
 		/// </summary>
-		Created,
+		Create,
 
 		/// <summary>
 		/// File version has been deleted.
 		/// </summary>
-		Deleted
+		Delete
 	}
 }

@@ -141,7 +141,7 @@ namespace Pelridor.Client.Net.Repository
         /// </summary>
         /// <param name="encryptionKey">current encryption key</param>
         /// <returns>returns encryption method</returns>
-        private static EncryptionMethod getEncryptionMethod(EncryptionKey encryptionKey)
+        internal static EncryptionMethod getEncryptionMethod(EncryptionKey encryptionKey)
         {
             EncryptionMethod encryptionMethod;
             if (encryptionKey is CustomEncryptionKey)
