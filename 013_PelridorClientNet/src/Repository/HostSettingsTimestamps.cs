@@ -3,7 +3,6 @@ namespace Pelridor.Client.Net.Repository
     using System;
     
     using Pelridor.Client.Net.HTTP.Client;
-    using Pelridor.Client.Net.Repository.DataTransfer;
 
     /// <summary>
     /// Contains timestamp of latest user and admin host settings update.

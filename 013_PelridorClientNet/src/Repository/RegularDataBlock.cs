@@ -6,7 +6,6 @@ namespace Pelridor.Client.Net.Repository
     using Pelridor.Common;
     using Pelridor.Common.Data;
     using Pelridor.Common.Diagnostics;
-    using Pelridor.Common.Functionality.Repository.DataTransfer;
     using Pelridor.Common.Storage;
 
     public class RegularDataBlock : DataBlock

@@ -1,7 +1,6 @@
 using Pelridor.Client.Net.Storage;
 using Pelridor.Common.Cryptography;
 using Pelridor.Common.Serialization;
-using Pelridor.Common.Win32.Impersonation;
 
 namespace Pelridor.Client.Net.Repository
 {

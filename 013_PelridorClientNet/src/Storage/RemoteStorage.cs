@@ -6,7 +6,6 @@ using Pelridor;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net.Repository.Cache;
 using Pelridor.Client.Net.HTTP;
-using Pelridor.Client.Net.Serialization;
 using Pelridor.Client.Net.Storage.Implementations;
 using Pelridor.Common;
 using Pelridor.Common.Conversion;

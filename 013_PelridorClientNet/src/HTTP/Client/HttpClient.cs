@@ -583,7 +583,7 @@ namespace Pelridor.Client.Net.HTTP.Client
             return new DefaultClient(serverAddress);
         }
 
-        public static HttpClient GetAmazon(RegionEndpoint regionEndpoint, Protocol communicationProtocol, string accessKey, string secretAccessKey, string sessionToken)
+        public static HttpClient GetAmazon(RegionEndpoint regionEndpoint, Amazon.S3.Protocol communicationProtocol, string accessKey, string secretAccessKey, string sessionToken)
         {
             return new AmazonS3Client(regionEndpoint, communicationProtocol, accessKey, secretAccessKey, sessionToken);
         }

@@ -2,7 +2,6 @@ namespace Pelridor.Client.Net.Repository.General
 {
     using Pelridor.Client.Net.HTTP.Client;
     using Pelridor.Client.Net.Repository;
-    using Pelridor.Client.Net.Repository.DataTransfer;
     using Pelridor.Common;
     using Pelridor.Common.Diagnostics;
     using Pelridor.Common.Functionality.Repository.General;

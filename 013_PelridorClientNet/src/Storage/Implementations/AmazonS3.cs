@@ -30,9 +30,7 @@ namespace Pelridor.Client.Net.Storage.Implementations
                 AutoCloseStream = false,
                 BucketName = this.configuration.BucketName,
                 Key = path,
-                ReadWriteTimeout = transferTimeout,
-                StorageClass = this.configuration.StorageClass,
-                Timeout = -1
+                StorageClass = this.configuration.StorageClass
             };
             if (PartialContentUtil.IsPartialClassified(reader.Length))
             {
@@ -47,7 +45,7 @@ namespace Pelridor.Client.Net.Storage.Implementations
             {
                 BucketName = this.configuration.BucketName,
                 Key = path,
-                ByteRangeLong = new Amazon.S3.Model.Tuple<long, long>(sourceOffset, size - 1),
+                ByteRange = new ByteRange(sourceOffset, size - 1),
             };
             HTTP.Client.HttpClient.GetAmazon(this.configuration.RegionEndpoint, this.configuration.CommunicationProtocol, this.configuration.AccessKey, this.configuration.SecretAccessKey, this.configuration.SessionToken).GetData(request, writer, responseTimeout, transferTimeout, maxSendAttempts);
         }

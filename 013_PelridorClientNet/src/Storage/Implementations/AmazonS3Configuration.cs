@@ -1,4 +1,5 @@
 using Amazon;
+using Amazon.S3;
 using Amazon.S3.Model;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common;
@@ -19,7 +20,7 @@ namespace Pelridor.Client.Net.Storage.Implementations
         public AmazonS3Configuration(StorageProperties storageProperties, Session session)
         {
             this.properties = storageProperties as AmazonS3Properties;
-            this.CommunicationProtocol = Protocol.HTTPS;
+            this.CommunicationProtocol = Protocol.https;
             this.StorageClass = S3StorageClass.Standard;
         }
 

@@ -1,6 +1,5 @@
 using Pelridor.Client.Net.HTTP.Client.OpenStack;
 using Pelridor.Client.Net.Repository;
-using Pelridor.Common.Functionality.Storage.OpenStack;
 using Pelridor.Common.Storage;
 
 namespace Pelridor.Client.Net.Storage.Implementations

@@ -10,7 +10,6 @@ namespace Pelridor.Client.Net.HTTP.Client.AmazonS3
     using Amazon.S3.Model;
     using Amazon.S3.Transfer;
 
-    using Pelridor.Client.Net.Repository.DataTransfer;
     using Pelridor.Common;
     using Pelridor.Common.Diagnostics;
     using Pelridor.Common.Functionality;
@@ -36,7 +35,7 @@ namespace Pelridor.Client.Net.HTTP.Client.AmazonS3
 
         #region private methods
 
-        private static bool isUploadRequest(S3Request request, SystemResult systemResult)
+        private static bool isUploadRequest(IRequestBase request, SystemResult systemResult)
         {
             if (request is TransferUtilityUploadRequest)
             {
@@ -71,7 +70,7 @@ namespace Pelridor.Client.Net.HTTP.Client.AmazonS3
             }
         }
 
-        private static void readResponse(S3Response response, HttpResponseWriter writer)
+        private static void readResponse(GetObjectResponse response, HttpResponseWriter writer)
         {
             HttpResponseWriter httpResponseWriter = writer ?? new HttpResponseWriter();
 
@@ -87,20 +86,21 @@ namespace Pelridor.Client.Net.HTTP.Client.AmazonS3
             }            
         }
 
-        private AmazonS3 createClient()
+        private IAmazonS3 createClient(int transferTimeout)
         {
             AmazonS3Config config = new AmazonS3Config()
             {
                 RegionEndpoint = this.regionEndpoint,
-                CommunicationProtocol = this.communicationProtocol,
+                UseHttp = this.communicationProtocol == Protocol.http,
+                ReadWriteTimeout = TimeSpan.FromMilliseconds(transferTimeout),
             };
             
-            AmazonS3 client;
+            IAmazonS3 client;
             
             if (this.sessionToken != null)
             {
                 SessionAWSCredentials sessionCredentials = new SessionAWSCredentials(this.accessKey, this.secretAccessKey, this.sessionToken);
-                client = AWSClientFactory.CreateAmazonS3Client(sessionCredentials);
+                client = AWSClientFactory.CreateAmazonS3Client(sessionCredentials, config);
             }
             else
             {
@@ -124,12 +124,10 @@ namespace Pelridor.Client.Net.HTTP.Client.AmazonS3
         protected override IResponseBase makeRequest(IRequestBase request, HttpRequestReader reader, HttpResponseWriter writer, int requestTimeout, 
             int responseTimeout, int transferTimeout, SystemResult systemResult)
         {
-            S3Request s3Request = (S3Request)request;
-
-            using (AmazonS3 client = this.createClient())
+            using (IAmazonS3 client = this.createClient(transferTimeout))
             {
                 // Either upload of a file to a bucket or reading a file from a bucket.
-                if (isUploadRequest(s3Request, systemResult))
+                if (isUploadRequest(request, systemResult))
                 {
                     // Fails with request timeout...
                     using (TransferUtility utility = new TransferUtility(client))
@@ -149,10 +147,10 @@ namespace Pelridor.Client.Net.HTTP.Client.AmazonS3
                         this.readingStarted = true;
 
                         // Empty files are allowed so OK status is expected as well as partial content.
-                        if (s3Response.StatusCode != HttpStatusCode.OK && s3Response.StatusCode != HttpStatusCode.PartialContent)
+                        if (s3Response.HttpStatusCode != HttpStatusCode.OK && s3Response.HttpStatusCode != HttpStatusCode.PartialContent)
                         {
                             systemResult.ErrorType = ErrorType.ConnectionError;
-                            systemResult.ErrorMessage = s3Response.StatusCode.ToString();
+                            systemResult.ErrorMessage = s3Response.HttpStatusCode.ToString();
 
                             throw new PelridorClientNetException(systemResult);
                         }

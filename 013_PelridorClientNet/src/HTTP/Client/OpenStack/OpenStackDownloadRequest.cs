@@ -25,7 +25,7 @@ namespace Pelridor.Client.Net.HTTP.Client.OpenStack {
     #region OpenStackRequest Members
 
     public override Dictionary<string, string> GetHeaders() {
-      var result = new Dictionary<string, string>() { { rangeHeaderKey, Convert.ToString(Offset) } };
+      var result = new Dictionary<string, string>() { { rangeHeaderKey, "bytes=" + Convert.ToString(Offset) + "-" } };
       return result;
     }
 

@@ -1,4 +1,3 @@
-using Pelridor.Client.Net.Repository.Upload.Transactional;
 using Pelridor.Common.Functionality.Repository.Upload.Partial;
 using System;
 
