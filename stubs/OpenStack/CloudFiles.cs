@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 
-namespace OpenStack.Swift
+namespace Rackspace.Cloudfiles
 {
     /// <summary>
     /// A request the storage refused; the message is the HTTP status code.
@@ -19,11 +19,6 @@ namespace OpenStack.Swift
     {
         public CloudFilesException(string message) : base(message) { }
     }
-}
-
-namespace Rackspace.Cloudfiles
-{
-    using OpenStack.Swift;
 
     public class UserCredentials
     {

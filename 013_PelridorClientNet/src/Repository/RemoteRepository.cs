@@ -2274,8 +2274,8 @@ namespace Pelridor.Client.Net.Repository
                 uploadTaskInfo.EncryptionKey,
                 headerSize,
                 maxBlockSize,
-                uploadThreshold,
-                uploadAccuracy,
+                (ComparisonThreshold)uploadThreshold,
+                (ComparisonAccuracyLevel)uploadAccuracy,
                 versionUID);
         }
 

@@ -449,7 +449,7 @@ namespace Pelridor.Client.Net.HTTP.Client
 
                         while (stopWatch.ElapsedMilliseconds < (responseTimeout * attempt))
                         {
-                            Thread.Sleep(Constants.IdleInterval);
+                            Thread.Sleep(Net.Constants.IdleInterval);
                         }
                     }
                     else
@@ -471,7 +471,7 @@ namespace Pelridor.Client.Net.HTTP.Client
             nlogger = LogManager.GetCurrentClassLogger();
 
             // Update not acceptable maximum number of HTTP/1.1 connections to any server with specified limit in constants.
-            ServicePointManager.DefaultConnectionLimit = Constants.HttpClientConnectionLimit;
+            ServicePointManager.DefaultConnectionLimit = Net.Constants.HttpClientConnectionLimit;
 
             if (BrandServers.SelfSignedCertificate)
             {

@@ -468,7 +468,7 @@ namespace Pelridor.Client.Net.Repository.Cache
                 FilePartEntity[] parts = filePartDAO.SelectByVersionUID(latest.GetVersionUID());
                 if (parts.Length == 0)
                 {
-                    return PelridorGeneral.FunctionGetSignatureInfo.Execute(uploadVersionInfo.VersionUID, session,
+                    return Upload.Partial.FunctionGetSignatureInfo.Execute(uploadVersionInfo.VersionUID, session,
                         RemoteRepository.ResponseTimeout, RemoteRepository.MaxSendAttempts);
                 }
 

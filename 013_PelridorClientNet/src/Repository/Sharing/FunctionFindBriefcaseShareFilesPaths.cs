@@ -18,8 +18,8 @@ namespace Pelridor.Client.Net.Repository.Sharing
 		{
 			RequestFindFilesPaths request =
 				new RequestFindFilesPaths {
-					HostName = GlobalSettings.Briefcase.HostName,
-					ProjectName = GlobalSettings.Briefcase.ProjectName,
+					HostName = Common.GlobalSettings.Briefcase.HostName,
+					ProjectName = Common.GlobalSettings.Briefcase.ProjectName,
 					PathPrefix = pathPrefix,
 					TopDirectoryOnly = topDirectoryOnly,
 					FilesOnly = filesOnly,

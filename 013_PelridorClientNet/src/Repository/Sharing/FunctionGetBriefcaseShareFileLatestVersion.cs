@@ -18,8 +18,8 @@ namespace Pelridor.Client.Net.Repository.Sharing
 		{
 			RequestGetFileLatestVersion request =
 				new RequestGetFileLatestVersion {
-					HostName = GlobalSettings.Briefcase.HostName,
-					ProjectName = GlobalSettings.Briefcase.ProjectName,
+					HostName = Common.GlobalSettings.Briefcase.HostName,
+					ProjectName = Common.GlobalSettings.Briefcase.ProjectName,
 					Path = path,
 					ShareUID = share.ShareUID,
 					SessionUID = session.SessionUID
@@ -30,7 +30,7 @@ namespace Pelridor.Client.Net.Repository.Sharing
 			
 			if (response.SystemResult.ErrorType == ErrorType.Success)
 			{
-				return new VersionInfo(response.Value, new VirtualHost(GlobalSettings.Briefcase.HostName));
+				return new VersionInfo(response.Value, new VirtualHost(Common.GlobalSettings.Briefcase.HostName));
 			}
 			else
 			{

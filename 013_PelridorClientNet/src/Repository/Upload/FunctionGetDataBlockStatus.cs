@@ -32,7 +32,7 @@ namespace Pelridor.Client.Net.Repository.Upload
 			}
 			else
 			{
-				throw new Common.Exceptions.PelridorExecutionException(response.SystemResult);
+				throw new PelridorExecutionException(response.SystemResult);
 			}
 		}
 	}

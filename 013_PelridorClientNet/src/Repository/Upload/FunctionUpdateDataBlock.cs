@@ -46,7 +46,7 @@ namespace Pelridor.Client.Net.Repository.Upload
 				}
 				else
 				{
-					throw new Common.Exceptions.PelridorExecutionException(response.SystemResult);
+					throw new PelridorExecutionException(response.SystemResult);
 				}
 			}
 		#endregion
@@ -94,7 +94,7 @@ namespace Pelridor.Client.Net.Repository.Upload
 				}
 				else
 				{
-					throw new Common.Exceptions.PelridorExecutionException(response.SystemResult);
+					throw new PelridorExecutionException(response.SystemResult);
 				}
 			}
 		#endregion

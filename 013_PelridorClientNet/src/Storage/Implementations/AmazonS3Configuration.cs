@@ -20,7 +20,7 @@ namespace Pelridor.Client.Net.Storage.Implementations
         public AmazonS3Configuration(StorageProperties storageProperties, Session session)
         {
             this.properties = storageProperties as AmazonS3Properties;
-            this.CommunicationProtocol = Protocol.https;
+            this.CommunicationProtocol = Protocol.HTTPS;
             this.StorageClass = S3StorageClass.Standard;
         }
 

@@ -13,6 +13,7 @@ namespace Pelridor.Client.Net.HTTP.Client.AmazonS3
     using Pelridor.Common;
     using Pelridor.Common.Diagnostics;
     using Pelridor.Common.Functionality;
+    using ErrorType = Pelridor.Common.Diagnostics.ErrorType;
 
     /// <summary>
     /// Client communication with Amazon S3.
@@ -91,7 +92,7 @@ namespace Pelridor.Client.Net.HTTP.Client.AmazonS3
             AmazonS3Config config = new AmazonS3Config()
             {
                 RegionEndpoint = this.regionEndpoint,
-                UseHttp = this.communicationProtocol == Protocol.http,
+                UseHttp = this.communicationProtocol == Protocol.HTTP,
                 ReadWriteTimeout = TimeSpan.FromMilliseconds(transferTimeout),
             };
             

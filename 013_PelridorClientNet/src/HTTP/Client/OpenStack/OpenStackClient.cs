@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Net;
-using OpenStack.Swift;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.FileSystem;
 using Pelridor.Common.Functionality;

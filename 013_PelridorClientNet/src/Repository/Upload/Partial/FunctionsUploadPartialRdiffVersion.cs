@@ -38,7 +38,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Partial
 			}
 			else
 			{
-				throw new Common.Exceptions.PelridorExecutionException(response.SystemResult);
+				throw new PelridorExecutionException(response.SystemResult);
 			}
 		}
 	}
@@ -75,7 +75,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Partial
 			}
 			else
 			{
-				throw new Common.Exceptions.PelridorExecutionException(response.SystemResult);
+				throw new PelridorExecutionException(response.SystemResult);
 			}
 		}
 	}
@@ -109,7 +109,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Partial
 			
 			if (response.SystemResult.ErrorType != ErrorType.Success)
 			{
-				throw new Common.Exceptions.PelridorExecutionException(response.SystemResult);
+				throw new PelridorExecutionException(response.SystemResult);
 			}
 		}
 	}

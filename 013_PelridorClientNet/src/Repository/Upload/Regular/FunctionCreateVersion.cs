@@ -51,7 +51,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Regular
 				}
 				else
 				{
-					throw new Common.Exceptions.PelridorExecutionException(response.SystemResult);
+					throw new PelridorExecutionException(response.SystemResult);
 				}
 			}
 		#endregion
@@ -99,7 +99,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Regular
 				}
 				else
 				{
-					throw new Common.Exceptions.PelridorExecutionException(response.SystemResult);
+					throw new PelridorExecutionException(response.SystemResult);
 				}
 			}
 		#endregion
