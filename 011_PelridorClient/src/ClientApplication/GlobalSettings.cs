@@ -3,7 +3,7 @@ using System.IO;
 using Pelridor.Client.Common;
 using Pelridor.Common.XML;
 
-namespace Pelridor.Client.ClientApplication
+namespace Pelridor.Client.GlobalSettings
 {
 	/// <summary>
 	/// Global application settings

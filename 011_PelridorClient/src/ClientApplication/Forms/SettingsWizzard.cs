@@ -512,7 +512,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         {
 
             // client settings
-            GlobalSettings globalSettings = new GlobalSettings();
+            GlobalSettings.GlobalSettings globalSettings = new GlobalSettings.GlobalSettings();
 
             // user settings
             userSettings = RemoteServices.Instance.Account.GetUserSettings();
@@ -717,7 +717,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         private void SaveAppSettings()
         {
             // client settings
-            GlobalSettings globalSettings = new GlobalSettings();
+            GlobalSettings.GlobalSettings globalSettings = new GlobalSettings.GlobalSettings();
 
             // user settings
             userSettings.LowFreeSpaceWarning = this.freeSpaceWarning.Checked;
