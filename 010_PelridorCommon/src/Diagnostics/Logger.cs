@@ -939,15 +939,75 @@ namespace Pelridor.Common.Diagnostics
 		FunctionExecute = 9000,
 
 		/// <summary>
+		/// DeleteVersionByPaths function.
+		/// </summary>
+		FunctionDeleteVersionByPaths = 9010,
+		/// <summary>
+		/// GetResellerId function.
+		/// </summary>
+		FunctionGetResellerId = 9011,
+
+		/// <summary>
 		/// Unknown function.
 		/// </summary>
+		FunctionChangeAccountCapacity = 9100,
+		FunctionChangeAccountPasswordFunctionInDB = 9101,
+		FunctionChangeEmailServer = 9102,
+		FunctionChangeLanguageOfEmailReports = 9103,
+		FunctionChangeLastSessionStatus = 9104,
+		FunctionChangeResellerEmail = 9105,
+		FunctionCheckPwdHash = 9106,
+		FunctionCreateDirectory = 9107,
+		FunctionCreateTemplate = 9108,
+		FunctionCreateUserForSuperUser = 9109,
+		FunctionDeleteNormalUser = 9110,
+		FunctionDeleteStorage = 9111,
+		FunctionGetAccountByName = 9112,
+		FunctionGetAccountInfoByNameOrIDFunctionInDB = 9113,
+		FunctionGetActiveDevices = 9114,
+		FunctionGetActualHostSettings = 9115,
+		FunctionGetAllHosts = 9116,
+		FunctionGetCurrentEmailServer = 9117,
+		FunctionGetDailyDeviceStats = 9118,
+		FunctionGetDatabaseDetails = 9119,
+		FunctionGetDirectories = 9120,
+		FunctionGetDisksOnQnap = 9121,
+		FunctionGetListOfHostsOnLan = 9122,
+		FunctionGetLogOfRunningProjectFromHost = 9123,
+		FunctionGetProjectsTemplates = 9124,
+		FunctionGetResellerInfoBySuperUserName = 9125,
+		FunctionGetResellersTree = 9126,
+		FunctionGetSharedFolderByNameOnQnap = 9127,
+		FunctionGetSharedFolderByPathOnQnap = 9128,
+		FunctionGetSharedFoldersFromComputer = 9129,
+		FunctionHowManyAccountsLeftInProduct = 9130,
+		FunctionIsDirectoryEmpty = 9131,
+		FunctionIsRemoteCommandEmpty = 9132,
+		FunctionIsTheRootPasswordWasChanged = 9133,
+		FunctionModifyTemplate = 9134,
+		FunctionRemoveTemplate = 9135,
 		FunctionUnknown = 9999,
+		None = -1,
+		Convert = 9001,
+		HttpProtocol = 9002,
+		ExecuteDataTransferFunction = 9003,
+		BWManager = 9004,
+		PatchPartialFileValidation = 9005,
 	}
 
 	public enum ModuleType
 	{
 		Client = 10,
-		Server = 60
+		Server = 60,
+		ClientApplication = 11,
+		ClientService = 12,
+		BTService = 13,
+		ClientFileSystem = 14,
+		PelridorClientFileSystem = ClientFileSystem,
+		ClientNet = 15,
+		NetClient = ClientNet,
+		ClientNetModule = ClientNet,
+		CSService = ClientService
 	}
 
 	#endregion
