@@ -808,7 +808,7 @@ namespace Pelridor.Client.ClientApplication
                 {
                     // Results are compared by their string names, so this depends only on the enum
                     // member name.
-                    if (RemoteServices.Instance.Account.VerifyEncryptionKey().ToString().Equals(VerifyEncryptionKeyResult.DefineRequired.ToString()))
+                    if (RemoteServices.Instance.Account.VerifyEncryptionKey().ToString().Equals(Common.Remote.EncryptionKeyVerificationResult.DefineRequired.ToString()))
                     {
                         using (DefineEncryptionKey defineEncryptionKey = new DefineEncryptionKey())
                         {

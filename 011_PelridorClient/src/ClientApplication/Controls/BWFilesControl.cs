@@ -33,13 +33,13 @@ namespace Pelridor.Client.ClientApplication.Controls {
         }
 
         public override void SetType(BackupSet.BackupType value) {
-            if (value == BackupSet.BackupType.Computer)
+            if (value == BackupSet.BackupType.File)
             {
-                filesTreeView.ChangeType(FileBrowser2.ViewMode.Computer);
+                filesTreeView.ChangeType(0);
             }
             else
             {
-                filesTreeView.ChangeType(FileBrowser2.ViewMode.Cloud);
+                filesTreeView.ChangeType(1);
             }
         }
 

@@ -351,7 +351,7 @@ namespace Pelridor.Client.ClientApplication.Controls
 				firstRunWizzardMono.ShowDialog();
 				return;
 			}
-			FirstRunWizzard firstRunWizzard = new FirstRunWizzard();
+			FirstRunWizzardMono firstRunWizzard = new FirstRunWizzardMono();
 			firstRunWizzard.BrieftCaseConfig();
 			firstRunWizzard.ShowDialog();
 		}

@@ -74,7 +74,7 @@ namespace Pelridor.Client.ClientApplication.Controls
             // an account.
             if(!DesignMode)
             {
-                accountInfo = Common.Utils.GetAccountInfo();
+                accountInfo = Forms.Utils.GetAccountInfo();
             }
             
             // A capacity of long.MaxValue is treated as unlimited, so the space bar is hidden.
@@ -726,9 +726,9 @@ namespace Pelridor.Client.ClientApplication.Controls
             panelUsedNew.Left = panelUsed.Left + panelUsed.Width;
             panelUsedNew.Width = usedNewWidth;
 
-            labelUsed.Text = Common.Utils.SizeToHumanReadable(accountInfo.UsedSpace) + " (" + usedPercent + "%)";
-            labelUsedNew.Text = Common.Utils.SizeToHumanReadable(usedNew) + " (" + usedNewPercent + "%)";
-            labelSpace.Text = Common.Utils.SizeToHumanReadable(spaceSize) + " (" + spacePercent + "%)";
+            labelUsed.Text = Forms.Utils.SizeToHumanReadable(accountInfo.UsedSpace) + " (" + usedPercent + "%)";
+            labelUsedNew.Text = Forms.Utils.SizeToHumanReadable(usedNew) + " (" + usedNewPercent + "%)";
+            labelSpace.Text = Forms.Utils.SizeToHumanReadable(spaceSize) + " (" + spacePercent + "%)";
 
             labelUsed.Width = panelUsed.Width;
             // The new-space label is hidden when its text is wider than its bar.

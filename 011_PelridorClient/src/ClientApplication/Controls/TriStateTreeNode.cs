@@ -17,6 +17,16 @@ namespace Pelridor.Client.ClientApplication.Controls
         {
         }
 
+        /// <summary>
+        /// Marks a node that stands for a folder (or disk) rather than a single item.
+        /// </summary>
+        public bool IsContainer { get; set; }
+
+        /// <summary>
+        /// False hides the node's check box where the tree draws it (UseCustomImages).
+        /// </summary>
+        public bool CheckboxVisible { get; set; } = true;
+
         public CheckState CheckState
         {
             get

@@ -66,7 +66,7 @@ namespace Pelridor.Client.ClientApplication.Controls
             }
 
             int x = e.Bounds.X + Indent * node.Level;
-            if (index >= 0 && index < states.Images.Count)
+            if (node.CheckboxVisible && index >= 0 && index < states.Images.Count)
             {
                 e.Graphics.DrawImage(states.Images[index], x, e.Bounds.Y);
             }

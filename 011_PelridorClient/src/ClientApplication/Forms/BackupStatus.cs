@@ -361,7 +361,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 if (filesProgress[i].File != null)
                 {
                     this.dataGridViewFile[0, i].Value = filesProgress[i].File;
-                    this.dataGridViewFile[1, i].Value = filesProgress[i].FileSize == 0 ? "" : Pelridor.Client.Common.Utils.Utils.SizeToHumanReadable(filesProgress[i].FileSize);
+                    this.dataGridViewFile[1, i].Value = filesProgress[i].FileSize == 0 ? "" : Utils.SizeToHumanReadable(filesProgress[i].FileSize);
                     this.dataGridViewFile[2, i].Value = filesProgress[i].FileProgress;
                 }
                 else

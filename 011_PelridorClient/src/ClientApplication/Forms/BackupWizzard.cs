@@ -20,7 +20,6 @@ using System.Windows.Forms;
 using NLog;
 using Pelridor.Client.ClientApplication.Controller;
 using Pelridor.Client.ClientApplication.Controls;
-using static Pelridor.Client.ClientApplication.Controls.FastLoadingControls;
 using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.ClientService;
 using Pelridor.Client.Common;
@@ -213,8 +212,8 @@ namespace Pelridor.Client.ClientApplication.Forms
                 // is cached in vssAvailableToDo for SelectTab(1); otherwise it runs directly.
                 if (isInAD)
                 {
-                    PleaseWaitForm.SetParent(Parent);
-                    PleaseWaitForm.ShowDialog(delegate
+                    FastLoadingControls.PleaseWaitForm.SetParent(Parent);
+                    FastLoadingControls.PleaseWaitForm.ShowDialog(delegate
                     {
                         if (vssAvailableToDo == null)
                         {

@@ -181,7 +181,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                     if (RemoteServices.Instance.Others.EnableBriefcase(briefcaseFolder))
                     {
                         Utils.urlShortcutDeleteFromLinks(BrandParameters.ProductName);
-                        Utils.urlShortcutToLinks(BrandParameters.ProductName, briefcaseFolder, Path.Combine(Pelridor.Client.Common.CommonUtils.UserProfilePath, GlobalSettings.briefcaseIconFileName));
+                        Utils.urlShortcutToLinks(BrandParameters.ProductName, briefcaseFolder, Path.Combine(Pelridor.Client.Common.CommonUtils.UserProfilePath, GlobalSettings.GlobalSettings.briefcaseIconFileName));
 
                         RemoteServices.Instance.Others.EnableSynchronization();
 

@@ -440,7 +440,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
         {
             try
             {
-                Pelridor.Client.Common.Entities.AccountInfo  accountInfo = Pelridor.Client.Common.Cache.Instance.AccountInfo;
+                Pelridor.Client.Common.Entities.AccountInfo  accountInfo = Cache.Instance.AccountInfo;
                 // Integer percent; for example UsedSpace 45 GB and Capacity 100 GB give 45. A zero
                 // Capacity throws here, and the catch logs it so nothing below runs.
                 int percent = (int)((accountInfo.UsedSpace * 100) / accountInfo.Capacity);
@@ -459,7 +459,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
                 toolTip1.SetToolTip(this.panelProgress, tool);
                 toolTip1.SetToolTip(this.panelUsed, tool);
                 panelUsed.Width = width;
-                Common.Cache.Instance.LastError = accountInfo.LastError;
+                Cache.Instance.LastError = accountInfo.LastError;
                 // The expiration date is fetched again only after more than a day, which limits
                 // server calls.
                 if(DateTime.Now.Subtract(acountDataRead).TotalDays>1)
@@ -633,7 +633,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
         void refreshView()
         {
             BackupSet backupSet = getBackup();
-            BackupSet firstProject = Pelridor.Client.Common.Cache.Instance.FirstToRunBackupSet;
+            BackupSet firstProject = Cache.Instance.FirstToRunBackupSet;
             if (firstProject != null && firstProject.NextPlannedRun != null)
             {
                 labelNextPlaneBackup.Text =(firstProject.NextPlannedRun.Value).ToShortTimeString() + " " + (firstProject.NextPlannedRun.Value).ToShortDateString();
@@ -642,7 +642,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
             {
                 labelNextPlaneBackup.Text = Pelridor.Properties.AppResources.SOHONotPlaned;
             }
-            BackupJob jobInfo = Pelridor.Client.Common.Cache.Instance.BackupJob;
+            BackupJob jobInfo = Cache.Instance.BackupJob;
 
             // A running non-briefcase job replaces the result text with the starting text. Only
             // the last-run time is still refreshed.
@@ -669,7 +669,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
                     labelLastBack.Text = (backupSet.LastCompletedRun.Value).ToShortTimeString() + " " + (backupSet.LastCompletedRun.Value).ToShortDateString();
                     // The result colour follows the log type of the last run: error is red,
                     // warning is orange, anything else is green.
-                    if (backupSet.LogEntryType == LogDB.LogEntryType.Error)
+                    if (backupSet.LogEntryType == Common.LogDB.LogEntryType.Error)
                     {
                         labelStatus.Text = Pelridor.Properties.AppResources.ERROR;
                         labelStatus.ForeColor = Color.Red;
@@ -760,7 +760,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
                 }
                 else
                 {
-                    FirstRunWizzard wiz = new FirstRunWizzard();
+                    FirstRunWizzardMono wiz = new FirstRunWizzardMono();
                     wiz.BrieftCaseConfig();
                     wiz.ShowDialog();
                 }

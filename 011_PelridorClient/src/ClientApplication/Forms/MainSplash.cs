@@ -1516,7 +1516,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 
                     foreach (string fls in Directory.GetFiles(SourcePath))
                     {
-                        FileInfo flinfo = new FileInfo(fls);
+                        System.IO.FileInfo flinfo = new System.IO.FileInfo(fls);
                         flinfo.CopyTo(DestinationPath + flinfo.Name, overwriteexisting);
                     }
                     foreach (string drs in Directory.GetDirectories(SourcePath))

@@ -1040,7 +1040,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                     Utils.urlShortcutDeleteFromLinks(Pelridor.Client.GlobalSettings.BrandParameters.ProductName);
 
                     Utils.urlShortcutToLinks(Pelridor.Client.GlobalSettings.BrandParameters.ProductName,
-                        folderBrowserDialog1.SelectedPath, Path.Combine(CommonUtils.UserProfilePath, GlobalSettings.briefcaseIconFileName));
+                        folderBrowserDialog1.SelectedPath, Path.Combine(CommonUtils.UserProfilePath, GlobalSettings.GlobalSettings.briefcaseIconFileName));
 
                     if (RemoteServices.Instance.Account.GetUserSettings() == null)
                     {
@@ -1077,7 +1077,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 }
                 else
                 {
-                    FirstRunWizzard f = new FirstRunWizzard();
+                    FirstRunWizzardMono f = new FirstRunWizzardMono();
                     f.BrieftCaseConfig();
                     f.ShowDialog();
                 }
@@ -1124,7 +1124,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 LoadAppSettings();
 
                 Utils.urlShortcutDeleteFromLinks(Pelridor.Client.GlobalSettings.BrandParameters.ProductName);
-                Utils.urlShortcutToLinks(Pelridor.Client.GlobalSettings.BrandParameters.ProductName, fbd.SelectedPath, Path.Combine(CommonUtils.UserProfilePath, GlobalSettings.briefcaseIconFileName));
+                Utils.urlShortcutToLinks(Pelridor.Client.GlobalSettings.BrandParameters.ProductName, fbd.SelectedPath, Path.Combine(CommonUtils.UserProfilePath, GlobalSettings.GlobalSettings.briefcaseIconFileName));
             }
         }
 
