@@ -21,6 +21,7 @@ using Pelridor.Client.Common.Entities;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common.Runtime;
+using Pelridor.Common.Functionality.Description;
 using Pelridor.Properties;
 using Pelridor.Client.ClientApplication.Controller;
 using Ionic.Zlib;

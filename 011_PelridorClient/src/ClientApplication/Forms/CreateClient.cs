@@ -464,7 +464,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
                 // A4 page with margins of 50 points on the left, 10 on the right, 250 at the top
                 // and 10 at the bottom, so the text starts 250 points down the page.
                 Document document = new Document(PageSize.A4, 50, 10, 250, 10);
-				iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance(Pelridor.Properties.AppResources.certificateBackground, ImageFormat.Png);
+				iTextSharp.text.Image gif = iTextSharp.text.Image.GetInstance((byte[])new ImageConverter().ConvertTo(Pelridor.Properties.AppResources.certificateBackground, typeof(byte[])));
 				// UNDERLYING draws the image behind the text; placed at 0,0 and scaled to 595 by
 				// 840 points, it covers nearly the whole 595 by 842 A4 page.
 				gif.Alignment = iTextSharp.text.Image.UNDERLYING;
@@ -498,9 +498,9 @@ namespace Pelridor.Client.ClientApplication.Forms {
 				BaseFont bf = BaseFont.CreateFont(fontPath, BaseFont.IDENTITY_H, BaseFont.EMBEDDED);
 
 				//You can use the font object for the content[chunk] text.
-				iTextSharp.text.Font printFontBold = new iTextSharp.text.Font(bf, 14, 1, BaseColor.BLUE);
+				iTextSharp.text.Font printFontBold = new iTextSharp.text.Font(bf, 14, 1, BaseColor.Blue);
 				// Style 1 is bold in iTextSharp, so both fonts are bold and differ only in colour.
-				iTextSharp.text.Font printFontRegular = new iTextSharp.text.Font(bf, 14, 1, BaseColor.BLACK);
+				iTextSharp.text.Font printFontRegular = new iTextSharp.text.Font(bf, 14, 1, BaseColor.Black);
 
 				// Two columns with widths 1:2, so the labels take a third of the table width.
 				PdfPTable table = new PdfPTable(2);
@@ -553,7 +553,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
 
 				// ParseToList returns the template's top-level elements in document order.
 				var items = new List<IElement>(
-				HTMLWorker.ParseToList(new StringReader(HTML), st));
+				HtmlWorker.ParseToList(new StringReader(HTML), st));
 
 				foreach (var item in items) {
 
