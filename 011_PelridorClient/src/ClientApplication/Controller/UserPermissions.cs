@@ -1,4 +1,5 @@
 using Pelridor.Common.Functionality.Description;
+using Pelridor.Client.Common.Remote.Entities;
 using Pelridor.Client.Common.Entities;
 
 namespace Pelridor.Client.ClientApplication.Controller
