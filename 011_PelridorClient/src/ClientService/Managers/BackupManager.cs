@@ -24,6 +24,7 @@ using Pelridor.Client.FileSystem;
 using System.Collections.Concurrent;
 using Pelridor.Common.Win32.Monitoring;
 using System.IO;
+using FileInfo = System.IO.FileInfo;
 
 namespace Pelridor.Client.ClientService.Managers
 {

@@ -5,6 +5,7 @@ using Pelridor.Client.Net;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Common.Compression;
 using System.IO;
+using FileInfo = System.IO.FileInfo;
 using Pelridor.Client.Common;
 using Pelridor.Client.Net.Storage;
 using System.Threading;

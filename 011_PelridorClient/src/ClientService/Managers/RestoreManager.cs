@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using FileInfo = System.IO.FileInfo;
 using System.Threading;
 using System.Collections.Generic;
 using System.Configuration;
