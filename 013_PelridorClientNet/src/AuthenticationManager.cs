@@ -38,11 +38,11 @@ namespace Pelridor.Client.Net
         /// <param name="responseTimeout">Maximum time that each API operation must complete within to be successful.</param>
         /// <param name="maxSendAttempts">Maximum number of attempts to reach the repository server.</param>
         /// <param name="authenticationResult">Result of authentication.</param>
-        public static Session Authenticate(Uri repositoryServerAddress, string userName, Password password, string clientVersion, int responseTimeout, int maxSendAttempts, out AuthenticationResult authenticationResult)
+        public static Session Authenticate(Uri repositoryServerAddress, string userName, Password password, string clientVersion, int responseTimeout, int maxSendAttempts, ref AuthenticationResult authenticationResult)
         {
             return FunctionAuthenticate.Execute(repositoryServerAddress, userName, password, null, null, null, BrandParameters.BrandName, RemoteRepository.Version, clientVersion, osVersionMajor, osVersionMinor, osVersionName, false, responseTimeout, maxSendAttempts, out authenticationResult);
         }
-        public static Session Authenticate(Uri repositoryServerAddress, string userName, string plainTextPassword, string clientVersion, int responseTimeout, int maxSendAttempts, out AuthenticationResult authenticationResult)
+        public static Session Authenticate(Uri repositoryServerAddress, string userName, string plainTextPassword, string clientVersion, int responseTimeout, int maxSendAttempts, ref AuthenticationResult authenticationResult)
         {
             return FunctionAuthenticate.Execute(repositoryServerAddress, userName, null, null, plainTextPassword, null, BrandParameters.BrandName, RemoteRepository.Version, clientVersion, osVersionMajor, osVersionMinor, osVersionName, false, responseTimeout, maxSendAttempts, out authenticationResult);
         }
@@ -69,6 +69,13 @@ namespace Pelridor.Client.Net
         public static Session Authenticate(Uri repositoryServerAddress, string userName, ApiKey apiKey, string clientVersion, out AuthenticationResult authenticationResult)
         {
             return FunctionAuthenticate.Execute(repositoryServerAddress, userName, null, apiKey, null, null, BrandParameters.BrandName, RemoteRepository.Version, clientVersion, osVersionMajor, osVersionMinor, osVersionName, false, defaultResponseTimeout, defaultMaxSendAttempts, out authenticationResult);
+        }
+        /// <summary>
+        /// Administrator sign-in for a host of the given licence type; the server decides what the licence allows.
+        /// </summary>
+        public static Session Authenticate(Uri repositoryServerAddress, string userName, AdministratorCredentials administratorCredentials, LicenseType licenseType, string clientVersion, int responseTimeout, int maxSendAttempts, out AuthenticationResult authenticationResult)
+        {
+            return Authenticate(repositoryServerAddress, userName, administratorCredentials, clientVersion, responseTimeout, maxSendAttempts, out authenticationResult);
         }
         public static Session Authenticate(Uri repositoryServerAddress, string userName, AdministratorCredentials administratorCredentials, string clientVersion, int responseTimeout, int maxSendAttempts, out AuthenticationResult authenticationResult)
         {

@@ -8,6 +8,13 @@ namespace Pelridor.Client.Net
 		ProductKeyNotActive = 3,
 		AccountNotActive = 4,
 		AccountDisabledOrDeleted = 5,
-		Unknown = 6
+		Unknown = 6,
+		PluginProcessingError = 7,
+		// The names 011 and 014 use for the same results.
+		UsernameOrPasswordIncorrect = InvalidUserNameOrPassword,
+		WrongPassword = InvalidUserNameOrPassword,
+		UserNotActive = AccountNotActive,
+		AccountIsDisabled = AccountDisabledOrDeleted,
+		UserDeletedOrDisabled = AccountDisabledOrDeleted
 	}
 }

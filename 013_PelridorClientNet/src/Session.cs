@@ -36,6 +36,10 @@ namespace Pelridor.Client.Net
             this.lastResult = null;
         }
         public Uri RepositoryServerAddress { get { return repositoryServerAddress; } }
+        /// <summary>
+        /// Web sockets address for cloud remote commands, when the server gives one; callers fall back to their own otherwise.
+        /// </summary>
+        public string WebSocketsURLForCloud { get; internal set; }
         public Guid SessionUID { get { return sessionUID; } }
         /// <summary>
         /// This method will be called after each API method.

@@ -1344,6 +1344,22 @@ namespace Pelridor.Client.Net.Management
             return response.Value;
         }
 
+        public static bool IsEvteToAvailableInLicense()
+        {
+            RequestIsEvteToAvailableInLicense request = new RequestIsEvteToAvailableInLicense();
+
+            ResponseIsEvteToAvailableInLicense response = (ResponseIsEvteToAvailableInLicense)HttpClient.GetDefault(new Uri(Adress)).SendRequest(request, 5000, 1);
+            return response.Value;
+        }
+
+        public static bool IsHyperVAvailableInLicense()
+        {
+            RequestIsHyperVAvailableInLicense request = new RequestIsHyperVAvailableInLicense();
+
+            ResponseIsHyperVAvailableInLicense response = (ResponseIsHyperVAvailableInLicense)HttpClient.GetDefault(new Uri(Adress)).SendRequest(request, 5000, 1);
+            return response.Value;
+        }
+
         public static ServerLicenseParametersQNAP GetServerLicenseParameters(string user, string pwdHash)
         {
             RequestGetServerLicenseParameters request = new RequestGetServerLicenseParameters()

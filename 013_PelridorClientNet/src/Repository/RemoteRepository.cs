@@ -1826,6 +1826,19 @@ namespace Pelridor.Client.Net.Repository
         }
 
         /// <summary>
+        /// Opens new upload task of the given backup type (the server's request carries no type).
+        /// </summary>
+        public static UploadTaskInfo CreateUploadTask(Host host, string projectName, EncryptionKey encryptionKey, int versionsLimit, Pelridor.Common.Functionality.Description.BackupType backupType, Session session)
+        {
+            return RemoteRepository.CreateUploadTask(host, projectName, encryptionKey, versionsLimit, session);
+        }
+
+        public static UploadTaskInfo CreateUploadTask(Host host, EncryptionKey encryptionKey, int versionsLimit, Pelridor.Common.Functionality.Description.BackupType backupType, Session session)
+        {
+            return RemoteRepository.CreateUploadTask(host, encryptionKey, versionsLimit, session);
+        }
+
+        /// <summary>
         /// Returns upload task status
         /// </summary>
         /// <param name="uploadTaskInfo">contains all important task information</param>
