@@ -67,7 +67,7 @@ namespace Pelridor.Client.Net.Storage
 
         private static StorageImplementation getImplementation(StorageProperties storageProperties, Session session)
         {
-            return (StorageImplementation)Activator.CreateInstance(implementations[session.StorageProperties.GetType()], storageProperties, session);
+            return (StorageImplementation)Activator.CreateInstance(implementations[storageProperties.GetType()], storageProperties, session);
         }
 
         #endregion
