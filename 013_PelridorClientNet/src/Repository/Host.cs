@@ -18,6 +18,14 @@ namespace Pelridor.Client.Net.Repository
     [XmlInclude(typeof(VirtualHost))]
     public abstract class Host
     {
+        /// <summary>
+        /// What an upload task opened for the host is for.
+        /// </summary>
+        public enum Operations
+        {
+            Backup
+        }
+
         private string hostName;
         private string description;
 

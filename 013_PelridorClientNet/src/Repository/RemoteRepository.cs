@@ -402,6 +402,33 @@ namespace Pelridor.Client.Net.Repository
         }
 
         /// <summary>
+        /// Returns the upload tasks that wrote versions of the file
+        /// </summary>
+        public static Pelridor.Common.Functionality.Description.TaskInfo[] GetTimelinesListByPath(string hostName, string projectName, string path, Session session)
+        {
+            return PelridorGeneral.FunctionGetTimelinesListByPath.Execute(hostName, projectName, path, session,
+                RemoteRepository.defaultResponseTimeout, RemoteRepository.defaultMaxSendAttempts);
+        }
+
+        /// <summary>
+        /// Returns the file versions under the path written by one upload task
+        /// </summary>
+        public static IFileInfo[] GetVersionsListByTaskId(string hostName, int taskId, string path, Session session)
+        {
+            return PelridorGeneral.FunctionGetVersionsListByTaskId.Execute(new PhysicalHost(hostName, HardwareId.DefaultValue), taskId, path, session,
+                RemoteRepository.defaultResponseTimeout, RemoteRepository.defaultMaxSendAttempts);
+        }
+
+        /// <summary>
+        /// Returns the roles the account's user is granted
+        /// </summary>
+        public static List<Pelridor.Common.Functionality.Description.Role> GetUserPermissions(Session session)
+        {
+            return PelridorGeneral.FunctionGetUserPermissions.Execute(session,
+                RemoteRepository.defaultResponseTimeout, RemoteRepository.defaultMaxSendAttempts);
+        }
+
+        /// <summary>
         /// Returns all the latest versions of project files on specified timeline
         /// </summary>
         /// <param name="host">current host, where project is</param>
@@ -1831,6 +1858,14 @@ namespace Pelridor.Client.Net.Repository
         public static UploadTaskInfo CreateUploadTask(Host host, string projectName, EncryptionKey encryptionKey, int versionsLimit, Pelridor.Common.Functionality.Description.BackupType backupType, Session session)
         {
             return RemoteRepository.CreateUploadTask(host, projectName, encryptionKey, versionsLimit, session);
+        }
+
+        /// <summary>
+        /// Opens new upload task for the operation, keeping as many versions as the account allows.
+        /// </summary>
+        public static UploadTaskInfo CreateUploadTask(Host host, string projectName, EncryptionKey encryptionKey, Host.Operations operation, Session session)
+        {
+            return RemoteRepository.CreateUploadTask(host, projectName, encryptionKey, RemoteRepository.GetVersionsLimit(session), session);
         }
 
         public static UploadTaskInfo CreateUploadTask(Host host, EncryptionKey encryptionKey, int versionsLimit, Pelridor.Common.Functionality.Description.BackupType backupType, Session session)
