@@ -6,7 +6,6 @@ using Pelridor;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net.Repository.Cache;
 using Pelridor.Client.Net.HTTP;
-using Pelridor.Client.Net.Serialization;
 using Pelridor.Client.Net.Storage.Implementations;
 using Pelridor.Common;
 using Pelridor.Common.Conversion;
@@ -68,7 +67,7 @@ namespace Pelridor.Client.Net.Storage
 
         private static StorageImplementation getImplementation(StorageProperties storageProperties, Session session)
         {
-            return (StorageImplementation)Activator.CreateInstance(implementations[session.StorageProperties.GetType()], storageProperties, session);
+            return (StorageImplementation)Activator.CreateInstance(implementations[storageProperties.GetType()], storageProperties, session);
         }
 
         #endregion
