@@ -62,7 +62,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 				stream.Seek( 0, SeekOrigin.Begin );
 				RegularFileReader reader = Archiving.GetRegularFileReader(
 						stream,
-						Pelridor.Common.Compression.CompressionLevel.Optimal,
+						Pelridor.Common.Compression.CompressionLevel.Normal,
 						uploadVersionInfo,
 						session );
 
@@ -218,7 +218,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 						reader = Archiving.GetPartialFileReader(
 							stream,
 							partialFileItems,
-							Pelridor.Common.Compression.CompressionLevel.Optimal,
+							Pelridor.Common.Compression.CompressionLevel.Normal,
 							uploadVersionInfo,
 							session );
 						}
@@ -236,7 +236,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 					{
 					reader = Archiving.GetPartialFileReader(
 						stream,
-						Pelridor.Common.Compression.CompressionLevel.Optimal,
+						Pelridor.Common.Compression.CompressionLevel.Normal,
 						uploadVersionInfo,
 						session );
 					}

@@ -43,7 +43,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 			{
 			if ( this.taskState.IsAborted == false )
 				{
-				return Pelridor.Client.Net.Storage.UploadCallbackResult.Success;
+				return Pelridor.Client.Net.Storage.UploadCallbackResult.Continue;
 				}
 
 			else
@@ -137,8 +137,8 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 													checkProjectFileResult,
 													PartialFileParams.GetHeaderSize( this.request.Size ),
 													PartialFileParams.GetBlockSize( this.request.Size ),
-													FullPartialUploadThreshold.Medium,
-													PartialUploadAccuracyLevel.Medium,
+													FullPartialUploadThreshold.Normal,
+													PartialUploadAccuracyLevel.Normal,
 													uploadTaskInfo,
 													userProcessor.Session );
 

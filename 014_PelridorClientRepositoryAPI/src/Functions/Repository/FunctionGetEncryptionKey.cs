@@ -5,7 +5,6 @@ using Pelridor.Client.Net.Repository;
 using Pelridor.Client.RepositoryAPI.Processor;
 using Pelridor.Client.RepositoryAPI.Repository;
 using Pelridor.Common.Cryptography;
-using Pelridor.Common.Extensions;
 using Pelridor.Common.Threading;
 using Pelridor.Common.Utils;
 using Pelridor.Properties;

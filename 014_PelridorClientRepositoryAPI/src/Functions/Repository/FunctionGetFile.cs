@@ -26,7 +26,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 
         private DownloadCallbackResult onDownload(bool isRunning, int progress, int bytesPerSecond)
         {
-            return !taskState.IsAborted ? DownloadCallbackResult.Continue : DownloadCallbackResult.Cancel;
+            return !taskState.IsAborted ? DownloadCallbackResult.Continue : DownloadCallbackResult.Abort;
         }
 
         protected override ResponseBase execute(ResultCode prepareRepositoryResult,
