@@ -150,7 +150,7 @@ namespace Pelridor.Client.ClientApplication.Controller
 
             if (err == null)
             {
-                if (AccountController.loginResult != LoginResult.OK)
+                if (AccountController.loginResult != LoginResult.Success)
                 {
                     switch (AccountController.loginResult)
                     {
@@ -190,7 +190,7 @@ namespace Pelridor.Client.ClientApplication.Controller
                     {
                         lrr = RemoteServices.Instance.Account.Authorization(App.userName, new Password(App.password).HashAsString, true);
                     }
-                    if (lrr == LoginResult.OK) return AuthentiactionResult.OK;
+                    if (lrr == LoginResult.Success) return AuthentiactionResult.OK;
                 }
                 catch (Exception exc)
                 {
@@ -223,7 +223,7 @@ namespace Pelridor.Client.ClientApplication.Controller
                         if ((!String.IsNullOrEmpty(Username)) && (!String.IsNullOrEmpty(tmppass)))
                         {
                             LoginResult lrr = RemoteServices.Instance.Account.Authorization(Username, new Password(tmppass).HashAsString, true);
-                            if (lrr == LoginResult.OK)
+                            if (lrr == LoginResult.Success)
                             {
                                 regKeyL.SetValue("O_USER", " ");
                                 regKeyL.SetValue("O_PASSWORD", " ");
@@ -242,7 +242,7 @@ namespace Pelridor.Client.ClientApplication.Controller
 
             if (BrandParameters.ConfigurationName == "TalvoZo SK" || BrandParameters.ConfigurationName == "TalvoZo SK2")
             {
-                if (SHT_BrowserLogin && (AccountController.loginResult == LoginResult.OK))
+                if (SHT_BrowserLogin && (AccountController.loginResult == LoginResult.Success))
                 {
                     return AuthentiactionResult.OK;
                 }

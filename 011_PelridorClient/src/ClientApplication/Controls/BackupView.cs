@@ -501,7 +501,7 @@ namespace Pelridor.Client.ClientApplication.Controls
             BackupJob job = Cache.Instance.BackupJob;
             // Starting is allowed only while the current job is in Standby or Error, or when the
             // current job is a briefcase job.
-            if (job.State != BackupState.Standby && job.State != BackupState.Error && !Cache.Instance.BackupJob.IsBriefcase)
+            if (job.State != BackupState.NotRunning && job.State != BackupState.Error && !Cache.Instance.BackupJob.IsBriefcase)
             {
                 MessageBox.Show(
                     string.Format(AppResources.BACKUPISRUNNING, job.BackupName), AppResources.WARNING_INFO,

@@ -260,10 +260,10 @@ namespace Pelridor.Client.ClientApplication.Controls
 			// Initializing and None stop it.
 			if (Cache.Instance.BackupJob.IsBriefcase == true)
 			{
-				if (Cache.Instance.BackupJob.State == BackupState.Cancel |
+				if (Cache.Instance.BackupJob.State == BackupState.Aborted |
 					Cache.Instance.BackupJob.State == BackupState.Error |
 					Cache.Instance.BackupJob.State == BackupState.Initializing |
-					Cache.Instance.BackupJob.State == BackupState.None)
+					Cache.Instance.BackupJob.State == BackupState.NotRunning)
 				{
 					ImageAnimator.StopAnimate(brifcaseActive, new EventHandler(this.OnFrameChanged));
 					this.brifcaseActiveOn = false;
@@ -305,7 +305,7 @@ namespace Pelridor.Client.ClientApplication.Controls
 					{
 						// A job already in Cancel, Error or Aborted is left as it is, and no stop
 						// is sent.
-						if (backupJob.State != BackupState.Cancel & backupJob.State != BackupState.Error & backupJob.State != BackupState.Aborted)
+						if (backupJob.State != BackupState.Aborted & backupJob.State != BackupState.Error & backupJob.State != BackupState.Aborted)
 						{
 							backupJob.State = BackupState.Aborted;
 

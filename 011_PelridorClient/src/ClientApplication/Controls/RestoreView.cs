@@ -1423,7 +1423,7 @@ namespace Pelridor.Client.ClientApplication.Controls
         private bool IsWorking()
         {
             BackupJob backupJob = Cache.Instance.BackupJob;
-            if (backupJob.State != BackupState.Stopped && backupJob.State != BackupState.Error)
+            if (backupJob.State != BackupState.Aborted && backupJob.State != BackupState.Error)
             {
                 MessageBox.Show(String.Format(AppResources.BACKUPISRUNNING, backupJob.BackupName ?? GlobalResources.MainBriefcaseName),
                     AppResources.WARNING_INFO, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -1630,7 +1630,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                 // stopped or failed.
                 if (backupJob!=null && backupJob.LastStateChange>lastStateChange)
                 {
-                    if (backupJob.State == BackupState.Stopped || backupJob.State == BackupState.Error)
+                    if (backupJob.State == BackupState.Aborted || backupJob.State == BackupState.Error)
                     {
                         if (ReloadData(GetTimeline()))
                         {

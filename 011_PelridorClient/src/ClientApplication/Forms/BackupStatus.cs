@@ -100,7 +100,7 @@ namespace Pelridor.Client.ClientApplication.Forms
             var speedVisible = false;
 
             this.statusNameLabel.ForeColor = Color.Black;
-            if (this.job.State == BackupState.Finished || this.job.State == BackupState.Error)
+            if (this.job.State == BackupState.NotRunning || this.job.State == BackupState.Error)
             {
                 backupPercentageVisible = false;
                 backupProgressBarVisible = false;
@@ -192,7 +192,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 {
                     case BackupState.Error:
                         break;
-                    case BackupState.Finished:
+                    case BackupState.NotRunning:
                         break;
                     case BackupState.Initializing:
                     case BackupState.Suspended:
@@ -279,7 +279,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 
             if (!this.isInitialized)
             {
-                if (this.job.State != BackupState.Finished || this.job.JobFinished)
+                if (this.job.State != BackupState.NotRunning || this.job.JobFinished)
                 {
                     this.isInitialized = true;
                 }
@@ -305,7 +305,7 @@ namespace Pelridor.Client.ClientApplication.Forms
             }
 
             var job = Cache.Instance.BackupJob;
-            if (job.State != BackupState.Finished || (job.State != BackupState.Error && job.State != BackupState.Aborted))
+            if (job.State != BackupState.NotRunning || (job.State != BackupState.Error && job.State != BackupState.Aborted))
             {
                 job.State = BackupState.Aborted;
                 this.flatButtonCancel.Visible = false;

@@ -481,7 +481,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 if (((Guid)(BackupSet.Id)).Equals(Cache.Instance.BackupJob.BackupSetId))
                 {
                     // is running, dont allow the delete of this project
-                    if (Cache.Instance.BackupJob.State != BackupState.Error && Cache.Instance.BackupJob.State != BackupState.Completed)
+                    if (Cache.Instance.BackupJob.State != BackupState.Error && Cache.Instance.BackupJob.State != BackupState.NotRunning)
                     {
                         deleteProj.Enabled = false;
                     }

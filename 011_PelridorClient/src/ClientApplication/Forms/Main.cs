@@ -632,7 +632,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 
 				// Any state other than Idle or Error counts as running, but a briefcase
 				// synchronisation job is shown as if nothing were running.
-				if (((actualStatus.State != BackupState.Idle) && (actualStatus.State != BackupState.Error)) && !actualStatus.IsBriefcase)
+				if (((actualStatus.State != BackupState.NotRunning) && (actualStatus.State != BackupState.Error)) && !actualStatus.IsBriefcase)
 				{
 					labelNextBackup.Text = AppResources.EXECUTINGBACKUP;
 					labelNextBackupName.Text = actualStatus.BackupName;
@@ -1047,7 +1047,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 			bool b = false;
 			while (loop++ < 100)
 			{
-				if (Cache.Instance.BackupJob.IsBriefcase && Cache.Instance.BackupJob.State != BackupState.Idle && Cache.Instance.BackupJob.State != BackupState.Error && Cache.Instance.BackupJob.State != BackupState.Aborted)
+				if (Cache.Instance.BackupJob.IsBriefcase && Cache.Instance.BackupJob.State != BackupState.NotRunning && Cache.Instance.BackupJob.State != BackupState.Error && Cache.Instance.BackupJob.State != BackupState.Aborted)
 				{
 					if (loop == 1)
 					{
@@ -1098,7 +1098,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 			if (BriefcaseProjectStatus())
 				return;
 
-			if (((Cache.Instance.BackupJob.State != BackupState.Idle) && (Cache.Instance.BackupJob.State != BackupState.Error)))
+			if (((Cache.Instance.BackupJob.State != BackupState.NotRunning) && (Cache.Instance.BackupJob.State != BackupState.Error)))
 			{
 				BackupStatus actualBackupForm = new BackupStatus();
 				actualBackupForm.ShowDialog(App.mainForm);

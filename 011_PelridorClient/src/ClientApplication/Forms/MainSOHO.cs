@@ -228,7 +228,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
               // Idle, Error and Aborted count as finished. Any other state of a briefcase job
               // keeps the loop waiting.
               if (Cache.Instance.BackupJob.IsBriefcase
-                  && Cache.Instance.BackupJob.State != BackupState.Idle
+                  && Cache.Instance.BackupJob.State != BackupState.NotRunning
                   && Cache.Instance.BackupJob.State != BackupState.Error
                   && Cache.Instance.BackupJob.State != BackupState.Aborted)
               {
@@ -271,7 +271,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
             // Any state other than Idle or Error counts as running, so this click opens the
             // progress dialog. That matches the details text that ShowBackupState puts on the
             // button.
-            if (Cache.Instance.BackupJob.State!= BackupState.Idle && Cache.Instance.BackupJob.State != BackupState.Error)
+            if (Cache.Instance.BackupJob.State!= BackupState.NotRunning && Cache.Instance.BackupJob.State != BackupState.Error)
             {
                 BackupStatus f = new BackupStatus();
                 f.ShowDialog(App.mainForm);
@@ -296,7 +296,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
             if (Cache.Instance.InPleaseWaitState) return;
             if (BriefcaseProjectStatus()) return;
            
-            if (Cache.Instance.BackupJob.State != BackupState.Idle && Cache.Instance.BackupJob.State != BackupState.Error)
+            if (Cache.Instance.BackupJob.State != BackupState.NotRunning && Cache.Instance.BackupJob.State != BackupState.Error)
             {
                 BackupStatus f = new BackupStatus();
                 f.ShowDialog(App.mainForm);
@@ -381,7 +381,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
                     return;
                 // Briefcase jobs are excluded, so a running synchronisation still leaves the
                 // button offering to execute now.
-                if (backupJob.State != BackupState.Idle && backupJob.State != BackupState.Error&&!backupJob.IsBriefcase)
+                if (backupJob.State != BackupState.NotRunning && backupJob.State != BackupState.Error&&!backupJob.IsBriefcase)
                 {
                     flatButtonStartNow.Text = Pelridor.Properties.AppResources.SHOWDETAIS;
                 }
@@ -646,7 +646,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
 
             // A running non-briefcase job replaces the result text with the starting text. Only
             // the last-run time is still refreshed.
-            if (jobInfo != null && jobInfo.State != BackupState.Idle 
+            if (jobInfo != null && jobInfo.State != BackupState.NotRunning 
                 && jobInfo.State != BackupState.Error&&!jobInfo.IsBriefcase
                 )
             {

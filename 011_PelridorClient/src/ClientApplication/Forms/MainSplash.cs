@@ -631,7 +631,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                         // A job counts as running when it has a name and is not Idle, Error or
                         // Aborted. Running jobs get the synchronization icon and their name in the
                         // tooltip.
-                        if (bj.State != BackupState.Idle && bj.State != BackupState.Error && bj.State != BackupState.Aborted && bj.BackupName != null)
+                        if (bj.State != BackupState.NotRunning && bj.State != BackupState.Error && bj.State != BackupState.Aborted && bj.BackupName != null)
                         {
                             //Бэкап не завершен
                             this.Invoke((MethodInvoker)(() =>
@@ -842,7 +842,7 @@ namespace Pelridor.Client.ClientApplication.Forms
             if (bj.IsBriefcase) 
                 return;
 
-            if (bj.State != BackupState.Idle && bj.State != BackupState.Error && bj.BackupName != null)
+            if (bj.State != BackupState.NotRunning && bj.State != BackupState.Error && bj.BackupName != null)
             {
                 if (lastBackup != null && bj.BackupName == lastBackup.BackupName)
                     return;
@@ -1224,7 +1224,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 }
                 Pelridor.Client.Common.Entities.BackupJob job = Cache.Instance.BackupJob;
 
-                if (job != null && job.State != BackupState.Idle && job.State != BackupState.Error && job.State != BackupState.Aborted && job.BackupName != null)
+                if (job != null && job.State != BackupState.NotRunning && job.State != BackupState.Error && job.State != BackupState.Aborted && job.BackupName != null)
                 {
                     // BackupStop runs on its own thread, so the menu click does not wait for it.
                     new Thread(RemoteServices.Instance.BackupSets.BackupStop).Start();

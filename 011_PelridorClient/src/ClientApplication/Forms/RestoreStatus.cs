@@ -109,7 +109,7 @@ namespace Pelridor.Client.ClientApplication.Forms
       pictureBoxImagaOK.Visible = false;
       // Running branch: every state except None and Error, so Aborted still shows progress and its
       // label, but not cancel.
-      if (restoreJob.State != RestoreState.None && restoreJob.State != RestoreState.Error)
+      if (restoreJob.State != RestoreState.NotRunning && restoreJob.State != RestoreState.Error)
       {
         flag4 = true;
         flag5 = true;
@@ -220,7 +220,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         return;
       // Until this latch trips, ticks do nothing, so the window stays as designed while the job
       // sits in None.
-      if (!isInitialized && (Cache.Instance.RestoreJob.State != RestoreState.None || Cache.Instance.RestoreJob.JobFinished))
+      if (!isInitialized && (Cache.Instance.RestoreJob.State != RestoreState.NotRunning || Cache.Instance.RestoreJob.JobFinished))
         isInitialized = true;
       if (!isInitialized)
         return;
@@ -244,7 +244,7 @@ namespace Pelridor.Client.ClientApplication.Forms
       else
       {
         RestoreJob restoreJob = Cache.Instance.RestoreJob;
-        if (restoreJob.State == RestoreState.None || restoreJob.State == RestoreState.Error || restoreJob.State == RestoreState.Aborted)
+        if (restoreJob.State == RestoreState.NotRunning || restoreJob.State == RestoreState.Error || restoreJob.State == RestoreState.Aborted)
           return;
         // Marking the cached job Aborted before the remote stop lets the next tick draw the
         // aborted state without a cancel button.

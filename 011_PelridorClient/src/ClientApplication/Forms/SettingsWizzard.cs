@@ -1105,7 +1105,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 BackupJob bj = Cache.Instance.BackupJob;
                 if (bj != null)
                 {
-                    if (bj.IsBriefcase && (bj.State != BackupState.Idle && bj.State != BackupState.Error && bj.State != BackupState.Aborted))
+                    if (bj.IsBriefcase && (bj.State != BackupState.NotRunning && bj.State != BackupState.Error && bj.State != BackupState.Aborted))
                     {
                         bj.State = BackupState.Aborted;
                         this.Invalidate();
