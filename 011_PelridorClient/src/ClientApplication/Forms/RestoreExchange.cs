@@ -400,12 +400,12 @@ namespace Pelridor.Client.ClientApplication.Forms
 										Int32 mbCount = (lastStatus.mbCount == -1) ? 0 : lastStatus.mbCount;
 										progressBarMb.Maximum = mbCount * 100;
 									}
-									if (lastStatus.mbIdxT != -1) {
-										Int32 mbIdxT = (lastStatus.mbIdxT == -1) ? 0 : lastStatus.mbIdxT;
+									if (lastStatus.mbIdx != -1) {
+										Int32 mbIdxT = (lastStatus.mbIdx == -1) ? 0 : lastStatus.mbIdx;
 										progressBarMb.Value = mbIdxT * 100;
 									}
 									if (lastStatus.mbPercent != -1) {
-										Int32 mbIdxT = (lastStatus.mbIdxT == -1) ? 0 : lastStatus.mbIdxT;
+										Int32 mbIdxT = (lastStatus.mbIdx == -1) ? 0 : lastStatus.mbIdx;
 										progressBarMb.Value = (mbIdxT * 100) + lastStatus.mbPercent;
 									}
 								}
@@ -508,12 +508,12 @@ namespace Pelridor.Client.ClientApplication.Forms
 						// Maximum 400 and Value 130.
 						progressBarMb.Maximum = mbCount * 100;
 					}
-					if (status.mbIdxT != -1) {
-						Int32 mbIdxT = (status.mbIdxT == -1) ? 0 : status.mbIdxT;
+					if (status.mbIdx != -1) {
+						Int32 mbIdxT = (status.mbIdx == -1) ? 0 : status.mbIdx;
 						progressBarMb.Value = mbIdxT * 100;
 					}
 					if (status.mbPercent != -1) {
-						Int32 mbIdxT = (status.mbIdxT == -1) ? 0 : status.mbIdxT;
+						Int32 mbIdxT = (status.mbIdx == -1) ? 0 : status.mbIdx;
 						progressBarMb.Value = (mbIdxT * 100) + status.mbPercent;
 					}
 					if (status.msg != null) StateLV.Text = status.msg;
