@@ -17,7 +17,6 @@ namespace Pelridor.Client.ClientApplication.Controls
 
         protected readonly Label label;
         private Control parent;
-        private ExecuteDelegate execute;
 
         public Exception Exception { get; private set; }
 
@@ -35,7 +34,6 @@ namespace Pelridor.Client.ClientApplication.Controls
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterParent;
             Text = Pelridor.Client.GlobalSettings.BrandParameters.ProductName;
-            Shown += onShown;
         }
 
         public void SetParent(Control parent)
@@ -43,10 +41,21 @@ namespace Pelridor.Client.ClientApplication.Controls
             this.parent = parent;
         }
 
+        /// <summary>
+        /// The work's end is handed back to this thread and closes the window from inside its
+        /// modal loop, so the same window can be shown again for the next work.
+        /// </summary>
         public void ShowDialog(ExecuteDelegate execute)
         {
-            this.execute = execute;
             Exception = null;
+            BackgroundWorker worker = new BackgroundWorker();
+            worker.DoWork += delegate { execute(); };
+            worker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs args)
+            {
+                Exception = args.Error;
+                Close();
+            };
+            worker.RunWorkerAsync();
             Form owner = parent == null ? null : parent.FindForm();
             if (owner != null)
             {
@@ -56,23 +65,6 @@ namespace Pelridor.Client.ClientApplication.Controls
             {
                 ShowDialog();
             }
-        }
-
-        private void onShown(object sender, EventArgs e)
-        {
-            if (execute == null)
-            {
-                return;
-            }
-            BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += delegate { execute(); };
-            worker.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs args)
-            {
-                Exception = args.Error;
-                execute = null;
-                Close();
-            };
-            worker.RunWorkerAsync();
         }
     }
 }
