@@ -26,15 +26,19 @@ namespace Pelridor.Client.ClientApplication.Forms
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             Padding = new Padding(12);
 
+            // Rows above the buttons, everything sized to its content.
+            FlowLayoutPanel content = new FlowLayoutPanel();
+            content.FlowDirection = FlowDirection.TopDown;
+            content.WrapContents = false;
+            content.AutoSize = true;
             rows.FlowDirection = FlowDirection.TopDown;
             rows.WrapContents = false;
             rows.AutoSize = true;
-            rows.Dock = DockStyle.Fill;
-            buttons.FlowDirection = FlowDirection.RightToLeft;
+            buttons.FlowDirection = FlowDirection.LeftToRight;
             buttons.AutoSize = true;
-            buttons.Dock = DockStyle.Bottom;
-            Controls.Add(rows);
-            Controls.Add(buttons);
+            content.Controls.Add(rows);
+            content.Controls.Add(buttons);
+            Controls.Add(content);
         }
 
         protected Label AddLabel(string text)
@@ -87,8 +91,8 @@ namespace Pelridor.Client.ClientApplication.Forms
 
         protected void AddOkCancel()
         {
-            AddButton(AppResources.Cancel, DialogResult.Cancel);
             AddButton(AppResources.TEXT_OK, DialogResult.OK);
+            AddButton(AppResources.Cancel, DialogResult.Cancel);
         }
     }
 }
