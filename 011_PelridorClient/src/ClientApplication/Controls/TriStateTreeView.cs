@@ -76,9 +76,15 @@ namespace Pelridor.Client.ClientApplication.Controls
                 e.Graphics.DrawImage(ImageList.Images[node.ImageIndex], x, e.Bounds.Y);
                 x += ImageList.ImageSize.Width + 2;
             }
+            Font font = node.NodeFont ?? Font;
+            Size textSize = TextRenderer.MeasureText(node.Text, font);
             bool selected = (e.State & TreeNodeStates.Selected) != 0;
-            TextRenderer.DrawText(e.Graphics, node.Text, node.NodeFont ?? Font, new Point(x, e.Bounds.Y),
-                selected ? SystemColors.HighlightText : ForeColor, selected ? SystemColors.Highlight : BackColor);
+            if (selected)
+            {
+                e.Graphics.FillRectangle(SystemBrushes.Highlight, x, e.Bounds.Y, textSize.Width, e.Bounds.Height);
+            }
+            TextRenderer.DrawText(e.Graphics, node.Text, font, new Point(x, e.Bounds.Y),
+                selected ? SystemColors.HighlightText : (node.ForeColor.IsEmpty ? ForeColor : node.ForeColor));
             base.OnDrawNode(e);
         }
     }
