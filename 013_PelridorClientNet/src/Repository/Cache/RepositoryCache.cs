@@ -84,7 +84,6 @@ namespace Pelridor.Client.Net.Repository.Cache
             projectNameDAO = new ProjectNameDAO(database);
             filePartDAO = new FilePartDAO(database);
             filesLibrary = new RepositoryCacheFilesLibrary(this, new FilesLibraryItemDAO(database));
-            FilesLibrary.Register(filesLibrary);
         }
 
         private static bool isVirtual(Host host)
@@ -222,10 +221,7 @@ namespace Pelridor.Client.Net.Repository.Cache
         public void Close()
         {
             lock (sync)
-            {
-                FilesLibrary.RegisterDefault();
                 database.Close();
-            }
         }
 
         /// <summary>
