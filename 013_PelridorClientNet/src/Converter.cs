@@ -49,6 +49,12 @@ namespace Pelridor.Client.Net
         {
             switch (value)
             {
+                case EncryptionMethod.DefaultKey:
+                    return EncryptionMethodEntry.DefaultKey;
+                case EncryptionMethod.CustomKey:
+                    return EncryptionMethodEntry.CustomKey;
+                case EncryptionMethod.Shared:
+                    return EncryptionMethodEntry.Shared;
                 case EncryptionMethod.AES:
                     return EncryptionMethodEntry.Aes;
                 case EncryptionMethod.AESCNG:
@@ -223,6 +229,12 @@ namespace Pelridor.Client.Net
             {
                 case EncryptionMethodEntry.None:
                     return EncryptionMethod.None;
+                case EncryptionMethodEntry.DefaultKey:
+                    return EncryptionMethod.DefaultKey;
+                case EncryptionMethodEntry.CustomKey:
+                    return EncryptionMethod.CustomKey;
+                case EncryptionMethodEntry.Shared:
+                    return EncryptionMethod.Shared;
                 case EncryptionMethodEntry.Aes:
                     return EncryptionMethod.AES;
                 case EncryptionMethodEntry.AesCng:

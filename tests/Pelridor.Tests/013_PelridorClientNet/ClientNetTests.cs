@@ -5,6 +5,7 @@ using System.Text;
 using Pelridor.Client.Net;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net.Repository.Cache;
+using Pelridor.Common.Cryptography;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality.Repository.General;
 using Pelridor.Common.Security;
@@ -146,6 +147,13 @@ namespace Pelridor.Tests.PelridorClientNet
                 cache.Close();
                 Directory.Delete(directory, true);
             }
+        }
+
+        [Fact]
+        public void EncryptionKindSurvivesTheTripToTheServerAndBack()
+        {
+            foreach (EncryptionMethod method in new EncryptionMethod[] { EncryptionMethod.CustomPassword, EncryptionMethod.AccountPassword, EncryptionMethod.AccountPasswordGeneratedKey })
+                Assert.Equal(method, Converter.GetEncryptionMethod(Converter.GetEncryptionMethodEntry(method)));
         }
 
         private static FileVersionEntryExt entry(string path, DateTime createdUTC, long size)
