@@ -151,11 +151,6 @@ namespace Pelridor.Client.Net.Repository.Cache
             get { return isCorrupted; }
         }
 
-        public DateTime RemoteHostsTimestampUTC
-        {
-            get { return remoteHostsTimestampUTC; }
-        }
-
         public DateTime RemotePropertiesTimestampUTC
         {
             get { return remotePropertiesTimestampUTC; }
