@@ -7,7 +7,6 @@ using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
 using NLog;
 using Autodocs.ServiceModel.Web;
-using Pelridor.Common.Logging;
 using Pelridor.Common.SCMService;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.RepositoryAPI;
@@ -59,22 +58,22 @@ namespace Pelridor.Client.RepositoryRestAPI
         /// <summary>
         /// The URI for the SDK.
         /// </summary>
-        private static readonly string sdkUri = Properties.Settings.Default.SDKUri;
+        private static readonly string sdkUri = Settings.Default.SDKUri;
 
         /// <summary>
         /// The buffer size.
         /// </summary>
-        private static readonly int bufferSize = Properties.Settings.Default.BufferSize;
+        private static readonly int bufferSize = Settings.Default.BufferSize;
 
         /// <summary>
         /// The download timeout.
         /// </summary>
-        private static readonly string downloadTimeout = Properties.Settings.Default.SendTimeout;
+        private static readonly string downloadTimeout = Settings.Default.SendTimeout;
 
         /// <summary>
         /// The upload timeout.
         /// </summary>
-        private static readonly string uploadTimeout = Properties.Settings.Default.ReceiveTimeout;
+        private static readonly string uploadTimeout = Settings.Default.ReceiveTimeout;
 
         #endregion
 

@@ -2,27 +2,22 @@ using System;
 using System.Linq;
 using System.Net;
 
-using ThirdParty.Utils;
 using NLog;
 
-using Pelridor.Common.CommonAccount;
 
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Remote;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Compression;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.GlobalSettings;
 
 using Pelridor.Client.Net;
+using AuthenticationManager = Pelridor.Client.Net.AuthenticationManager;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Client.Net.Storage;
 
-using Pelridor.Client.Cache;
 using Pelridor.Client.Net.Integration.AD;
-using Pelridor.Client.Net.Integration.MSP;
-using Pelridor.Client.Net.Integration.CloudProvider;
 
 using Pelridor.Common.Cryptography;
 using System.Reflection;
@@ -31,13 +26,9 @@ using Pelridor.Common.Net;
 using Pelridor.Common.Runtime;
 using System.Management.Automation;
 using Pelridor.Common.Security;
-using Pelridor.Common.Cryptography.Serialization;
 using System.IO;
 using System.Management;
 using System.Configuration;
-using Pelridor.Client.Common.Communication.TIS;
-using Pelridor.Client.Common.Plugins;
-using Pelridor.Client.Common.Logging;
 
 namespace Pelridor.Client.ClientService.Managers
 {
@@ -876,7 +867,7 @@ namespace Pelridor.Client.ClientService.Managers
                     // An expired session is dropped and rebuilt once before retrying; other
                     // execution errors leave hosts null, and the length check then throws into the
                     // outer catch.
-                    if (ex.SystemResult != null && ex.SystemResult.ErrorType == PluginErrorTypes.InvalidSession)
+                    if (ex.SystemResult != null && ex.SystemResult.ErrorType == Pelridor.Common.Diagnostics.ErrorType.SessionExpired)
                     {
                         CurrentSession.Value = null;
                         Utils.RepositoryReady();

@@ -21,7 +21,6 @@ using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality.Description;
 using Pelridor.Common.Functionality.Repository.General;
 using Pelridor.Common.IO;
-using Pelridor.Common.Storage.Entities;
 using Pelridor.Common.Threading;
 
 using ErrorType = Pelridor.Common.Diagnostics.ErrorType;
@@ -60,7 +59,7 @@ namespace Pelridor.Client.ClientService.Managers
 			LoginResult loginResult = AccountManager.Instance.Authorization
 				(CredentialsManager.Instance.Username, CredentialsManager.Instance.PaswordHash, true, false);
 
-			if (loginResult != LoginResult.OK)
+			if (loginResult != LoginResult.Success)
 			{
 				// ELUnknownError is only a starting value. Every branch of the switch below
 				// overwrites it.

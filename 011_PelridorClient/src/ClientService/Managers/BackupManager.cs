@@ -10,22 +10,21 @@ using System.Configuration;
 using System.Runtime.Serialization;
 using Microsoft.Win32;
 using NLog;
-using ThirdParty.Utils;
+using PelridorErrorType = Pelridor.Common.Diagnostics.ErrorType;
 using Pelridor.Properties;
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Threading;
 using Pelridor.Client.Net;
 using Pelridor.Client.Net.Repository;
+using Pelridor.Common.Functionality.Description;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Common.Win32;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.FileSystem;
-using Pelridor.Common.Pipes;
-using Address = Pelridor.Client.Common.Entities.Address;
 using System.Collections.Concurrent;
 using Pelridor.Common.Win32.Monitoring;
 using System.IO;
+using FileInfo = System.IO.FileInfo;
 
 namespace Pelridor.Client.ClientService.Managers
 {
@@ -1587,7 +1586,7 @@ namespace Pelridor.Client.ClientService.Managers
                     Type = Client.Common.BackupTools.GetProjectTypeString(backupSet.BackupSetBackupType)
                 });
 
-                SchedulerManager.Instance.SendScheduledTasksInfo(useScheduler: false);
+                SchedulerManager.Instance.SendScheduledTasksInfo(backgroundWorker: false);
             }
             catch (Exception err)
             {

@@ -5,18 +5,19 @@ using Pelridor.Client.Net;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Common.Compression;
 using System.IO;
+using FileInfo = System.IO.FileInfo;
 using Pelridor.Client.Common;
 using Pelridor.Client.Net.Storage;
 using System.Threading;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common.Win32;
-using Pelridor.Client.FileSystem.FTP;
 using Pelridor.Properties;
 using System.Net.Sockets;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Client.ClientService.Managers.Tools;
 using System.Runtime.InteropServices;
 using System.Runtime.Remoting;
+using PelridorErrorType = Pelridor.Common.Diagnostics.ErrorType;
 
 namespace Pelridor.Client.ClientService.Managers
 {
@@ -328,7 +329,7 @@ namespace Pelridor.Client.ClientService.Managers
                                         {                                            
                                             useChanck = true;
                                         }
-                                        if (backupSet.DeduplicationType == BackupSet.Deduplication.No && BackupHelper.IsPartialFile(file_stream.Length) && !nonCompress)
+                                        if (backupSet.DeduplicationType == BackupSet.Deduplication.Non && BackupHelper.IsPartialFile(file_stream.Length) && !nonCompress)
                                         {
                                             useRdiff = true;
                                         }

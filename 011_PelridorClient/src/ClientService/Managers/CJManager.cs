@@ -3,10 +3,8 @@ using System.Linq;
 using System.ServiceProcess;
 
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.ClientService.ProcessManager;
 using Pelridor.Common.Win32.NTFS;
 using Pelridor.Common.Win32.Security;
-using Pelridor.Common.Logging;
 using Pelridor.Common.Threading;
 using Pelridor.Common.Win32.IO;
 
@@ -62,12 +60,12 @@ namespace Pelridor.Client.ClientService.Managers
             {
                 try
                 {
-                    if (FileSystem.IsFileExist(path))
+                    if (Pelridor.Common.Win32.IO.FileSystem.IsFileExist(path))
                     {
                         ret = false;
                         break;
                     }
-                    else if (!FileSystem.IsDirectoryEmpty(path))
+                    else if (!Pelridor.Common.Win32.IO.FileSystem.IsDirectoryEmpty(path))
                     {
                         ret = false;
                         break;

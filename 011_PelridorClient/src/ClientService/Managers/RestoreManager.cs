@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using FileInfo = System.IO.FileInfo;
 using System.Threading;
 using System.Collections.Generic;
 using System.Configuration;
@@ -25,7 +26,6 @@ using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Client.Common.LogDB;
 using Pelridor.Client.Net.Repository;
-using Pelridor.Client.Net.FileSystem;
 using Pelridor.Client.Net.Storage;
 
 using Pelridor.Properties;

@@ -11,8 +11,8 @@ using System.IO;
 using System.Xml.Serialization;
 using Pelridor.Client.ClientService.Properties;
 using NLog;
+using Pelridor.Common.Diagnostics;
 using Pelridor.Properties;
-using Pelridor.Common.Exceptions;
 using Pelridor.Common.Utils;
 using Pelridor.Client.Common.LogDB;
 

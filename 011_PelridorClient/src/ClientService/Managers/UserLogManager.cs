@@ -6,7 +6,9 @@ using Pelridor.Client.ClientService;
 using Pelridor.Client.Net;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common.Threading;
+using UserLog = Pelridor.Client.Net.Repository.UserLog;
 using NLog;
+using Pelridor.Common.Diagnostics;
 
 namespace Pelridor.Client.ClientService.Managers
 {

@@ -1,4 +1,5 @@
 using Amazon;
+using Amazon.S3;
 using Amazon.S3.Model;
 using Pelridor.Client.Net.Repository;
 using Pelridor.Common;

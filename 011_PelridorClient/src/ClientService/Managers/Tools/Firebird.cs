@@ -4,7 +4,6 @@ using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Isql;
 using FirebirdSql.Data.Services;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Localization;
 
 namespace Pelridor.Client.ClientService.Managers.Tools
 {
@@ -28,7 +27,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
             {
                 fbc.Open();
                 // Read version number
-                Int32 ver = fbc.ServerVersionNumber;
+                string ver = fbc.ServerVersion;
                 fbc.Close();
             }
             return true;
