@@ -993,6 +993,11 @@ namespace Pelridor.Common.Diagnostics
 		ExecuteDataTransferFunction = 9003,
 		BWManager = 9004,
 		PatchPartialFileValidation = 9005,
+		FunctionGetTimelinesListByPath = 9006,
+		FunctionGetVersionsListByTaskId = 9007,
+		FunctionGetUserPermissions = 9008,
+		FunctionIsEvteToAvailableInLicense = 9009,
+		FunctionIsHyperVAvailableInLicense = 9010,
 	}
 
 	public enum ModuleType

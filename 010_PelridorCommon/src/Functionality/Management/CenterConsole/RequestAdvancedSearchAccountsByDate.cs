@@ -50,5 +50,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
 
         [DataMember(IsRequired = true, Order = 5)]
         public DateTime DateTo { get; set; }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 6)]
+        public int ProductId { get; set; }
     }
 }

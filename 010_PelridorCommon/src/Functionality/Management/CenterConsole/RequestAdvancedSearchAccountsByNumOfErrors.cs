@@ -47,5 +47,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
 
         [DataMember(IsRequired = true, Order = 4)]
         public int MaximumErrors { get; set; }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 5)]
+        public int ProductId { get; set; }
     }
 }

@@ -44,5 +44,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
 
         [DataMember(IsRequired = true, Order = 3)]
         public int ToPercent { get; set; }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 4)]
+        public int ProductId { get; set; }
     }
 }

@@ -35,5 +35,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         {
             return typeof(ResponseCleanUpDBMono);
         }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 0)]
+        public string Parameters { get; set; }
     }
 }

@@ -33,5 +33,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         {
             return typeof(ResponseGetAccount);
         }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 1)]
+        public int ProductId { get; set; }
     }
 }

@@ -33,5 +33,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         {
             return typeof(ResponseGetAccount);
         }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 2)]
+        public int ProductId { get; set; }
     }
 }

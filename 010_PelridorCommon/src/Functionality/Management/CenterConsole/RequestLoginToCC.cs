@@ -38,5 +38,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         }
 
         #endregion
+    
+        [DataMemberAttribute(IsRequired = true, Order = 0)]
+        public bool LoginAsUser { get; set; }
     }
 }

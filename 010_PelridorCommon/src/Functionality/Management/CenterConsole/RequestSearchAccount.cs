@@ -36,5 +36,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         {
             return typeof(ResponseGetAccount);
         }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 3)]
+        public int ProductId { get; set; }
     }
 }
