@@ -233,6 +233,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
 				catch ( PelridorClientNetException )
 					{
 					prepareRepositoryResult = ResultCode.NetworkError;
+					userProcessor.Session = null;
 					}
 
 				if ( result == null &&
