@@ -16,7 +16,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         {
             AddLabel(AppResources.ErrorServerUnavailable);
             AddButton(AppResources.Cancel, DialogResult.Cancel);
-            AcceptButton = AddButton(MessageBoxButtons.RetryCancel.ToString().Replace("Cancel", ""), DialogResult.Retry);
+            AcceptButton = AddButton(DialogResult.Retry.ToString(), DialogResult.Retry);
             Button proxyButton = AddButton(AppResources.ProxyFormTitleFormat.Replace(" - {0}", ""), DialogResult.None);
             proxyButton.Click += proxyButton_Click;
         }
