@@ -378,6 +378,7 @@ namespace Pelridor.Common.Diagnostics
         /// Unknown error.
         /// </summary>
         UnknownError = 9999,
+        ProtocolOutOfDate = 9997,
         None = Success,
         NoError = Success,
         InvalidApiKey = InvalidUserNameOrApiKey,

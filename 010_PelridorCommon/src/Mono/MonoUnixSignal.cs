@@ -25,7 +25,7 @@ namespace Pelridor.Common.Mono
 
 		public static WaitHandle GetUnixSignal(Signum signum)
 		{
-			return Activator.CreateInstance(unixSignalClassType, new object[] { Convert.ToInt32(signum) }) as WaitHandle;
+			return Activator.CreateInstance(unixSignalClassType, new object[] { Enum.ToObject(unixSignalClassType.Assembly.GetType("Mono.Unix.Native.Signum"), Convert.ToInt32(signum)) }) as WaitHandle;
 		}
 
 		public static void Wait(Signum signum)

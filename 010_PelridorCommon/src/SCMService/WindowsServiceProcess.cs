@@ -18,7 +18,8 @@ namespace Pelridor.Common.SCMService
 			if (RuntimeInfo.IsMonoRuntime)
 			{
 				service.StartService();
-				WaitHandle.WaitAny(new WaitHandle[] { MonoUnixSignal.GetUnixSignal(Signum.SIGINT), MonoUnixSignal.GetUnixSignal(Signum.SIGTERM) });
+				WaitHandle sigint = MonoUnixSignal.GetUnixSignal(Signum.SIGINT), sigterm = MonoUnixSignal.GetUnixSignal(Signum.SIGTERM);
+				while (!sigint.WaitOne(500, false) && !sigterm.WaitOne(0, false)) { }
 				service.StopService();
 			}
 			else if (Environment.UserInteractive)
