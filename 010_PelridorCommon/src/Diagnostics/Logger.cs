@@ -83,6 +83,14 @@ namespace Pelridor.Common.Diagnostics
 		/// CreateUserLog function.
 		/// </summary>
 		FunctionCreateUserLog = 24,
+		/// <summary>
+		/// GetTimelinesListByPath function.
+		/// </summary>
+		FunctionGetTimelinesListByPath = 25,
+		/// <summary>
+		/// GetUserPermissions function.
+		/// </summary>
+		FunctionGetUserPermissions = 26,
 
 		#endregion
 
@@ -139,6 +147,10 @@ namespace Pelridor.Common.Diagnostics
 		/// GetVersionsRanges function.
 		/// </summary>
 		FunctionGetVersionsRanges = 42,
+		/// <summary>
+		/// GetVersionsListByTaskId function.
+		/// </summary>
+		FunctionGetVersionsListByTaskId = 43,
 
 		/// <summary>
 		/// DuplicateLatestVersion function.

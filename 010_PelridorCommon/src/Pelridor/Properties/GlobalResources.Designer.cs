@@ -910,5 +910,41 @@ namespace Pelridor.Properties {
                 return ResourceManager.GetString("WarningTempDiscSpace", resourceCulture);
             }
         }
+        public static string CacheDisabled {
+            get {
+                return ResourceManager.GetString("CacheDisabled", resourceCulture);
+            }
+        }
+        
+        public static string HostNotIncludedToCache {
+            get {
+                return ResourceManager.GetString("HostNotIncludedToCache", resourceCulture);
+            }
+        }
+        
+        public static string ParameterProjectNameNullValue {
+            get {
+                return ResourceManager.GetString("ParameterProjectNameNullValue", resourceCulture);
+            }
+        }
+        
+        public static string ParameterProjectNameTooLong {
+            get {
+                return ResourceManager.GetString("ParameterProjectNameTooLong", resourceCulture);
+            }
+        }
+        
+        public static string ParameterScheduledTasksEmpty {
+            get {
+                return ResourceManager.GetString("ParameterScheduledTasksEmpty", resourceCulture);
+            }
+        }
+        
+        public static string ParameterValueOutOfRange {
+            get {
+                return ResourceManager.GetString("ParameterValueOutOfRange", resourceCulture);
+            }
+        }
+        
     }
 }

@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace Pelridor.Common.Functionality.Repository.General
+{
+	[DataContract]
+	public class ResponseGetVersionsListByTaskId : Response
+	{
+		[DataMember( Order = 0 )]
+		public FileVersionEntry[] Entries { get; set; }
+	}
+}
