@@ -378,6 +378,10 @@ namespace Pelridor.Common.Diagnostics
         /// Unknown error.
         /// </summary>
         UnknownError = 9999,
+        /// <summary>
+        /// The client's protocol is older than the server's.
+        /// </summary>
+        ProtocolOutOfDate = 9997,
         None = Success,
         NoError = Success,
         InvalidApiKey = InvalidUserNameOrApiKey,

@@ -4,7 +4,6 @@ using System.ServiceProcess;
 
 using Pelridor.Client.Common.Entities;
 using Pelridor.Common.Win32.NTFS;
-using Pelridor.Common.Win32.Security;
 using Pelridor.Common.Threading;
 using Pelridor.Common.Win32.IO;
 

@@ -1,0 +1,24 @@
+using System;
+using System.Text;
+
+namespace Pelridor.Common.Utils
+{
+	/// <summary>
+	/// Creates short random strings of lower-case letters and digits.
+	/// </summary>
+	public static class RandomAlphanumericString
+	{
+		private const string chars = "abcdefghijklmnopqrstuvwxyz0123456789";
+		private const int length = 8;
+		private static readonly Random random = new Random();
+
+		public static string Create()
+		{
+			StringBuilder result = new StringBuilder(length);
+			lock (random)
+				for (int i = 0; i < length; i++)
+					result.Append(chars[random.Next(chars.Length)]);
+			return result.ToString();
+		}
+	}
+}
