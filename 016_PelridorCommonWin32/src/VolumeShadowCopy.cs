@@ -89,6 +89,17 @@ namespace Pelridor.Common.Win32
         #endregion
 
         #region Operations
+        /// <summary>
+        /// The path of filePath inside the shadow copy: under its mount point when mounted, else
+        /// under its device.
+        /// </summary>
+        public static string GetShadowCopyFilePath(string filePath, VolumeShadowCopy volumeShadowCopy)
+        {
+            string relativePath = filePath.Substring(Path.GetPathRoot(filePath).Length).TrimStart('\\');
+            return volumeShadowCopy.IsMounted
+                ? volumeShadowCopy.MountPoint.TrimEnd('\\') + "\\" + relativePath
+                : volumeShadowCopy.ShadowDevice.TrimEnd('\\') + "\\" + relativePath;
+        }
         private static string getApplicationFileName()
         {
             bool is64Bit = Environment.Is64BitOperatingSystem;

@@ -435,5 +435,16 @@ namespace Pelridor.Common.Diagnostics
         OpClFileMissedOrWrongChecksumError = 3403,
         OpClRepositoryTimeoutError = 3404,
         OpClStorageTimeoutError = 3405,
+        PaymentRequired = 1013,
+        Account_IsAlreadyExpired = 1014,
+        Account_IsExpiredNow = 1015,
+        AccountDataError = 1016,
+        AccountDataCorrupted = 1017,
+        ProjectNotFoundNeedEncryptionKey = 1103,
+        AccountProjectLimitExceeded = 1301,
+        ProviderPartitionNotConfigured = 2004,
+        UnableAddProjectAcquired = 2005,
+        AccessViolation = AccessDenied,
+        DataPartitionNotFound = UnableToAssignDataStore,
     }
 }

@@ -19,6 +19,11 @@ namespace Pelridor.Common.GlobalSettings
 		/// Heartbeat text: {0} machine name, {1} hardware id.
 		/// </summary>
 		public const string HeartbeatMessageBodyFormat = "{0};{1}";
+
+		/// <summary>
+		/// How long the server keeps a broken upload connection before the data it got is settled.
+		/// </summary>
+		public static readonly System.TimeSpan HTTPServerConnectionTimeout = System.TimeSpan.FromSeconds(10);
 	}
 
 	/// <summary>

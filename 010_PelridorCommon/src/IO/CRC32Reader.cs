@@ -40,6 +40,11 @@ namespace Pelridor.Common.IO
 
 		#region Constructors
 
+		public CRC32Reader(Stream source)
+			: this(source, false)
+		{
+		}
+
 		public CRC32Reader(Stream source, bool leaveInnerStreamOpen)
 		{
 			this.source = source;

@@ -37,14 +37,17 @@ namespace Pelridor.Common.Utils
 	/// </summary>
 	public static class DateTimeComparer
 	{
-		public static readonly TimeSpan MaxDifference = TimeSpan.FromSeconds(2);
+		/// <summary>
+		/// The tolerance in milliseconds.
+		/// </summary>
+		public const long MaxDifference = 2000;
 
 		/// <summary>
 		/// True when the two dates differ by more than MaxDifference.
 		/// </summary>
 		public static bool Compare(DateTime first, DateTime second)
 		{
-			return MaxDifference < (first.ToUniversalTime() - second.ToUniversalTime()).Duration();
+			return TimeSpan.FromMilliseconds(MaxDifference) < (first.ToUniversalTime() - second.ToUniversalTime()).Duration();
 		}
 	}
 

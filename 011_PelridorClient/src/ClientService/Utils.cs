@@ -276,8 +276,8 @@ namespace Pelridor.Client.ClientService
 
             try
             {
-                nlogger.Info("Loading server connection settings, group name: {0}", ADManager.SettingsGroupName);
-                serverConnectionSettings = ADManager.LoadSettings(ADManager.SettingsGroupName);
+                nlogger.Info("Loading server connection settings, group name: {0}", ADManager.DefaultGroupName);
+                serverConnectionSettings = ADManager.LoadSettings(ADManager.DefaultGroupName);
             }
             catch (Exception ex)
             {

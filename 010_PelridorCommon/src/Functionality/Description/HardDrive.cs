@@ -101,5 +101,9 @@ namespace Pelridor.Common.Functionality.Description
     {
         Manual = 0,
         Scheduled = 1,
+        /// <summary>
+        /// A single file (a whole drive image) uploaded as one upload task.
+        /// </summary>
+        File = 2,
     }
 }

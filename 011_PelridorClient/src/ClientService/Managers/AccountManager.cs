@@ -777,13 +777,12 @@ namespace Pelridor.Client.ClientService.Managers
 				info.AutoLogin = CredentialsManager.Instance.AutoLogin;
 
 				LicenseType licenseType = RemoteRepository.GetLicenseType(Cache.Value, CurrentSession.Value);
-				// Micro shows as Basic and Small as Standard; every other licence type shows as
-				// Advance.
-				if (licenseType == LicenseType.Micro)
+				// Basic and Standard show by their names; every other licence type shows as Advance.
+				if (licenseType == LicenseType.Basic)
 				{
 					info.LicenseType = "Basic";
 				}
-                else if (licenseType == LicenseType.Small)
+                else if (licenseType == LicenseType.Standard)
                 {
                     info.LicenseType = "Standard";
                 }

@@ -400,7 +400,7 @@ namespace Pelridor.Client.ClientService.Managers
 				{
 					// The close is repeated only while the task is still Started. A close that
 					// went through before the error is not sent again.
-					if (RemoteRepository.GetUploadTaskStatus(uploadTaskInfo, CurrentSession.Value) == UploadTaskStatus.Started)
+					if (RemoteRepository.GetUploadTaskStatus(uploadTaskInfo, CurrentSession.Value) == UploadTaskStatus.Created)
 						RemoteRepository.CloseUploadTask(uploadTaskInfo, uploadTaskSummary, CurrentSession.Value);
 				}, false, -1);
 		}
@@ -481,7 +481,7 @@ namespace Pelridor.Client.ClientService.Managers
 					// Created is taken as already updated, and OK is returned without sending it
 					// again. Only a block still in Created is re-sent.
 					if (RemoteRepository.GetDataBlockStatus(dataBlock.DataBlockUID, CurrentSession.Value) != DataBlockStatus.Created)
-						return DataBlockValidationResult.OK;
+						return DataBlockValidationResult.Success;
 
 					return RemoteRepository.UpdateDataBlock(dataBlock, CurrentSession.Value);
 				});

@@ -197,7 +197,7 @@ namespace Pelridor.Client.ClientService.Managers
 				// be seekable.
 				stream.Seek(0, SeekOrigin.Begin);
 
-				var fileReader = Archiving.GetRegularFileReader(stream, CompressionLevel.Fastest, uploadVersionInfo, CurrentSession.Value);
+				var fileReader = Archiving.GetRegularFileReader(stream, CompressionLevel.Lowest, uploadVersionInfo, CurrentSession.Value);
 				// The CRC wraps the archived output, so the checksum covers exactly the bytes
 				// uploaded, not the source file.
 				var crcReader = new CRC32Reader(fileReader);
@@ -254,7 +254,7 @@ namespace Pelridor.Client.ClientService.Managers
 				// only written after the server accepts the block.
 				var dataValidationResult = BackgroundWorkManager.UpdateDataBlock(new RegularDataBlock().WithUID(dataBlockInfo.DataBlockUID)
 					.WithData(crcReader.BytesRead, crcReader.Checksum));
-				if (dataValidationResult == DataBlockValidationResult.Ok)
+				if (dataValidationResult == DataBlockValidationResult.Success)
 				{
 					isValid = true;
 					// The version is recorded with the uncompressed source size and checksum taken
@@ -308,7 +308,7 @@ namespace Pelridor.Client.ClientService.Managers
 				for (int i = 0; i < uploadVersionsInfo.Length; i++)
 				{
 					streams[i].Seek(0, SeekOrigin.Begin);
-					var fileReader = Archiving.GetRegularFileReader(streams[i], CompressionLevel.Fastest, uploadVersionsInfo[i],
+					var fileReader = Archiving.GetRegularFileReader(streams[i], CompressionLevel.Lowest, uploadVersionsInfo[i],
 						CurrentSession.Value);
 					var crcReader = new CRC32Reader(fileReader);
 					try
@@ -374,7 +374,7 @@ namespace Pelridor.Client.ClientService.Managers
 				// batch is recorded.
 				foreach (var dataValidationResult in BackgroundWorkManager.UpdateDataBlocks(dataBlocks.ToArray()))
 				{
-					if (dataValidationResult == DataBlockValidationResult.Ok)
+					if (dataValidationResult == DataBlockValidationResult.Success)
 					{
 						isValid = true;
 					}
@@ -443,7 +443,7 @@ namespace Pelridor.Client.ClientService.Managers
 						}
 
 						// Archive partial file  
-						fileReader = Archiving.GetPartialFileReader(stream, fileItems, CompressionLevel.Fastest, uploadVersionInfo, CurrentSession.Value);
+						fileReader = Archiving.GetPartialFileReader(stream, fileItems, CompressionLevel.Lowest, uploadVersionInfo, CurrentSession.Value);
 					}
 					finally
 					{
@@ -456,7 +456,7 @@ namespace Pelridor.Client.ClientService.Managers
 				else
 				{
 					// Archive partial independent file
-					fileReader = Archiving.GetPartialFileReader(stream, CompressionLevel.Fastest, uploadVersionInfo, CurrentSession.Value);
+					fileReader = Archiving.GetPartialFileReader(stream, CompressionLevel.Lowest, uploadVersionInfo, CurrentSession.Value);
 				}
 
 				var dataBlockUIDs = new List<Guid>();
@@ -522,7 +522,7 @@ namespace Pelridor.Client.ClientService.Managers
 								partialDataBlock.WithUID(dataBlockInfo.DataBlockUID);
 								BackgroundWorkManager.UploadPartialBlockDescription(partialDataBlock.DataDescription, dataBlockInfo);
 								var dataValidationResult = BackgroundWorkManager.UpdateDataBlock(partialDataBlock);
-								if (dataValidationResult == DataBlockValidationResult.Ok)
+								if (dataValidationResult == DataBlockValidationResult.Success)
 								{
 									// The background reader only switches to the new CRC reader
 									// after the server accepts the block. A rejected block leaves
@@ -624,7 +624,7 @@ namespace Pelridor.Client.ClientService.Managers
 					if (activeSignatureInfo == null)
 					{
 						// Archive full partial file
-						using (var fileReader = Archiving.GetDataPartialFileReader(stream, CompressionLevel.Fastest, uploadVersionInfo, CurrentSession.Value))
+						using (var fileReader = Archiving.GetDataPartialFileReader(stream, CompressionLevel.Lowest, uploadVersionInfo, CurrentSession.Value))
 						{
 							crcReader = new CRC32Reader(fileReader);
 							try
@@ -671,7 +671,7 @@ namespace Pelridor.Client.ClientService.Managers
 					{
 						// Archive delta partial file
 						using (var fileReader = Archiving.GetDeltaPartialFileReader(activeSignatureFile,
-							stream, CompressionLevel.Fastest, uploadVersionInfo, Cache.Value.GetTemporaryDirectory(), abortCommandEvent, CurrentSession.Value))
+							stream, CompressionLevel.Lowest, uploadVersionInfo, Cache.Value.GetTemporaryDirectory(), abortCommandEvent, CurrentSession.Value))
 						{
 							crcReader = new CRC32Reader(fileReader);
 							try
@@ -793,7 +793,7 @@ namespace Pelridor.Client.ClientService.Managers
 				}
 
 				var dataValidationResult = BackgroundWorkManager.UpdateDataBlock(dataBlock);
-				if (dataValidationResult == DataBlockValidationResult.Ok)
+				if (dataValidationResult == DataBlockValidationResult.Success)
 				{
 					isValid = true;
 					BackgroundWorkManager.UpdatePartialRdiffVersion(contentSize, totalSize, sourceChecksum, activeSignatureInfo,

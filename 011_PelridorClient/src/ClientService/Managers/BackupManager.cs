@@ -586,7 +586,7 @@ namespace Pelridor.Client.ClientService.Managers
             MiniLogger.Instance.UserLog(LogEntryType.Info, GlobalResources.DeleteFileUserLog, string.Empty, String.Empty);
             try
             {
-                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.Delete, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
+                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.DeleteFile, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
             }
             catch (Exception err)
             {
@@ -602,7 +602,7 @@ namespace Pelridor.Client.ClientService.Managers
             MiniLogger.Instance.UserLog(LogEntryType.Info, GlobalResources.DeleteFileUserLog, string.Empty, String.Empty);
             try
             {
-                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.Delete, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
+                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.DeleteFile, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
             }
             catch (Exception err)
             {
@@ -874,7 +874,7 @@ namespace Pelridor.Client.ClientService.Managers
                         {
                             nlogger.ErrorException(err.Message, err);
                         }
-                        UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.Backup, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry
+                        UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.StartProject, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry
                         {
                             Name = projectName,
                             Host = CredentialsManager.Instance.HostName
@@ -1571,7 +1571,7 @@ namespace Pelridor.Client.ClientService.Managers
                     });
                 }
 
-                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.Summary, userLogLevel, new Net.Repository.UserLog.SummaryLogEntry 
+                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.EndProject, userLogLevel, new Net.Repository.UserLog.SummaryLogEntry 
                 { 
                     PlannedSendFilesCount = backupJob.PlannedSendFilesCount,
                     FileToSend = backupJob.FileToSend,
@@ -3463,7 +3463,7 @@ namespace Pelridor.Client.ClientService.Managers
             if (this.threadExit.WaitOne(0, false))
             {
                     this.backupJob.State = BackupState.Aborted;
-                    return Net.Storage.UploadCallbackResult.Cancel;
+                    return Net.Storage.UploadCallbackResult.Abort;
             }
 
             if (this.threadSuspend.WaitOne(0, false))
@@ -3473,18 +3473,18 @@ namespace Pelridor.Client.ClientService.Managers
             }
 
             this.backupJob.State = BackupState.Uploading;
-            return Net.Storage.UploadCallbackResult.OK;
+            return Net.Storage.UploadCallbackResult.Continue;
         }
         private Net.Storage.DownloadCallbackResult DownloadCallBack(bool isRunning, int progress, int bytesPerSecond) 
         {
             if (this.threadExit.WaitOne(0, false))
             {
                     this.backupJob.State = BackupState.Aborted;
-                    return Net.Storage.DownloadCallbackResult.Cancel;
+                    return Net.Storage.DownloadCallbackResult.Abort;
             }
 
             this.backupJob.State = BackupState.Uploading;
-            return Net.Storage.DownloadCallbackResult.OK;
+            return Net.Storage.DownloadCallbackResult.Continue;
         }
         private bool CreatingSnapshotCallBack(BackupSet backupSet, int fileIndex)
         {
@@ -3520,7 +3520,7 @@ namespace Pelridor.Client.ClientService.Managers
                 if (log)
                 {
                     MiniLogger.Instance.UserLog(LogEntryType.Info, GlobalResources.DeleteFileUserLog, string.Empty, String.Empty);
-                    UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.Delete, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
+                    UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.DeleteFile, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
                 }
             }
             catch (Exception err)
@@ -3541,7 +3541,7 @@ namespace Pelridor.Client.ClientService.Managers
                 if (log)
                 {
                     MiniLogger.Instance.UserLog(LogEntryType.Info, GlobalResources.DeleteFileUserLog, string.Empty, String.Empty);
-                    UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.Delete, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
+                    UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.DeleteFile, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
                 }
             }
             catch (Exception err)
@@ -3562,7 +3562,7 @@ namespace Pelridor.Client.ClientService.Managers
                 if (log)
                 {
                     MiniLogger.Instance.UserLog(LogEntryType.Info, GlobalResources.DeleteFileUserLog, string.Empty, String.Empty);
-                    UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.Delete, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
+                    UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.DeleteFile, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
                 }
             }
             catch (Exception err)
@@ -3583,7 +3583,7 @@ namespace Pelridor.Client.ClientService.Managers
                 if (log)
                 {
                     MiniLogger.Instance.UserLog(LogEntryType.Info, GlobalResources.DeleteFileUserLog, string.Empty, String.Empty);
-                    UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.Delete, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
+                    UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.DeleteFile, Net.Repository.UserLog.UserLogLevel.Info, new Net.Repository.UserLog.SettingsLogEntry());
                 }
             }
             catch (Exception err)

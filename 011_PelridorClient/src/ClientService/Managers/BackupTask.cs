@@ -110,7 +110,7 @@ namespace Pelridor.Client.ClientService.Managers
 				this.backupJob.State = BackupState.Aborted;
 				return UploadCallbackResult.Abort;
 			}
-			return UploadCallbackResult.None;
+			return UploadCallbackResult.Continue;
 		}
 
         /// <summary>
@@ -369,11 +369,11 @@ namespace Pelridor.Client.ClientService.Managers
 
                                             if (backupSet.DeduplicationType == BackupSet.Deduplication.TrueDeltaIncremental)
                                             {
-                                                localBackupMethod = BackupMethod.Incremental_Rdiff;
+                                                localBackupMethod = BackupMethod.PartialIncremental;
                                             }
                                             else
                                             {
-                                                localBackupMethod = BackupMethod.Differential_Rdiff;
+                                                localBackupMethod = BackupMethod.PartialDifferential;
                                             }
                                             UploadPartialRdiffVersionInfo rdiffVersionInfo = BackgroundWorkManager.CreatePartialRdiffVersion(file, localBackupMethod, compress, this.comparisonResult, uploadTaskInfo);
 
@@ -423,7 +423,7 @@ namespace Pelridor.Client.ClientService.Managers
                                         else if (useChanck)
                                         {
                                             UploadPartialVersionInfo uploadPartialVersionInfo = BackgroundWorkManager.CreatePartialVersion(file, compress, this.comparisonResult, 
-                                                BackupHelper.GetHeaderSize(file_stream.Length), BackupHelper.GetBlockSize(file_stream.Length), FullPartialUploadThreshold.Rate_0, PartialUploadAccuracyLevel.NoStrongHash, uploadTaskInfo);
+                                                BackupHelper.GetHeaderSize(file_stream.Length), BackupHelper.GetBlockSize(file_stream.Length), FullPartialUploadThreshold.Lowest, PartialUploadAccuracyLevel.Low, uploadTaskInfo);
                                             
                                             Utils.RepositoryReady();
                                             bool retry = false;
@@ -706,7 +706,7 @@ namespace Pelridor.Client.ClientService.Managers
                     nlogger.ErrorException("BackupTask", we);
                     if (we is Client.Net.PelridorClientNetException)
                     {
-                        if (((Client.Net.PelridorClientNetException)we).SystemResult.ErrorType == Pelridor.Client.Net.PelridorErrorType.ProviderPartitionNotConfigured)
+                        if (((Client.Net.PelridorClientNetException)we).SystemResult.ErrorType == PelridorErrorType.ProviderPartitionNotConfigured)
                         {
                             this.backupJob.LogEntry.addDetaile(new LogDetailesEntry(DateTime.Now, this.originalFilePath, "", we.Message, we.Message, LogEntryType.Warning));
                         }

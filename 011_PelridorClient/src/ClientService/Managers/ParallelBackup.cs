@@ -77,7 +77,7 @@ namespace Pelridor.Client.ClientService.Managers
                         {
                             Exception workerException = null;
 
-                            workers[t].End();
+                            workers[t].Wait();
                             workers[t].Close();
 
                             if (workers[t].ExecutionException != null)

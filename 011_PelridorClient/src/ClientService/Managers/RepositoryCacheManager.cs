@@ -174,7 +174,7 @@ namespace Pelridor.Client.ClientService.Managers
 			catch (PelridorException ex)
 			{
 				// A socket error drops the session so the next cycle starts with a fresh one.
-				if (ex is PelridorExecutionException && ((PelridorExecutionException)ex).SystemResult.ErrorType == SystemResult.ErrorCode.SocketException)
+				if (ex is PelridorExecutionException && ((PelridorExecutionException)ex).SystemResult.ErrorType == ErrorType.ConnectionError)
 				{
 					try
 					{

@@ -958,11 +958,11 @@ namespace Pelridor.Client.ClientService.Managers
             else if (threadSuspend.WaitOne(0, false))
             {
                 restoreJob.State = RestoreState.Suspended;
-                return DownloadCallbackResult.Pause;
+                return DownloadCallbackResult.Suspend;
             }
 
             restoreJob.State = RestoreState.Downloading;
-            return DownloadCallbackResult.Normal;
+            return DownloadCallbackResult.Continue;
         }
     }
 }

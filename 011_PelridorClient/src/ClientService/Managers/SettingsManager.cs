@@ -68,7 +68,7 @@ namespace Pelridor.Client.ClientService.Managers
 
 			try
 			{ 
-				if (RemoteRepository.GetLicenseType(Cache.Value, CurrentSession.Value) == LicenseType.PARTICULAR)
+				if (RemoteRepository.GetLicenseType(Cache.Value, CurrentSession.Value) == LicenseType.Soho)
 					isParticular = true;
 			}
 			catch { }
@@ -736,7 +736,7 @@ namespace Pelridor.Client.ClientService.Managers
 
 			try
 			{
-				UserLogManager.Instance.Add(ActionIdUserLog.SETTINGS_EXPORTED, UserLogLevel.INFORMATION, new SettingsLogEntry() { Host = CredentialsManager.Instance.HostName });
+				UserLogManager.Instance.Add(ActionIdUserLog.ExportSettings, UserLogLevel.Info, new SettingsLogEntry() { Host = CredentialsManager.Instance.HostName });
 			}
 			catch (Exception exc)
 			{
@@ -811,7 +811,7 @@ namespace Pelridor.Client.ClientService.Managers
 
 				try
 				{
-					UserLogManager.Instance.Add(ActionIdUserLog.SETTINGS_IMPORTED, UserLogLevel.INFORMATION, new SettingsLogEntry() { Host = CredentialsManager.Instance.HostName });
+					UserLogManager.Instance.Add(ActionIdUserLog.ImportSettings, UserLogLevel.Info, new SettingsLogEntry() { Host = CredentialsManager.Instance.HostName });
 				}
 				catch (Exception exc)
 				{

@@ -312,7 +312,7 @@ namespace Pelridor.Client.ClientService.Remote
 
         public override bool IsAdvanceLicense()
         {
-            return Pelridor.Client.Net.Repository.RemoteRepository.GetLicenseType(Cache.Value, CurrentSession.Value) == LicenseType.Advance;
+            return Pelridor.Client.Net.Repository.RemoteRepository.GetLicenseType(Cache.Value, CurrentSession.Value) == LicenseType.Advanced;
         }
         public override bool IsStadardLicense()
         {
@@ -329,7 +329,7 @@ namespace Pelridor.Client.ClientService.Remote
 
             try
             {
-                result = Net.Repository.RemoteRepository.GetLicenseType(Cache.Value, CurrentSession.Value) == LicenseType.SoHonline;
+                result = Net.Repository.RemoteRepository.GetLicenseType(Cache.Value, CurrentSession.Value) == LicenseType.Soho;
             }
             catch
             {
@@ -841,7 +841,7 @@ namespace Pelridor.Client.ClientService.Remote
 
             try
             {
-                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.User_Create_Project, Net.Repository.UserLog.UserLogLevel.Normal,
+                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.CreateProject, Net.Repository.UserLog.UserLogLevel.Info,
                     new Net.Repository.UserLog.SettingsLogEntry() 
                 {
                     Name = projectName,
@@ -870,7 +870,7 @@ namespace Pelridor.Client.ClientService.Remote
 
             try
             {
-                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.User_Edit_Project, Net.Repository.UserLog.UserLogLevel.Normal,
+                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.EditProject, Net.Repository.UserLog.UserLogLevel.Info,
                     new Net.Repository.UserLog.SettingsLogEntry() 
                 {
                     Name = projectName,
@@ -903,7 +903,7 @@ namespace Pelridor.Client.ClientService.Remote
 
             try
             {
-                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.User_Delete_Project, Net.Repository.UserLog.UserLogLevel.Normal,
+                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.DelProject, Net.Repository.UserLog.UserLogLevel.Info,
                 new Net.Repository.UserLog.SettingsLogEntry() 
                 {
                     Name = projectName,
@@ -932,7 +932,7 @@ namespace Pelridor.Client.ClientService.Remote
 
             try
             {
-                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.User_Pause_Project, Net.Repository.UserLog.UserLogLevel.Normal,
+                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.PauseProject, Net.Repository.UserLog.UserLogLevel.Info,
                     new Net.Repository.UserLog.SettingsLogEntry() 
                 {
                     Name = projectName,
@@ -958,7 +958,7 @@ namespace Pelridor.Client.ClientService.Remote
 
             try
             {
-                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.User_Activate_Project, Net.Repository.UserLog.UserLogLevel.Normal, 
+                UserLogManager.Instance.Add(Net.Repository.UserLog.ActionIdUserLog.ResumeProject, Net.Repository.UserLog.UserLogLevel.Info, 
                     new Net.Repository.UserLog.SettingsLogEntry() 
                 {
                     Name = projectName,
