@@ -876,6 +876,16 @@ namespace Pelridor.Common.Diagnostics
         FunctionGetServerLicenseParameters = 2583,
 
         /// <summary>
+        /// Whether the licence allows virtual machine image backups
+        /// </summary>
+        FunctionIsEvteToAvailableInLicense = 2590,
+
+        /// <summary>
+        /// Whether the licence allows Hyper-V backups
+        /// </summary>
+        FunctionIsHyperVAvailableInLicense = 2591,
+
+        /// <summary>
         /// Sign in to QNAP
         /// </summary>
         FunctionQnapAuthenticate = 2584,

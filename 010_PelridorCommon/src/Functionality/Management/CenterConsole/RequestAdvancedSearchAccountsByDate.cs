@@ -8,6 +8,9 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     public class RequestAdvancedSearchAccountsByDate : RequestBasicAuth
     {
         public const string RelativeUri = "centerConsole/advancedSearchAccountsByDate";
+
+        [DataMember(Order = 6)]
+        public int ProductId { get; set; }
         protected override string getRelativeUri()
         {
             return RelativeUri;

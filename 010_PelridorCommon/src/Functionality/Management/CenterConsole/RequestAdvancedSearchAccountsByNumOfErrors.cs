@@ -8,6 +8,9 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     public class RequestAdvancedSearchAccountsByNumOfErrors : RequestBasicAuth
     {
         public const string RelativeUri = "centerConsole/advancedSearchAccountsByNumOfErrors";
+
+        [DataMember(Order = 5)]
+        public int ProductId { get; set; }
         protected override string getRelativeUri()
         {
             return RelativeUri;

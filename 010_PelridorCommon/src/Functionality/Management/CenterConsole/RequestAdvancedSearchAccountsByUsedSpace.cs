@@ -8,6 +8,9 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     public class RequestAdvancedSearchAccountsByUsedSpace : RequestBasicAuth
     {
         public const string RelativeUri = "centerConsole/advancedSearchAccountsByUsedSpace";
+
+        [DataMember(Order = 4)]
+        public int ProductId { get; set; }
         protected override string getRelativeUri()
         {
             return RelativeUri;

@@ -11,6 +11,9 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     {
         public const string RelativeUri = "centerConsole/CleanUpDBMono";
 
+        [DataMember(Order = 1)]
+        public string Parameters { get; set; }
+
         protected override string getRelativeUri()
         {
             return RelativeUri;

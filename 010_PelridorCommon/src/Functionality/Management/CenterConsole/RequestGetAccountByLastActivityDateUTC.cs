@@ -10,6 +10,9 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     {
         public const string RelativeUri = "centerConsole/GetAccountByLastActivityDateUTC";
 
+        [DataMember(Order = 1)]
+        public int ProductId { get; set; }
+
         [DataMember(IsRequired = true, Order = 0)]
         public int ResellerId { get; set; }
 

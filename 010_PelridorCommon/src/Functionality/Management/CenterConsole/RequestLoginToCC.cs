@@ -10,6 +10,9 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     {
         public const string RelativeUri = @"centerConsole/loginToCC";
 
+        [DataMember(Order = 1)]
+        public bool LoginAsUser { get; set; }
+
         #region Service Implementation
 
         protected override string getRelativeUri()

@@ -10,6 +10,9 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     {
         public const string RelativeUri = "centerConsole/searchAccount";
 
+        [DataMember(Order = 3)]
+        public int ProductId { get; set; }
+
         [DataMember(IsRequired = true, Order = 1)]
         public String AccountName { get; set; }
 

@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace Pelridor.Common.Functionality.Management.CenterConsole
+{
+    [DataContract]
+    public class ResponseIsHyperVAvailableInLicense : ResponseBasicAuth
+    {
+        [DataMember(Order = 0)]
+        public bool Value { get; set; }
+    }
+}
