@@ -83,14 +83,6 @@ namespace Pelridor.Common.Diagnostics
 		/// CreateUserLog function.
 		/// </summary>
 		FunctionCreateUserLog = 24,
-		/// <summary>
-		/// GetTimelinesListByPath function.
-		/// </summary>
-		FunctionGetTimelinesListByPath = 25,
-		/// <summary>
-		/// GetUserPermissions function.
-		/// </summary>
-		FunctionGetUserPermissions = 26,
 
 		#endregion
 
@@ -147,10 +139,6 @@ namespace Pelridor.Common.Diagnostics
 		/// GetVersionsRanges function.
 		/// </summary>
 		FunctionGetVersionsRanges = 42,
-		/// <summary>
-		/// GetVersionsListByTaskId function.
-		/// </summary>
-		FunctionGetVersionsListByTaskId = 43,
 
 		/// <summary>
 		/// DuplicateLatestVersion function.
@@ -876,16 +864,6 @@ namespace Pelridor.Common.Diagnostics
         FunctionGetServerLicenseParameters = 2583,
 
         /// <summary>
-        /// Whether the licence allows virtual machine image backups
-        /// </summary>
-        FunctionIsEvteToAvailableInLicense = 2590,
-
-        /// <summary>
-        /// Whether the licence allows Hyper-V backups
-        /// </summary>
-        FunctionIsHyperVAvailableInLicense = 2591,
-
-        /// <summary>
         /// Sign in to QNAP
         /// </summary>
         FunctionQnapAuthenticate = 2584,
@@ -1015,6 +993,11 @@ namespace Pelridor.Common.Diagnostics
 		ExecuteDataTransferFunction = 9003,
 		BWManager = 9004,
 		PatchPartialFileValidation = 9005,
+		FunctionGetTimelinesListByPath = 9006,
+		FunctionGetVersionsListByTaskId = 9007,
+		FunctionGetUserPermissions = 9008,
+		FunctionIsEvteToAvailableInLicense = 9009,
+		FunctionIsHyperVAvailableInLicense = 9010,
 	}
 
 	public enum ModuleType

@@ -8,9 +8,6 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     public class RequestAdvancedSearchAccountsByDate : RequestBasicAuth
     {
         public const string RelativeUri = "centerConsole/advancedSearchAccountsByDate";
-
-        [DataMember(Order = 6)]
-        public int ProductId { get; set; }
         protected override string getRelativeUri()
         {
             return RelativeUri;
@@ -53,5 +50,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
 
         [DataMember(IsRequired = true, Order = 5)]
         public DateTime DateTo { get; set; }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 6)]
+        public int ProductId { get; set; }
     }
 }

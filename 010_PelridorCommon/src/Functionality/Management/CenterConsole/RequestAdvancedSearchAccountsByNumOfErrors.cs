@@ -8,9 +8,6 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     public class RequestAdvancedSearchAccountsByNumOfErrors : RequestBasicAuth
     {
         public const string RelativeUri = "centerConsole/advancedSearchAccountsByNumOfErrors";
-
-        [DataMember(Order = 5)]
-        public int ProductId { get; set; }
         protected override string getRelativeUri()
         {
             return RelativeUri;
@@ -50,5 +47,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
 
         [DataMember(IsRequired = true, Order = 4)]
         public int MaximumErrors { get; set; }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 5)]
+        public int ProductId { get; set; }
     }
 }

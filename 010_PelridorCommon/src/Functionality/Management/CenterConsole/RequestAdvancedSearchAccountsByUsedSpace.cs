@@ -8,9 +8,6 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     public class RequestAdvancedSearchAccountsByUsedSpace : RequestBasicAuth
     {
         public const string RelativeUri = "centerConsole/advancedSearchAccountsByUsedSpace";
-
-        [DataMember(Order = 4)]
-        public int ProductId { get; set; }
         protected override string getRelativeUri()
         {
             return RelativeUri;
@@ -47,5 +44,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
 
         [DataMember(IsRequired = true, Order = 3)]
         public int ToPercent { get; set; }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 4)]
+        public int ProductId { get; set; }
     }
 }

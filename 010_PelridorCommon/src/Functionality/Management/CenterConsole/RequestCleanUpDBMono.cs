@@ -11,9 +11,6 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     {
         public const string RelativeUri = "centerConsole/CleanUpDBMono";
 
-        [DataMember(Order = 1)]
-        public string Parameters { get; set; }
-
         protected override string getRelativeUri()
         {
             return RelativeUri;
@@ -38,5 +35,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         {
             return typeof(ResponseCleanUpDBMono);
         }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 0)]
+        public string Parameters { get; set; }
     }
 }

@@ -10,9 +10,6 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     {
         public const string RelativeUri = "centerConsole/GetAccountByLastActivityDateUTC";
 
-        [DataMember(Order = 1)]
-        public int ProductId { get; set; }
-
         [DataMember(IsRequired = true, Order = 0)]
         public int ResellerId { get; set; }
 
@@ -36,5 +33,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         {
             return typeof(ResponseGetAccount);
         }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 1)]
+        public int ProductId { get; set; }
     }
 }

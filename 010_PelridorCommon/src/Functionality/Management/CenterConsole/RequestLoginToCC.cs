@@ -10,9 +10,6 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     {
         public const string RelativeUri = @"centerConsole/loginToCC";
 
-        [DataMember(Order = 1)]
-        public bool LoginAsUser { get; set; }
-
         #region Service Implementation
 
         protected override string getRelativeUri()
@@ -41,5 +38,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         }
 
         #endregion
+    
+        [DataMemberAttribute(IsRequired = true, Order = 0)]
+        public bool LoginAsUser { get; set; }
     }
 }

@@ -10,9 +10,6 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
     {
         public const string RelativeUri = "centerConsole/searchAccount";
 
-        [DataMember(Order = 3)]
-        public int ProductId { get; set; }
-
         [DataMember(IsRequired = true, Order = 1)]
         public String AccountName { get; set; }
 
@@ -39,5 +36,8 @@ namespace Pelridor.Common.Functionality.Management.CenterConsole
         {
             return typeof(ResponseGetAccount);
         }
+    
+        [DataMemberAttribute(IsRequired = true, Order = 3)]
+        public int ProductId { get; set; }
     }
 }
