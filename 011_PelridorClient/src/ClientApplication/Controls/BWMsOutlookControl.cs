@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using Pelridor.Client.Common.Entities;
 
 using Microsoft.Win32;
+using OpenFileDialog = System.Windows.Forms.OpenFileDialog;
 
 
 

@@ -8,7 +8,6 @@ using System.Windows.Media;
 using System.Windows.Media.Imaging;
 using Pelridor.Client.ClientApplication.Forms.Backup_wizard;
 using Pelridor.Client.Common;
-using Pelridor.Client.Common.Controls;
 using Pelridor.Client.Common.Entities;
 
 namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard

@@ -1,4 +1,3 @@
-using Pelridor.Client.ClientApplication.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Pelridor.Client.Common.Entities;
 using WinForms = System.Windows.Forms;
-using Pelridor.Client.Common.Controls;
 using Microsoft.Win32;
 
 namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard

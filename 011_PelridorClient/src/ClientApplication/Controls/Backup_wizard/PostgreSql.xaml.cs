@@ -4,20 +4,10 @@ using System.Windows.Controls;
 using System.Windows.Media.Animation;
 using System.Data.SqlClient;
 using System.Data.Sql;
-using Pelridor.Client.ClientNet.Service;
-using Pelridor.Client.ClientNet;
 using Pelridor.Client.GlobalSettings;
-using Pelridor.Common.Serialization.Json;
-using ThirdParty.Json.LitJson;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Plugins;
-using Pelridor.Client.Common.Plugins.Events;
 using Pelridor.Common;
-using Pelridor.Common.Encryption;
-using Pelridor.Common.Exceptions;
 using Pelridor.Client.Common;
-using Pelridor.Common.Tools;
-using Pelridor.Common.Logger;
 
 namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
 {

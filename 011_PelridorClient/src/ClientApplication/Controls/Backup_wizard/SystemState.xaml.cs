@@ -7,7 +7,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.ClientApplication.Utils;
 
 namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
 {

@@ -6,26 +6,15 @@
 using System.Windows;
 using System.Windows.Forms;
 
-using Pelridor.Client.ClientApplication.Forms.New;
-using Pelridor.Client.ClientApplication.Model;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Entities.Restoring;
 using Pelridor.Client.ClientApplication.Properties;
-using Pelridor.Client.ClientApplication.Controls.Restore;
 using Pelridor.Client.ClientApplication.Controls;
 
-using Pelridor.Client.ClientApplication.Logic;
 using Pelridor.Client.ClientApplication.Remote;
-using Pelridor.Client.Common.EntitiesDTO.Storage;
-using Pelridor.Client.Common.Enums;
 using System.Timers;
 
-using BUtil.Core.Localization;
-using BUtil.Core.Logs;
 using Pelridor.Client.Common;
-using Pelridor.Client.Common.Locations.Backup_Locations;
 using Pelridor.Client.ClientApplication.Controls.Backup_wizard;
-using Pelridor.Client.ClientApplication.Controls.Backup_wizard.BackupWizardObjects;
 
 namespace Pelridor.Client.ClientApplication.Forms.Backup_wizard
 {
