@@ -143,7 +143,7 @@ namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
 				// "Defined schedule" has a null Tag, and unboxing null to TaskRepeat throws. The
 				// same happens when nothing is checked. Either way the catch returns the held
 				// schedule unchanged, which keeps a template schedule intact.
-				taskRepeat = (TaskRepeat)gridScheduler.Children.OfType<System.Windows.Forms.RadioButton>().FirstOrDefault(r => r.Checked).Tag;
+				taskRepeat = (TaskRepeat)new[] { radioButtonOnDemand, radioButtonEvery, radioButtonEveryDayAt, radioButtonEveryWeek, radioButtonDefined }.FirstOrDefault(r => r.IsChecked == true).Tag;
 			}
 			catch
 			{

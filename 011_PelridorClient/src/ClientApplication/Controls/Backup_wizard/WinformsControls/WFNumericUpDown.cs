@@ -7,6 +7,12 @@ namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard.WinformsContr
 {
     public class WFNumericUpDown : NumericUpDown
     {
+        public WFNumericUpDown()
+        {
+            // The pages hold ports, days and gigabytes, read back as an int.
+            Maximum = int.MaxValue;
+        }
+
         public void SetValue(decimal value)
         {
             Value = value;
