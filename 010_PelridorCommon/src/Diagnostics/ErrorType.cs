@@ -378,12 +378,9 @@ namespace Pelridor.Common.Diagnostics
         /// Unknown error.
         /// </summary>
         UnknownError = 9999,
-<<<<<<< HEAD
-=======
         /// <summary>
         /// The client's protocol is older than the server's.
         /// </summary>
->>>>>>> hwpf
         ProtocolOutOfDate = 9997,
         None = Success,
         NoError = Success,
