@@ -17,6 +17,16 @@ namespace Pelridor.Client.Common.Utils
             return new VolumeShadowCopy(workingPath, rootPath, shouldMount, shouldUseWriter, vSSsuffix);
         }
 
+        /// <summary>
+        /// Makes a shadow copy of the volume this program runs from and removes it again; throws
+        /// where shadow copies can't be made.
+        /// </summary>
+        public static void Create()
+        {
+            string workingPath = Pelridor.Common.Runtime.CurrentAssembly.GetDirectory();
+            new VolumeShadowCopy(workingPath, workingPath, false, false, string.Empty).DeleteMounted();
+        }
+
         public static void DeleteMounted(VolumeShadowCopy volumeShadowCopy)
         {
             volumeShadowCopy.DeleteMounted();
