@@ -102,8 +102,8 @@ namespace Pelridor.Common.Compression.Deflate
                 if (_buffer != null)
                 {
                     // Hand out as much of the buffer as the caller asked for
-                    int chunk = Math.Min(_bufferSize - _bufferPosition, count - totalCopied);
-                    Buffer.BlockCopy(_buffer, _bufferPosition, buffer, totalCopied, chunk);
+                    int chunk = System.Math.Min(_bufferSize - _bufferPosition, count - totalCopied);
+                    Buffer.BlockCopy(_buffer, _bufferPosition, buffer, offset + totalCopied, chunk);
                     _bufferPosition += chunk;
 
                     if (_bufferPosition == _bufferSize)

@@ -108,8 +108,8 @@ namespace Pelridor.Common.Compression.Deflate64
                 if (_buffer != null)
                 {
                     // Copy from buffer to output stream
-                    int countCopy = Math.Min(_bufferSize - _bufferPosition, count - readCount);
-                    Buffer.BlockCopy(_buffer, _bufferPosition, buffer, readCount, countCopy);
+                    int countCopy = System.Math.Min(_bufferSize - _bufferPosition, count - readCount);
+                    Buffer.BlockCopy(_buffer, _bufferPosition, buffer, offset + readCount, countCopy);
                     _bufferPosition += countCopy;
 
                     if (_bufferPosition == _bufferSize)
