@@ -61,6 +61,11 @@ namespace Pelridor.Stubs.BackupServer
 			return versions.Where(v => v.TimelineUTC <= timelineUTC.ToUniversalTime());
 		}
 
+		private static long getUsedSpace(Account account)
+		{
+			return new DirectoryInfo(Path.Combine(account.Folder, "blocks")).GetFiles().Sum(f => f.Length);
+		}
+
 		private static void complete(Account account, Guid versionUID, long size, string checksum, Guid[] dataBlocksUIDs)
 		{
 			VersionRecord version = account.GetVersion(versionUID);
@@ -123,8 +128,30 @@ namespace Pelridor.Stubs.BackupServer
 
 		public Response Handle(Account account, RequestGetAccountProperties request)
 		{
-			long usedSpace = new DirectoryInfo(Path.Combine(account.Folder, "blocks")).GetFiles().Sum(f => f.Length);
-			return new ResponseGetAccountProperties { Capacity = capacity, UsedSpace = usedSpace, IsProductKeyExpiring = true, LicenseType = LicenseTypeEntry.Basic };
+			return new ResponseGetAccountProperties { Capacity = capacity, UsedSpace = getUsedSpace(account), IsProductKeyExpiring = true, LicenseType = LicenseTypeEntry.Basic };
+		}
+
+		public Response Handle(Account account, RequestGetCapacity request)
+		{
+			return new ResponseGetCapacity { Value = capacity };
+		}
+
+		public Response Handle(Account account, RequestGetUsedSpace request)
+		{
+			return new ResponseGetUsedSpace { Value = getUsedSpace(account) };
+		}
+
+		public Response Handle(Account account, RequestGetCurrentTime request)
+		{
+			return new ResponseGetCurrentTime { Value = Store.Now() };
+		}
+
+		/// <summary>
+		/// The stand-in serves no briefcase.
+		/// </summary>
+		public Response Handle(Account account, RequestGetBriefcaseSettings request)
+		{
+			return new ResponseGetBriefcaseSettings { IsBriefcaseEnabled = false };
 		}
 
 		public Response Handle(Account account, RequestGetTimestamps request)
@@ -241,6 +268,16 @@ namespace Pelridor.Stubs.BackupServer
 				throw new RefusedException(ErrorType.FileNotFound);
 			}
 			return new ResponseGetFileLatestVersion { Value = version.Entry };
+		}
+
+		public Response Handle(Account account, RequestGetIsFileExist request)
+		{
+			return new ResponseGetIsFileExist { Value = getComplete(account, request.HostName, request.ProjectName).Any(v => v.Entry.Path == request.Path) };
+		}
+
+		public Response Handle(Account account, RequestGetVersionInfo request)
+		{
+			return new ResponseGetVersionInfo { Entry = account.GetVersion(request.VersionUID).Entry };
 		}
 
 		public Response Handle(Account account, RequestFindVersion request)
