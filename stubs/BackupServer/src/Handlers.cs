@@ -73,7 +73,8 @@ namespace Pelridor.Stubs.BackupServer
 			version.Checksum = checksum;
 			version.DataBlocksUIDs = dataBlocksUIDs;
 			version.IsComplete = true;
-			account.State.VersionsTimestampUTC = Store.Now();
+			version.CompletionDateUTC = Store.Now();
+			account.State.VersionsTimestampUTC = version.CompletionDateUTC;
 		}
 
 		#endregion
@@ -239,6 +240,45 @@ namespace Pelridor.Stubs.BackupServer
 			}
 			VersionRecord[] result = versions.ToArray();
 			return new ResponseGetLatestVersionsList { Entries = result.Select(v => v.Entry).ToArray(), LastItemId = result.Length == 0 ? 0 : result.Last().Id };
+		}
+
+		/// <summary>
+		/// The latest version of every file of every project on the host, for the client's cache.
+		/// </summary>
+		public Response Handle(Account account, RequestGetAllLatestVersionsList request)
+		{
+			IEnumerable<VersionRecord> versions = getComplete(account, request.HostName, null).GroupBy(v => v.Entry.ProjectName)
+				.SelectMany(getLatest).OrderBy(v => v.Id).Where(v => request.MinItemId <= v.Id && v.Id <= request.MaxItemId);
+			VersionRecord[] result = (0 < request.MaxItemsCount ? versions.Take(request.MaxItemsCount) : versions).ToArray();
+			return new ResponseGetAllLatestVersionsList
+			{
+				Entries = result.Select(v => new FileVersionEntryExt
+				{
+					VersionUID = v.Entry.VersionUID, Path = v.Entry.Path, VersionCreationDateUTC = v.Entry.VersionCreationDateUTC, Size = v.Entry.Size,
+					CreationDateUTC = v.Entry.CreationDateUTC, ModificationDateUTC = v.Entry.ModificationDateUTC, FileAttributes = v.Entry.FileAttributes,
+					CompressionMethod = v.Entry.CompressionMethod, Metadata = v.Entry.Metadata, IsPartial = v.Entry.IsPartial, Checksum = v.Checksum,
+					ProjectName = v.Entry.ProjectName, BlocksCount = v.DataBlocksUIDs.Length, EncryptionMethod = v.Entry.EncryptionMethod, BackupMethod = v.Entry.BackupMethod
+				}).ToArray(),
+				LastItemId = result.Length == 0 ? 0 : result.Last().Id
+			};
+		}
+
+		/// <summary>
+		/// The versions of the host completed after the timestamp, for the client's cache.
+		/// </summary>
+		public Response Handle(Account account, RequestGetVersionsListChanges request)
+		{
+			return new ResponseGetVersionsListChanges
+			{
+				Entries = getComplete(account, request.HostName, null).Where(v => v.CompletionDateUTC > request.VersionsTimestampUTC.ToUniversalTime()).Select(v => new FileVersionChangeEntry
+				{
+					VersionUID = v.Entry.VersionUID, Path = v.Entry.Path, VersionCreationDateUTC = v.Entry.VersionCreationDateUTC, Size = v.Entry.Size,
+					CreationDateUTC = v.Entry.CreationDateUTC, ModificationDateUTC = v.Entry.ModificationDateUTC, FileAttributes = v.Entry.FileAttributes,
+					CompressionMethod = v.Entry.CompressionMethod, Metadata = v.Entry.Metadata, IsPartial = v.Entry.IsPartial, Checksum = v.Checksum,
+					ProjectName = v.Entry.ProjectName, VersionStatus = VersionStatusEntry.Verified, VersionModificationDateUTC = v.CompletionDateUTC,
+					BlocksCount = v.DataBlocksUIDs.Length, EncryptionMethod = v.Entry.EncryptionMethod, BackupMethod = v.Entry.BackupMethod
+				}).ToArray()
+			};
 		}
 
 		public Response Handle(Account account, RequestGetVersionsRanges request)

@@ -46,6 +46,7 @@ namespace Pelridor.Stubs.BackupServer
 		[DataMember] public FileVersionEntry Entry;
 		[DataMember] public string Checksum;
 		[DataMember] public bool IsComplete;
+		[DataMember] public DateTime CompletionDateUTC;
 		// Regular: its one block; rdiff: the full block, then each delta in order.
 		[DataMember] public Guid[] DataBlocksUIDs;
 	}
