@@ -442,14 +442,20 @@ namespace Pelridor.Stubs.BackupServer
 
 		private static DataBlockValidationResultEntry validate(string path, long size, string checksum, DataBlockValidationResultEntry sizeError, DataBlockValidationResultEntry checksumError)
 		{
-			byte[] data = File.Exists(path) ? File.ReadAllBytes(path) : new byte[0];
-			if (data.Length != size)
+			if ((File.Exists(path) ? new FileInfo(path).Length : 0) != size)
 			{
 				return sizeError;
 			}
-			if (0 < size && !string.Equals(CRC32.Calculate(data).GetAsString(), checksum, StringComparison.OrdinalIgnoreCase))
+			if (0 < size)
 			{
-				return checksumError;
+				// The same CRC32 reader the client computes its checksum with.
+				CRC32Reader reader = new CRC32Reader(File.OpenRead(path), false);
+				reader.CopyTo(Stream.Null);
+				reader.Close();
+				if (!string.Equals(reader.Checksum, checksum, StringComparison.OrdinalIgnoreCase))
+				{
+					return checksumError;
+				}
 			}
 			return DataBlockValidationResultEntry.Success;
 		}
