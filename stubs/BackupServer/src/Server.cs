@@ -10,7 +10,6 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Text;
-using System.Threading;
 using Pelridor.Common.DataDescription;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality;
@@ -51,7 +50,7 @@ namespace Pelridor.Stubs.BackupServer
 		public void Start()
 		{
 			listener.Start();
-			new Thread(listen) { IsBackground = true }.Start();
+			listener.BeginGetContext(accept, null);
 		}
 
 		public void Stop()
@@ -59,22 +58,25 @@ namespace Pelridor.Stubs.BackupServer
 			listener.Close();
 		}
 
-		private void listen()
+		/// <summary>
+		/// Takes each request as it comes, with no thread left waiting once the listener is closed.
+		/// </summary>
+		private void accept(IAsyncResult result)
 		{
-			while (listener.IsListening)
+			HttpListenerContext context = null;
+			try
 			{
-				try
+				context = listener.EndGetContext(result);
+				listener.BeginGetContext(accept, null);
+			}
+			catch (Exception)
+			{
+				if (context == null)
 				{
-					ThreadPool.QueueUserWorkItem(serve, listener.GetContext());
-				}
-				catch (Exception)
-				{
-					if (!listener.IsListening)
-					{
-						return;
-					}
+					return;
 				}
 			}
+			serve(context);
 		}
 
 		private static SystemResult getResult(RequestBase request, ErrorType errorType)
@@ -114,9 +116,8 @@ namespace Pelridor.Stubs.BackupServer
 			return response;
 		}
 
-		private void serve(object state)
+		private void serve(HttpListenerContext context)
 		{
-			HttpListenerContext context = (HttpListenerContext)state;
 			try
 			{
 				string path = context.Request.Url.AbsolutePath;

@@ -14,6 +14,7 @@ using Pelridor.Common.DataDescription;
 using Pelridor.Common.FileSystem;
 using Pelridor.Common.IO;
 using Pelridor.Common.Security;
+using Pelridor.Common.Win32.IO;
 using Pelridor.Stubs.BackupServer;
 using Xunit;
 
@@ -46,7 +47,7 @@ namespace Pelridor.Tests.ClientNet
 
         private Session signIn(string password, out AuthenticationResult result)
         {
-            return AuthenticationManager.Authenticate(server.RepositoryUri, "demo", new Password(password), "1.0.0.0", out result);
+            return Pelridor.Client.Net.AuthenticationManager.Authenticate(server.RepositoryUri, "demo", new Password(password), "1.0.0.0", out result);
         }
 
         private string writeFile(string name, int size)
@@ -67,7 +68,7 @@ namespace Pelridor.Tests.ClientNet
         /// </summary>
         private static CRC32Reader upload(DataType dataType, Stream archived, ISourceInfo sourceInfo, DataBlockInfo block, Session session)
         {
-            CRC32Reader crc = new CRC32Reader(archived, true);
+            CRC32Reader crc = new CRC32Reader(archived, false);
             MemoryStream data = new MemoryStream();
             crc.CopyTo(data);
             crc.Close();
@@ -114,10 +115,10 @@ namespace Pelridor.Tests.ClientNet
             UploadRegularVersionInfo version = RemoteRepository.CreateRegularVersion(new LocalFileInfo(path), CompressionMethod.Deflate, task, session);
             DataBlockInfo block = RemoteRepository.CreateDataBlock(version, session);
             using (FileStream source = File.OpenRead(path))
-            using (RegularFileReader reader = Archiving.GetRegularFileReader(source, CompressionLevel.Fastest, version, session))
+            using (RegularFileReader reader = Archiving.GetRegularFileReader(source, CompressionLevel.Lowest, version, session))
             {
                 CRC32Reader crc = upload(DataType.Full, reader, reader, block, session);
-                Assert.Equal(DataBlockValidationResult.Ok, RemoteRepository.UpdateDataBlock(new RegularDataBlock().WithUID(block.DataBlockUID).WithData(crc.BytesRead, crc.Checksum), session));
+                Assert.Equal(DataBlockValidationResult.Success, RemoteRepository.UpdateDataBlock(new RegularDataBlock().WithUID(block.DataBlockUID).WithData(crc.BytesRead, crc.Checksum), session));
                 RemoteRepository.UpdateRegularVersion(new RegularVersionUpdateInfo { Size = reader.BytesRead, Checksum = reader.Checksum, DataBlockUID = block.DataBlockUID, UploadVersionInfo = version }, task, null, session);
             }
 
@@ -148,15 +149,16 @@ namespace Pelridor.Tests.ClientNet
             UploadPartialRdiffVersionInfo version = RemoteRepository.CreatePartialRdiffVersion(new LocalFileInfo(path), BackupMethod.PartialIncremental,
                 CompressionMethod.Deflate, new ComparisonResult(true, 0, null, false, Guid.Empty), task, session);
             DataBlockInfo block = RemoteRepository.CreateDataBlock(version, session);
-            using (FileStream source = File.OpenRead(path))
+            // The signature is made by rdiff from the source's path, which a FileStreamExt carries.
+            using (FileStreamExt source = new FileStreamExt(path, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-                DataPartialFileReader reader = Archiving.GetDataPartialFileReader(source, CompressionLevel.Fastest, version, session);
+                DataPartialFileReader reader = Archiving.GetDataPartialFileReader(source, CompressionLevel.Lowest, version, session);
                 CRC32Reader data = upload(DataType.DataPartial, reader, reader, block, session);
                 source.Seek(0, SeekOrigin.Begin);
                 SignaturePartialFileReader signatureReader = Archiving.GetSignaturePartialFileReader(source, version, new FilePath(Path.Combine(folder, "large.sig")), abort, session);
                 CRC32Reader signature = upload(DataType.Signature, signatureReader, signatureReader, block, session);
 
-                Assert.Equal(DataBlockValidationResult.Ok, RemoteRepository.UpdateDataBlock(new FullDataBlock().WithUID(block.DataBlockUID)
+                Assert.Equal(DataBlockValidationResult.Success, RemoteRepository.UpdateDataBlock(new FullDataBlock().WithUID(block.DataBlockUID)
                     .WithData(data.BytesRead, data.Checksum).WithSignature(signature.BytesRead, signature.Checksum), session));
                 RemoteRepository.UpdatePartialRdiffVersion(reader.BytesRead, reader.BytesRead, reader.Checksum, null, block, version, task, null, session);
             }
