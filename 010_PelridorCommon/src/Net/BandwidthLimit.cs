@@ -5,6 +5,6 @@ namespace Pelridor.Common.Net
 		/// <summary>
 		/// Speed limit (bytes per second) meaning no limit.
 		/// </summary>
-		public const int Unlimited = -1;
+		public const int Unlimited = 0;
 	}
 }

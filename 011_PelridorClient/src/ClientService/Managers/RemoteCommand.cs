@@ -119,7 +119,7 @@ namespace Pelridor.Client.ClientService.Managers
             {
                 if (!String.IsNullOrEmpty(remoteCommand[1]))
                 {
-                    // A value that does not parse leaves 0, not Unlimited, because TryParse
+                    // A value that does not parse leaves 0 (Unlimited), because TryParse
                     // overwrites its out argument. An empty value clears the limit to null, and no
                     // argument leaves the setting unchanged.
                     Int32.TryParse(remoteCommand[1], out uploadLimit);
