@@ -44,6 +44,7 @@ namespace Pelridor.Common.DataDescription
                     break;
                 }
                 case DataType.PartialData:
+                case DataType.Description:
                 {
                     type = typeof(PartialDataDescription);
                     break;

@@ -16,6 +16,7 @@ using Pelridor.Common.Functionality.Repository.Upload;
 using Pelridor.Common.Functionality.Repository.Upload.Partial;
 using Pelridor.Common.Functionality.Repository.Upload.Regular;
 using Pelridor.Common.Functionality.Storage;
+using Pelridor.Common.GlobalSettings;
 using Pelridor.Common.IO;
 using Pelridor.Common.Security;
 using Pelridor.Common.Storage;
@@ -25,6 +26,9 @@ namespace Pelridor.Stubs.BackupServer
 {
 	internal class Handlers
 	{
+		// Versions of a file the account keeps, as the stand-in answers when asked.
+		private const int versionsLimit = 10;
+
 		private readonly Store store;
 		private readonly long capacity;
 
@@ -148,11 +152,61 @@ namespace Pelridor.Stubs.BackupServer
 		}
 
 		/// <summary>
-		/// The stand-in serves no briefcase.
+		/// The briefcase keeps its files on a virtual host of its own, under the names the client gives it.
 		/// </summary>
 		public Response Handle(Account account, RequestGetBriefcaseSettings request)
 		{
-			return new ResponseGetBriefcaseSettings { IsBriefcaseEnabled = false };
+			EncryptionMethodEntry? method = account.State.BriefcaseEncryptionMethod;
+			return method == null ? new ResponseGetBriefcaseSettings { IsBriefcaseEnabled = false } : new ResponseGetBriefcaseSettings
+			{
+				IsBriefcaseEnabled = true, BriefcaseHostName = Briefcase.HostName, BriefcaseProjectName = Briefcase.ProjectName, BriefcaseEncryptionMethod = method.Value
+			};
+		}
+
+		public Response Handle(Account account, RequestCreateBriefcase request)
+		{
+			if (account.State.BriefcaseEncryptionMethod != null)
+			{
+				throw new RefusedException(ErrorType.BriefcaseAlreadyCreated);
+			}
+			account.State.BriefcaseEncryptionMethod = request.BriefcaseEncryptionMethod;
+			if (!account.State.Hosts.Any(h => h.HostName == Briefcase.HostName))
+			{
+				account.State.Hosts.Add(new HostEntry { HostName = Briefcase.HostName, IsVirtualDevice = true });
+				account.State.HostsTimestampUTC = Store.Now();
+			}
+			return new ResponseCreateBriefcase();
+		}
+
+		/// <summary>
+		/// Empties the repository (files, versions, tasks, briefcase) and forgets the encryption keys, so another key can be set; hosts stay.
+		/// </summary>
+		public Response Handle(Account account, RequestCleanupRepository request)
+		{
+			AccountState state = account.State;
+			foreach (BlockRecord block in state.Blocks)
+			{
+				foreach (DataType dataType in new DataType[] { DataType.Full, DataType.Signature, DataType.Description })
+				{
+					File.Delete(account.GetBlockPath(block.DataBlockUID, dataType));
+				}
+			}
+			state.Blocks.Clear();
+			state.Versions.Clear();
+			state.Tasks.Clear();
+			state.BriefcaseEncryptionMethod = null;
+			state.KeyChecksums = new string[3];
+			state.PropertiesTimestampUTC = state.VersionsTimestampUTC = Store.Now();
+			if (request.ShouldLog)
+			{
+				File.AppendAllText(Path.Combine(account.Folder, "userlog.txt"), string.Join("\t", Store.Now().ToString("o"), "cleanupRepository") + Environment.NewLine);
+			}
+			return new ResponseCleanupRepository();
+		}
+
+		public Response Handle(Account account, RequestGetVersionsLimit request)
+		{
+			return new ResponseGetVersionsLimit { Value = versionsLimit };
 		}
 
 		public Response Handle(Account account, RequestGetTimestamps request)
@@ -402,6 +456,39 @@ namespace Pelridor.Stubs.BackupServer
 			return new ResponseCreateVersion { VersionUID = version.Entry.VersionUID };
 		}
 
+		/// <summary>
+		/// A new version of the path in the task that shares the stored data of a complete version.
+		/// </summary>
+		private void copy(Account account, Guid taskUID, VersionRecord source, string path, DateTime creationDateUTC, DateTime modificationDateUTC, int attributes, string metadata)
+		{
+			Guid versionUID = ((ResponseCreateVersion)Handle(account, new RequestCreateVersion
+			{
+				TaskUID = taskUID, Path = path, Size = source.Entry.Size, CreationDateUTC = creationDateUTC, ModificationDateUTC = modificationDateUTC, Attributes = attributes,
+				CompressionMethod = source.Entry.CompressionMethod, Metadata = metadata, IsPartial = source.Entry.IsPartial, BackupMethod = source.Entry.BackupMethod
+			})).VersionUID;
+			complete(account, versionUID, source.Entry.Size, source.Checksum, source.DataBlocksUIDs);
+		}
+
+		public Response Handle(Account account, RequestCopyVersion request)
+		{
+			copy(account, request.TaskUID, getRestorable(account, request.SourceVersionUID), request.Path, request.CreationDateUTC, request.ModificationDateUTC, request.Attributes, request.Metadata);
+			return new ResponseCopyVersion();
+		}
+
+		/// <summary>
+		/// The latest version of the path on the task's host, in any project.
+		/// </summary>
+		public Response Handle(Account account, RequestDuplicateLatestVersion request)
+		{
+			VersionRecord latest = getComplete(account, account.GetTask(request.TaskUID).HostName, null).LastOrDefault(v => v.Entry.Path == request.Path);
+			if (latest == null)
+			{
+				throw new RefusedException(ErrorType.FileNotFound);
+			}
+			copy(account, request.TaskUID, latest, request.Path, request.CreationDateUTC, request.ModificationDateUTC, request.Attributes, request.Metadata);
+			return new ResponseDuplicateLatestVersion();
+		}
+
 		public Response Handle(Account account, RequestCreateEmptyVersion request)
 		{
 			complete(account, request.VersionUID, 0, null, new Guid[0]);
@@ -497,6 +584,35 @@ namespace Pelridor.Stubs.BackupServer
 			return new ResponseUpdatePartialRdiffVersion();
 		}
 
+		/// <summary>
+		/// The blocks of a partial version in file order: those sent now and those kept from the version it was compared with.
+		/// </summary>
+		public Response Handle(Account account, RequestUpdatePartialVersion request)
+		{
+			foreach (Guid dataBlockUID in request.DataBlocksUIDs)
+			{
+				account.GetBlock(dataBlockUID);
+			}
+			complete(account, request.VersionUID, request.Size, request.Checksum, request.DataBlocksUIDs);
+			return new ResponseUpdatePartialVersion();
+		}
+
+		/// <summary>
+		/// The descriptions of the blocks of the last complete partial version of the same file, which a new partial version is compared with.
+		/// </summary>
+		public Response Handle(Account account, RequestGetDataDescriptionCollection request)
+		{
+			VersionRecord version = account.GetVersion(request.VersionUID);
+			VersionRecord compared = getComplete(account, version.HostName, version.Entry.ProjectName)
+				.LastOrDefault(v => v.Entry.Path == version.Entry.Path && v.Entry.BackupMethod == BackupMethodEntry.Partial);
+			DataDescriptionCollection result = new DataDescriptionCollection();
+			foreach (Guid dataBlockUID in compared == null ? new Guid[0] : compared.DataBlocksUIDs.Distinct())
+			{
+				result.Items[dataBlockUID] = DataDescriptionBase.Parse(File.ReadAllText(account.GetBlockPath(dataBlockUID, request.DataType)), request.DataType);
+			}
+			return new ResponseGetDataDescriptionCollection { Value = result };
+		}
+
 		public Response Handle(Account account, RequestExecute request)
 		{
 			return new ResponseExecute { Responses = request.Requests.Select(Dispatch).ToArray() };
@@ -521,6 +637,20 @@ namespace Pelridor.Stubs.BackupServer
 			VersionRecord version = getRestorable(account, request.VersionUID);
 			Guid dataBlockUID = version.DataBlocksUIDs.FirstOrDefault();
 			return new ResponseGetRegularRestoreInfo { UserContainerName = account.Name, DataBlockUID = dataBlockUID, DataSize = account.GetBlockSize(dataBlockUID, DataType.Full), Size = version.Entry.Size, Checksum = version.Checksum };
+		}
+
+		public Response Handle(Account account, RequestGetPartialRestoreInfo request)
+		{
+			VersionRecord version = getRestorable(account, request.VersionUID);
+			return new ResponseGetPartialRestoreInfo
+			{
+				UserContainerName = account.Name,
+				DataBlocksUIDs = version.DataBlocksUIDs,
+				DataSizes = version.DataBlocksUIDs.Select(b => account.GetBlockSize(b, DataType.Partial)).ToArray(),
+				DescriptionSizes = version.DataBlocksUIDs.Select(b => account.GetBlockSize(b, DataType.Description)).ToArray(),
+				Size = version.Entry.Size,
+				Checksum = version.Checksum
+			};
 		}
 
 		public Response Handle(Account account, RequestGetPartialRdiffRestoreInfo request)

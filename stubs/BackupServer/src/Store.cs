@@ -73,6 +73,8 @@ namespace Pelridor.Stubs.BackupServer
 		[DataMember] public DateTime HostsTimestampUTC;
 		[DataMember] public DateTime PropertiesTimestampUTC;
 		[DataMember] public DateTime VersionsTimestampUTC;
+		// Set once the briefcase is created: the encryption method of its files.
+		[DataMember] public EncryptionMethodEntry? BriefcaseEncryptionMethod;
 	}
 
 	internal class Account
