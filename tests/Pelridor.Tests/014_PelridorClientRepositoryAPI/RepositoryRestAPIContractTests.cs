@@ -7,20 +7,16 @@ using Xunit;
 
 namespace Pelridor.Tests.RepositoryAPI
 {
-    /// <summary>
-    /// Starts the REST API engine (its SQLite database beside the tests) once for the class.
-    /// </summary>
-    public class RepositoryAPIServiceFixture : IDisposable
+    [CollectionDefinition("RepositoryAPIService")]
+    public class RepositoryAPIServiceCollection : ICollectionFixture<RepositoryAPIServiceFixture>
     {
-        public RepositoryAPIServiceFixture() { RepositoryAPIService.Start(); }
-
-        public void Dispose() { RepositoryAPIService.Stop(); }
     }
 
     /// <summary>
     /// The local operations of the REST API, through the contract class the web host calls.
     /// </summary>
-    public class RepositoryRestAPIContractTests : IClassFixture<RepositoryAPIServiceFixture>
+    [Collection("RepositoryAPIService")]
+    public class RepositoryRestAPIContractTests
     {
         readonly RepositoryRestAPIContract contract = new RepositoryRestAPIContract();
 
