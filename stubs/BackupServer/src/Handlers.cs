@@ -220,10 +220,13 @@ namespace Pelridor.Stubs.BackupServer
 			return new ResponseSetSessionProperties();
 		}
 
+		/// <summary>
+		/// The client always sends the default key's checksum; a custom key's checksum, when sent, makes the custom key the current one.
+		/// </summary>
 		public Response Handle(Account account, RequestGetEncryptionSettings request)
 		{
-			string checksum = account.State.KeyChecksums.FirstOrDefault(c => c != null);
-			return new ResponseGetEncryptionSettings { IsDefined = checksum != null, IsDefaultSettings = account.State.KeyChecksums[0] != null, EncryptionKeyChecksum = checksum };
+			string checksum = account.State.KeyChecksums[1] ?? account.State.KeyChecksums[0];
+			return new ResponseGetEncryptionSettings { IsDefined = checksum != null, IsDefaultSettings = account.State.KeyChecksums[1] == null, EncryptionKeyChecksum = checksum };
 		}
 
 		public Response Handle(Account account, RequestSetEncryptionSettings request)
