@@ -103,6 +103,10 @@ namespace Pelridor.Tests.RepositoryAPI
 
             Assert.Equal(ResultCode.Success, contract.DeleteEncryptionKeyAction(new HttpRequestDeleteEncryptionKey { UserName = userName }).Result);
             Assert.Equal(EncryptionKeyType.Undefined, contract.GetEncryptionKey(userName).EncryptionKeyType);
+            contract.SetEncryptionKey(new HttpRequestSetEncryptionKey { UserName = userName, EncryptionKeyPassword = "key" });
+            Assert.Equal(EncryptionKeyType.Custom, contract.GetEncryptionKey(userName).EncryptionKeyType);
+            Assert.Equal(EKComparisonResult.Equal, compare("key"));
+            Assert.Equal(EKComparisonResult.Different, compare("other"));
         }
 
         [Fact]
