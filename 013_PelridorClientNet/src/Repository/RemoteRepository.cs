@@ -1368,6 +1368,14 @@ namespace Pelridor.Client.Net.Repository
         }
 
         /// <summary>
+        /// Changes physical host settings on remote repository, with the given timeout and attempts
+        /// </summary>
+        public static void SetHostSettings(string settings, PhysicalHost physicalHost, Session session, int timeout, int maxSendAttempts)
+        {
+            PelridorGeneral.FunctionSetHostSettings.Execute(settings, physicalHost.HostName, session, timeout, maxSendAttempts);
+        }
+
+        /// <summary>
         /// Returns host settings of specific physical host
         /// </summary>
         /// <param name="physicalHost">specific physical host</param>

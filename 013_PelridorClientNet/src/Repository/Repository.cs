@@ -11,7 +11,8 @@ namespace Pelridor.Client.Net.Repository
 		HTTP,
 		Socks4,
 		Socks5,
-		None
+		None,
+		SystemDefault
 	}
 
 	public enum LicenseType

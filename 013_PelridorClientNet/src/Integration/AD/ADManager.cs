@@ -122,5 +122,25 @@ namespace Pelridor.Client.Net.Integration.AD
                 return BrandParameters.ProductName;
             }
         }
+        /// <summary>
+        /// The group whose members use the Standard licence.
+        /// </summary>
+        public static string StandardGroupName
+        {
+            get
+            {
+                return BrandParameters.ProductName + " Standard";
+            }
+        }
+        /// <summary>
+        /// The group whose members use the Advanced licence.
+        /// </summary>
+        public static string AdvancedGroupName
+        {
+            get
+            {
+                return BrandParameters.ProductName + " Advanced";
+            }
+        }
     }
 }
