@@ -121,6 +121,16 @@ namespace Pelridor.Stubs.BackupServer
 			return new ResponseGetLicenseType { Value = LicenseTypeEntry.Basic };
 		}
 
+		public Response Handle(Account account, RequestGetUserPermissions request)
+		{
+			// The account's own user holds every role: projects, restore, encryption key, performance.
+			return new ResponseGetUserPermissions
+			{
+				Value = new string[] { "ProjectManagement", "RestoreManagement", "EncryptionManagement", "PerformanceManagement" }
+					.Select((name, i) => new Pelridor.Common.Functionality.Description.Role { Id = i + 1, Name = name }).ToArray()
+			};
+		}
+
 		public Response Handle(Account account, RequestGetProductKeyInfo request)
 		{
 			return new ResponseGetProductKeyInfo { IsProductKeyExpiring = true };
