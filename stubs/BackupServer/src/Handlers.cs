@@ -131,6 +131,12 @@ namespace Pelridor.Stubs.BackupServer
 			};
 		}
 
+		public Response Handle(Account account, RequestGetRemoteManagement request)
+		{
+			// No management console manages accounts here.
+			return new ResponseGetRemoteManagement { Value = false };
+		}
+
 		public Response Handle(Account account, RequestGetProductKeyInfo request)
 		{
 			return new ResponseGetProductKeyInfo { IsProductKeyExpiring = true };
