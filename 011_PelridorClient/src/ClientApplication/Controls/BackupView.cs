@@ -11,7 +11,6 @@ using System;
 using System.Windows.Forms;
 
 using Pelridor.Client.ClientApplication.Forms;
-using Pelridor.Client.ClientApplication.Forms.Backup_wizard;
 using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.Common.Entities;
 using Pelridor.Properties;
@@ -604,40 +603,12 @@ namespace Pelridor.Client.ClientApplication.Controls
         }
 
         /// <summary>
-        /// Lets the user pick a project type and build a set through ChooseBackupsetTypeForm, which
-        /// is disposed when done. A returned set is added remotely, shown and scrolled to; the main
-        /// form is flagged and ResetRefresh runs only when the dialog was confirmed.
+        /// Opens the WinForms BackupWizzard as the add button does (same permission check and Mono
+        /// branch); the WPF ChooseBackupsetTypeForm wizard has no OK path.
         /// </summary>
         private void buttonNewProject_Click(object sender, EventArgs e)
         {
-            using (ChooseBackupsetTypeForm ch = new ChooseBackupsetTypeForm())
-            {
-                if (ch.ShowDialog() == DialogResult.OK)
-                {
-                    BackupSet backupSet = ch.GetBackupSet();
-                    try
-                    {
-                        RemoteServices.Instance.BackupSets.AddBackupSet(backupSet);
-
-                        this.PaintDisabled = true;
-                        Utils.SuspendDrawing(this);
-                        InitializeUI();
-                        ScrollToBackupSet(backupSet);
-                    }
-                    finally
-                    {
-                        Utils.ResumeDrawing(this);
-                        this.PaintDisabled = false;
-                    }
-
-                    if (App.mainForm != null)
-                    {
-                        ((MainFormInterface)App.mainForm).SetMustDataSetRefresh(true);
-                    }
-
-                    ResetRefresh();
-                }
-            }
+            addButton_Click(sender, e);
         }
 
         #region Component Designer generated code
