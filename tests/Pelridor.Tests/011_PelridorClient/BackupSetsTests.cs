@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Pelridor.Client.ClientService.Managers;
+using Pelridor.Client.ClientService.Remote;
+using Pelridor.Client.Common.Entities;
+using Xunit;
+
+namespace Pelridor.Tests.ClientService
+{
+    public class BackupSetsTests
+    {
+        [Fact]
+        public void ProjectFromTheWizardIsAddedAndReadBack()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                SettingsManager.Instance.FilePath = path;
+                SettingsManager.Instance.CreateLocalAccount("demo", "hash", null, null, null, true, false);
+                // The signed-in user, as sign-in leaves it (the setter's log tag needs the service's config).
+                typeof(CredentialsManager).GetField("username", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(CredentialsManager.Instance, "demo");
+
+                // What the wizard's OK hands to BackupView: a new set with name, type and paths.
+                BackupSet backupSet = new BackupSet();
+                backupSet.Name = "Docs";
+                backupSet.BackupSetBackupType = BackupSet.BackupType.File;
+                backupSet.PathItem = new[] { new PathItem { Path = "/tmp/docs" } };
+                BackupSets service = new BackupSets();
+                service.AddBackupSet(backupSet);
+
+                // The service adds it on a pool thread.
+                for (int i = 0; i < 50 && SettingsManager.Instance.GetBackupSets().Count == 0; i++)
+                    Thread.Sleep(100);
+                BackupSet read = SettingsManager.Instance.GetBackupSets().Single();
+
+                Assert.Equal("Docs", read.Name);
+                Assert.Equal(BackupSet.BackupType.File, read.BackupSetBackupType);
+                Assert.Equal("/tmp/docs", read.PathItem.Single().Path);
+            }
+            finally
+            {
+                File.Delete(path);
+                File.Delete(path + "bak");
+            }
+        }
+    }
+}
