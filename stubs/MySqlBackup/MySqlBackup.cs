@@ -3,6 +3,7 @@
 // the command was given.
 using System;
 using System.Diagnostics;
+using System.Reflection;
 
 namespace MySql.Data.MySqlClient
 {
@@ -20,7 +21,9 @@ namespace MySql.Data.MySqlClient
         /// </summary>
         public void ExportToFile(string filePath)
         {
-            MySqlConnectionStringBuilder settings = new MySqlConnectionStringBuilder(command.Connection.ConnectionString);
+            // An opened connection gives its string without the password; its settings keep it.
+            MySqlConnectionStringBuilder settings = (MySqlConnectionStringBuilder)typeof(MySqlConnection)
+                .GetProperty("Settings", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(command.Connection, null);
             string arguments = string.Format("--host=\"{0}\" --port={1} --user=\"{2}\" --routines --result-file=\"{3}\" \"{4}\"",
                 settings.Server, settings.Port, settings.UserID, filePath, settings.Database);
 

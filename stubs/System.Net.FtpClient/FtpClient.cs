@@ -70,9 +70,44 @@ namespace System.Net.FtpClient
             }
         }
 
+        /// <summary>Closing the stream reads the server's final reply, as System.Net.FtpClient's does.</summary>
         public Stream OpenRead(string path, FtpDataType type)
         {
-            return inner.OpenRead(path, type == FtpDataType.Binary ? F.FtpDataType.Binary : F.FtpDataType.ASCII);
+            return new ReplyStream(inner, inner.OpenRead(path, type == FtpDataType.Binary ? F.FtpDataType.Binary : F.FtpDataType.ASCII));
+        }
+
+        private class ReplyStream : Stream
+        {
+            private readonly F.FtpClient client;
+            private Stream data;
+
+            public ReplyStream(F.FtpClient client, Stream data)
+            {
+                this.client = client;
+                this.data = data;
+            }
+
+            public override bool CanRead { get { return data.CanRead; } }
+            public override bool CanSeek { get { return data.CanSeek; } }
+            public override bool CanWrite { get { return false; } }
+            public override long Length { get { return data.Length; } }
+            public override long Position { get { return data.Position; } set { data.Position = value; } }
+            public override int Read(byte[] buffer, int offset, int count) { return data.Read(buffer, offset, count); }
+            public override long Seek(long offset, SeekOrigin origin) { return data.Seek(offset, origin); }
+            public override void SetLength(long value) { throw new NotSupportedException(); }
+            public override void Write(byte[] buffer, int offset, int count) { throw new NotSupportedException(); }
+            public override void Flush() { }
+
+            protected override void Dispose(bool disposing)
+            {
+                if (disposing && data != null)
+                {
+                    data.Dispose();
+                    data = null;
+                    client.GetReply();
+                }
+                base.Dispose(disposing);
+            }
         }
 
         public FtpListItem[] GetListing(string path, FtpListOption options)
@@ -91,7 +126,8 @@ namespace System.Net.FtpClient
                         : item.Type == F.FtpFileSystemObjectType.Link ? FtpFileSystemObjectType.Link : FtpFileSystemObjectType.File,
                     FullName = item.FullName,
                     Size = item.Size,
-                    Modified = item.Modified,
+                    // The server's times (MDTM, LIST) are UTC.
+                    Modified = DateTime.SpecifyKind(item.Modified, DateTimeKind.Utc),
                     LinkObject = item.LinkTarget
                 });
             }

@@ -400,7 +400,15 @@ namespace Pelridor.Client.ClientService.Remote
 
         public override bool TestFirebirdConnection( bool fileDirectly, int port, string server, string user, string pass, string dbname )
         {
-            return Firebird.TestFirebirdConnection( fileDirectly, port, server, user, pass, dbname );
+            try
+            {
+                return Firebird.TestFirebirdConnection( fileDirectly, port, server, user, pass, dbname );
+            }
+            catch ( Exception ex )
+            {
+                nlogger.ErrorException( "TestFirebirdConnection", ex );
+                throw new Exception( ex.Message );
+            }
         }
 
         public override bool FtpTest( FtpBackupSetConfig ftpBackupSetConfig )

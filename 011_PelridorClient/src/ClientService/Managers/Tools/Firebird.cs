@@ -18,6 +18,10 @@ namespace Pelridor.Client.ClientService.Managers.Tools
                 csb.Port = port;
                 csb.DataSource = server;
             }
+            else
+            {
+                csb.DataSource = "localhost";
+            }
 
             csb.UserID = user;
             csb.Password = pass;
@@ -48,6 +52,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
             }
             else
             {
+                csb.DataSource = "localhost";
                 csb.Database = backupSet.Firebird_FilePath;
             }
 
