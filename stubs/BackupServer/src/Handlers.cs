@@ -87,10 +87,10 @@ namespace Pelridor.Stubs.BackupServer
 
 		public Response Handle(Account account, RequestAuthenticate request)
 		{
-			string password = request.UserName == null ? null : store.GetPassword(request.UserName);
-			bool isValid = password != null && (request.PasswordHash != null
-				? request.PasswordHash.SequenceEqual(new Password(password).HashAsBytes)
-				: password == request.PlainTextPassword);
+			byte[] passwordHash = request.UserName == null ? null : store.GetPasswordHash(request.UserName);
+			bool isValid = passwordHash != null && (request.PasswordHash != null
+				? request.PasswordHash.SequenceEqual(passwordHash)
+				: request.PlainTextPassword != null && new Password(request.PlainTextPassword).HashAsBytes.SequenceEqual(passwordHash));
 			if (!isValid)
 			{
 				throw new RefusedException(request.ApiKeyHash != null ? ErrorType.InvalidApiKey : ErrorType.AccountEntryNotFound);
@@ -129,6 +129,24 @@ namespace Pelridor.Stubs.BackupServer
 				Value = new string[] { "ProjectManagement", "RestoreManagement", "EncryptionManagement", "PerformanceManagement" }
 					.Select((name, i) => new Pelridor.Common.Functionality.Description.Role { Id = i + 1, Name = name }).ToArray()
 			};
+		}
+
+		public Response Handle(Account account, RequestGetIsSuperUser request)
+		{
+			return new ResponseGetIsSuperUser { Value = false };
+		}
+
+		/// <summary>
+		/// Changes the signed-in account's password in the accounts file; a wrong current password is refused.
+		/// </summary>
+		public Response Handle(Account account, RequestChangePassword request)
+		{
+			if (request.CurrentPasswordHash == null || !request.CurrentPasswordHash.SequenceEqual(store.GetPasswordHash(account.Name)))
+			{
+				throw new RefusedException(ErrorType.InvalidPassword);
+			}
+			store.SetPasswordHash(account.Name, request.NewPasswordHash);
+			return new ResponseChangePassword();
 		}
 
 		public Response Handle(Account account, RequestGetRemoteManagement request)

@@ -3,11 +3,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
+using Pelridor.Common.Conversion;
 using Pelridor.Common.DataDescription;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality.Repository.General;
 using Pelridor.Common.Functionality.Repository.Upload;
+using Pelridor.Common.Security;
 using Pelridor.Common.Serialization;
 
 namespace Pelridor.Stubs.BackupServer
@@ -181,7 +184,7 @@ namespace Pelridor.Stubs.BackupServer
 		{
 			this.folder = folder;
 			Directory.CreateDirectory(folder);
-			if (!string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(password) && GetPassword(userName) != password)
+			if (!string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(password) && !new Password(password).HashAsBytes.SequenceEqual(GetPasswordHash(userName) ?? new byte[0]))
 			{
 				File.AppendAllText(AccountsPath, userName + "\t" + password + Environment.NewLine);
 			}
@@ -202,11 +205,12 @@ namespace Pelridor.Stubs.BackupServer
 		}
 
 		/// <summary>
-		/// The password of the account, the last line naming it wins; null when no line names it.
+		/// The SHA-256 hash of the account's password, the last line naming it wins; null when no line names it.
+		/// A password changed by the client comes as its hash only and is kept as "name&lt;TAB&gt;&lt;TAB&gt;hash".
 		/// </summary>
-		public string GetPassword(string userName)
+		public byte[] GetPasswordHash(string userName)
 		{
-			string result = null;
+			byte[] result = null;
 			if (File.Exists(AccountsPath))
 			{
 				foreach (string line in File.ReadAllLines(AccountsPath))
@@ -214,11 +218,20 @@ namespace Pelridor.Stubs.BackupServer
 					string[] fields = line.Split('\t');
 					if (fields.Length == 2 && fields[0] == userName)
 					{
-						result = fields[1];
+						result = new Password(fields[1]).HashAsBytes;
+					}
+					else if (fields.Length == 3 && fields[0] == userName)
+					{
+						result = Password.Create(fields[2]).HashAsBytes;
 					}
 				}
 			}
 			return result;
+		}
+
+		public void SetPasswordHash(string userName, byte[] passwordHash)
+		{
+			File.AppendAllText(AccountsPath, userName + "\t\t" + HexConverter.GetHexString(passwordHash) + Environment.NewLine);
 		}
 
 		public Guid OpenSession(string userName)

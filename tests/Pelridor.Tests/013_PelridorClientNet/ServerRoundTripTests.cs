@@ -103,6 +103,19 @@ namespace Pelridor.Tests.ClientNet
         }
 
         [Fact]
+        public void PasswordChangeNeedsTheRightOldPasswordAndThenTheNewOne()
+        {
+            AuthenticationResult result;
+            Session session = signIn("secret", out result);
+
+            Assert.Throws<PelridorExecutionException>(() => RemoteRepository.ChangePassword(new Password("wrong"), new Password("changed"), session));
+            RemoteRepository.ChangePassword(new Password("secret"), new Password("changed"), session);
+
+            Assert.Null(signIn("secret", out result));
+            Assert.NotNull(signIn("changed", out result));
+        }
+
+        [Fact]
         public void RegularVersionRestoresTheSameBytes()
         {
             AuthenticationResult result;
