@@ -761,7 +761,6 @@ namespace Pelridor.Client.ClientService.Managers
 							plainText = !ByteArray.Compare(header, plainTextFileHeader);
 						stream.Seek(0, SeekOrigin.Begin);
 
-						if (RuntimeInfo.IsMonoRuntime) plainText = false;
 						// read model
 						LocalAccounts tempmodel;
 						if (plainText)
