@@ -169,6 +169,9 @@ namespace Pelridor.Client.GlobalSettings
 
 		public static string ErrorReporting { get; private set; }
 
+		/// <summary>The appSettings key that overrides ErrorReporting.</summary>
+		public const string ErrorReportingSettingName = "ErrorReporting";
+
 		static BrandUrls()
 		{
 			Main = "https://panel.storage-vendor.example";
@@ -184,6 +187,10 @@ namespace Pelridor.Client.GlobalSettings
 			ApplicationPackage = "https://panel.storage-vendor.example/package/windows";
 			PasswordModification = "";
 			ErrorReporting = "http://logs.storage-vendor.example/new_log/";
+			// The running program's .exe.config may send error reports to another address.
+			string configuredErrorReporting = System.Configuration.ConfigurationManager.AppSettings[ErrorReportingSettingName];
+			if (!string.IsNullOrEmpty(configuredErrorReporting))
+				ErrorReporting = configuredErrorReporting;
 		}
 	}
 

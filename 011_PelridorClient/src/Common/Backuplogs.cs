@@ -4,6 +4,7 @@ using System.IO;
 using NLog;
 using NLog.Targets;
 using Ionic.Zip;
+using Pelridor.Common.Runtime;
 
 namespace Pelridor.Client.Common
 {
@@ -28,7 +29,9 @@ namespace Pelridor.Client.Common
                 var logEventInfo = new LogEventInfo { Level = LogLevel.Info };
                 // A default Info event renders the layout; layouts that depend on other event data
                 // may render a different path.
-                var filePath = fileTarget.FileName.Render(logEventInfo).Replace("/", "\\");
+                var filePath = fileTarget.FileName.Render(logEventInfo);
+                if (!RuntimeInfo.IsMonoRuntime)
+                    filePath = filePath.Replace("/", "\\");
 
                 using (var zipFile = new ZipFile())
                 {
