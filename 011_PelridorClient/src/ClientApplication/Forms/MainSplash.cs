@@ -1395,7 +1395,10 @@ namespace Pelridor.Client.ClientApplication.Forms
 
         private void MainSplash_Load(object sender, EventArgs e)
         {
-            if (ShownHide)
+            // Under Mono, Application.Run shows the form after Load, so it is hidden once shown.
+            if (ShownHide && RuntimeInfo.IsMonoRuntime)
+                BeginInvoke(new MethodInvoker(Hide));
+            else if (ShownHide)
                 this.Visible = false;
             else
                 this.Visible = true;
