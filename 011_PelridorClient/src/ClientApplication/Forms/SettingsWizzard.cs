@@ -608,8 +608,8 @@ namespace Pelridor.Client.ClientApplication.Forms
             SetupProxySubView();
 
             // The saved culture name selects the matching combo entry, and the default culture is
-            // used when the saved name is empty or null; with no match the selection is left as it
-            // was.
+            // used when the saved name is empty or null; a specific name (en-US) also matches the
+            // entry of its parent (en). With no match the selection is left as it was.
             var brandName = Properties.Settings.Load().CultureName;
 
             if (brandName == "" || brandName == null)
@@ -619,7 +619,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 
             for (int i = 0; i < this.culture.Length; i++)
             {
-                if (brandName == this.culture[i])
+                if (brandName == this.culture[i] || new System.Globalization.CultureInfo(brandName).Parent.Name == this.culture[i])
                 {
                     this.comboBoxCulture.SelectedIndex = i;
                 }
