@@ -165,6 +165,10 @@ namespace Pelridor.Client.ClientApplication.Forms
             mainSplash = this;
             notifyIcon.Icon = BrandIcons.SystemTray;
             notifyIcon.Text = BrandParameters.ProductName;
+            // Under Mono the hidden form is not disposed at exit, and a tray icon left to its
+            // finalizer blocks the shutdown, so the icon is removed when the process exits.
+            if (RuntimeInfo.IsMonoRuntime)
+                AppDomain.CurrentDomain.ProcessExit += delegate { notifyIcon.Dispose(); };
             // On dispose the cache thread is stopped and exitApp is set, the same as on
             // FormClosed.
             this.Disposed += new EventHandler(MainSplash_Disposed);
