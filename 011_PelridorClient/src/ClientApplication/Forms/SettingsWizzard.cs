@@ -847,8 +847,11 @@ namespace Pelridor.Client.ClientApplication.Forms
                     }
 
                     // Restart shuts down and starts a new instance, and ExitThread then ends this
-                    // thread's message loop.
+                    // thread's message loop; under Mono that is only this dialog's loop, so the
+                    // process exits instead.
                     Application.Restart();
+                    if (RuntimeInfo.IsMonoRuntime)
+                        Environment.Exit(0);
                     Application.ExitThread();
                 }
             }
@@ -903,6 +906,8 @@ namespace Pelridor.Client.ClientApplication.Forms
             {
                 RemoteServices.Instance.Account.ReLogin();
                 Application.Restart();
+                if (RuntimeInfo.IsMonoRuntime)
+                    Environment.Exit(0);
                 Application.ExitThread();
             }
         }
@@ -1027,6 +1032,8 @@ namespace Pelridor.Client.ClientApplication.Forms
                 RemoteServices.Instance.Others.SetProxySettings(proxySettings);
                 RemoteServices.Instance.Account.ReLogin();
                 Application.Restart();
+                if (RuntimeInfo.IsMonoRuntime)
+                    Environment.Exit(0);
                 Application.ExitThread();
             }
         }
