@@ -165,6 +165,10 @@ namespace Pelridor.Client.ClientApplication.Forms
             mainSplash = this;
             notifyIcon.Icon = BrandIcons.SystemTray;
             notifyIcon.Text = BrandParameters.ProductName;
+            // Under Mono the hidden form is not disposed at exit, and a tray icon left to its
+            // finalizer blocks the shutdown, so the icon is removed when the process exits.
+            if (RuntimeInfo.IsMonoRuntime)
+                AppDomain.CurrentDomain.ProcessExit += delegate { notifyIcon.Dispose(); };
             // On dispose the cache thread is stopped and exitApp is set, the same as on
             // FormClosed.
             this.Disposed += new EventHandler(MainSplash_Disposed);
@@ -1395,7 +1399,10 @@ namespace Pelridor.Client.ClientApplication.Forms
 
         private void MainSplash_Load(object sender, EventArgs e)
         {
-            if (ShownHide)
+            // Under Mono, Application.Run shows the form after Load, so it is hidden once shown.
+            if (ShownHide && RuntimeInfo.IsMonoRuntime)
+                BeginInvoke(new MethodInvoker(Hide));
+            else if (ShownHide)
                 this.Visible = false;
             else
                 this.Visible = true;

@@ -608,8 +608,8 @@ namespace Pelridor.Client.ClientApplication.Forms
             SetupProxySubView();
 
             // The saved culture name selects the matching combo entry, and the default culture is
-            // used when the saved name is empty or null; with no match the selection is left as it
-            // was.
+            // used when the saved name is empty or null; a specific name (en-US) also matches the
+            // entry of its parent (en). With no match the selection is left as it was.
             var brandName = Properties.Settings.Load().CultureName;
 
             if (brandName == "" || brandName == null)
@@ -619,7 +619,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 
             for (int i = 0; i < this.culture.Length; i++)
             {
-                if (brandName == this.culture[i])
+                if (brandName == this.culture[i] || new System.Globalization.CultureInfo(brandName).Parent.Name == this.culture[i])
                 {
                     this.comboBoxCulture.SelectedIndex = i;
                 }
@@ -847,8 +847,11 @@ namespace Pelridor.Client.ClientApplication.Forms
                     }
 
                     // Restart shuts down and starts a new instance, and ExitThread then ends this
-                    // thread's message loop.
+                    // thread's message loop; under Mono that is only this dialog's loop, so the
+                    // process exits instead.
                     Application.Restart();
+                    if (RuntimeInfo.IsMonoRuntime)
+                        Environment.Exit(0);
                     Application.ExitThread();
                 }
             }
@@ -903,6 +906,8 @@ namespace Pelridor.Client.ClientApplication.Forms
             {
                 RemoteServices.Instance.Account.ReLogin();
                 Application.Restart();
+                if (RuntimeInfo.IsMonoRuntime)
+                    Environment.Exit(0);
                 Application.ExitThread();
             }
         }
@@ -1027,6 +1032,8 @@ namespace Pelridor.Client.ClientApplication.Forms
                 RemoteServices.Instance.Others.SetProxySettings(proxySettings);
                 RemoteServices.Instance.Account.ReLogin();
                 Application.Restart();
+                if (RuntimeInfo.IsMonoRuntime)
+                    Environment.Exit(0);
                 Application.ExitThread();
             }
         }
