@@ -1,12 +1,18 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Runtime.Serialization;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Web;
 using System.ServiceModel.Description;
 using System.Security.Cryptography;
 using System.Security.Cryptography.X509Certificates;
+using System.Xml;
 using NLog;
 using Autodocs.ServiceModel.Web;
+using Pelridor.Common.Runtime;
 using Pelridor.Common.SCMService;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.RepositoryAPI;
@@ -90,6 +96,72 @@ namespace Pelridor.Client.RepositoryRestAPI
 
         #endregion
 
+        #region mono fault behavior
+
+        /// <summary>
+        /// Answers a failed request with HTTP 400 under Mono, whose own fault (a SOAP fault without an envelope)
+        /// cannot be written and would end the process.
+        /// </summary>
+        private sealed class MonoFaultBehavior : WebHttpBehavior, IErrorHandler
+        {
+            /// <summary>
+            /// Reads a request body; one that is no JSON fails as unreadable, as Mono drops the request on an XmlException.
+            /// </summary>
+            private sealed class RequestFormatter : IDispatchMessageFormatter
+            {
+                private readonly IDispatchMessageFormatter formatter;
+
+                public RequestFormatter(IDispatchMessageFormatter formatter)
+                {
+                    this.formatter = formatter;
+                }
+
+                public void DeserializeRequest(Message message, object[] parameters)
+                {
+                    try
+                    {
+                        formatter.DeserializeRequest(message, parameters);
+                    }
+                    catch (XmlException exception)
+                    {
+                        throw new SerializationException(exception.Message, exception);
+                    }
+                }
+
+                public Message SerializeReply(MessageVersion messageVersion, object[] parameters, object result)
+                {
+                    return formatter.SerializeReply(messageVersion, parameters, result);
+                }
+            }
+
+            protected override IDispatchMessageFormatter GetRequestDispatchFormatter(OperationDescription operationDescription, ServiceEndpoint endpoint)
+            {
+                return new RequestFormatter(base.GetRequestDispatchFormatter(operationDescription, endpoint));
+            }
+
+            protected override void AddServerErrorHandlers(ServiceEndpoint endpoint, EndpointDispatcher endpointDispatcher)
+            {
+                base.AddServerErrorHandlers(endpoint, endpointDispatcher);
+                endpointDispatcher.ChannelDispatcher.ErrorHandlers.Add(this);
+            }
+
+            public bool HandleError(Exception error)
+            {
+                return false;
+            }
+
+            public void ProvideFault(Exception error, MessageVersion version, ref Message fault)
+            {
+                if (fault == null)
+                {
+                    fault = Message.CreateMessage(version, null);
+                    fault.Properties.Add(HttpResponseMessageProperty.Name, new HttpResponseMessageProperty { StatusCode = HttpStatusCode.BadRequest });
+                }
+            }
+        }
+
+        #endregion
+
         #region endpoints initializations
 
         /// <summary>
@@ -163,7 +235,11 @@ namespace Pelridor.Client.RepositoryRestAPI
                         binder.ReceiveTimeout = TimeSpan.Parse(uploadTimeout);
                         binder.MaxReceivedMessageSize = long.MaxValue;
                         // add the first endpoint
-                        webServiceHost.AddServiceEndpoint(typeof(IRepositoryRestAPIContract), binder, string.Empty);
+                        ServiceEndpoint endpoint = webServiceHost.AddServiceEndpoint(typeof(IRepositoryRestAPIContract), binder, string.Empty);
+                        if (RuntimeInfo.IsMonoRuntime)
+                        {
+                            endpoint.Behaviors.Add(new MonoFaultBehavior());
+                        }
 
                         RepositoryAPIService.Start();
 
