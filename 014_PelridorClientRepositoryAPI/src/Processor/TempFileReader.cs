@@ -45,7 +45,15 @@ namespace Pelridor.Client.RepositoryAPI.Processor
         public override int Read(byte[] buffer, int offset, int count)
         {
             if (!taskState.IsAborted)
-                return stream.Read(buffer, offset, count);
+            {
+                int read = (stream != null) ? stream.Read(buffer, offset, count) : 0;
+
+                // Read to the end: the temporary file is released now, as Mono's web host never disposes the stream.
+                if (read == 0)
+                    Dispose();
+
+                return read;
+            }
             else
                 throw new PelridorClientRepositoryAPIException(GlobalResources.StreamReadingCanceledError);
         }
