@@ -58,6 +58,28 @@ namespace Pelridor.Client.RepositoryAPI
 
         #endregion
 
+        #region Internal Methods
+
+        // Drops the user's processor and closes its session: the user's next request signs in anew.
+        internal static void CloseUserProcessor(string userName)
+        {
+            UserProcessor userProcessor;
+            lock (publicLock)
+            {
+                if (userProcessors.TryGetValue(userName, out userProcessor))
+                {
+                    userProcessors.Remove(userName);
+                }
+            }
+
+            if (userProcessor != null)
+            {
+                userProcessor.Close();
+            }
+        }
+
+        #endregion
+
         #region Public Methods
 
         public static void Start()

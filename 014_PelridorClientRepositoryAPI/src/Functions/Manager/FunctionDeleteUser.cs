@@ -14,6 +14,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Manager
     public override ResponseBase Execute()
     {
       ServiceDatabase.DeleteUser(request.UserName);
+      RepositoryAPIService.CloseUserProcessor(request.UserName);
 
       ResponseBase response = new ResponseBase(ResultCode.Success);
 

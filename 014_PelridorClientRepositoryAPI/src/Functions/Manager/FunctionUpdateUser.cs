@@ -14,6 +14,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Manager
     public override ResponseBase Execute()
     {
       ServiceDatabase.UpdateUser(request.UserName, request.Password);
+      RepositoryAPIService.CloseUserProcessor(request.UserName);
 
       ResponseBase response = new ResponseBase(ResultCode.Success);
 
