@@ -4,8 +4,11 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Text;
 using Pelridor.Client.GlobalSettings;
 using Pelridor.Client.RepositoryAPI;
+using Pelridor.Client.RepositoryAPI.Database;
+using Pelridor.Client.RepositoryAPI.Repository;
 using Pelridor.Client.RepositoryRestAPI;
 using Pelridor.Client.RepositoryRestAPI.KeyStore;
 using Pelridor.Client.RepositoryRestAPI.Manager;
@@ -16,18 +19,40 @@ using Xunit;
 namespace Pelridor.Tests.RepositoryAPI
 {
     /// <summary>
-    /// Starts the REST API engine (its SQLite database beside the tests) once for the test classes that share it,
-    /// with the backup server stand-in on a free loopback port holding one account and the repository hosts pointed
-    /// at it (every entry of the list, so that no real host is asked). The engine stops first: it signs its users out.
+    /// Starts the REST API service (its web host on a free loopback port, its engine's SQLite database beside the tests)
+    /// once for the test classes that share it, with the backup server stand-in on a free loopback port holding one account
+    /// and the repository hosts pointed at it (every entry of the list, so that no real host is asked). The service stops
+    /// first: its engine signs its users out.
     /// </summary>
     public class RepositoryAPIServiceFixture : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), "pelridor-restapi-" + Guid.NewGuid().ToString("N"));
         private readonly Server server;
         private readonly Uri[] hosts = RepositoryHosts.GetList();
+        private readonly RepositoryRestAPIService service;
 
         public readonly string UserName = "user_" + Guid.NewGuid().ToString("N");
         public const string Password = "secret";
+        public readonly string ServiceUrl = "http://127.0.0.1:" + freePort() + "/";
+
+        private static int freePort()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        /// <summary>Sends a request to the running service and gives back its answer.</summary>
+        public string Send(string method, string uri, string json)
+        {
+            using (WebClient client = new WebClient())
+            {
+                client.Headers[HttpRequestHeader.ContentType] = "application/json";
+                return json == null ? client.DownloadString(ServiceUrl + uri) : client.UploadString(ServiceUrl + uri, method, json);
+            }
+        }
 
         private static void setHosts(Func<int, Uri> host)
         {
@@ -43,19 +68,16 @@ namespace Pelridor.Tests.RepositoryAPI
 
         public RepositoryAPIServiceFixture()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            server = new Server(new Store(folder, UserName, Password), port, 1L << 30);
+            server = new Server(new Store(folder, UserName, Password), freePort(), 1L << 30);
             server.Start();
             setHosts(i => server.RepositoryUri);
-            RepositoryAPIService.Start();
+            service = new RepositoryRestAPIService(ServiceUrl);
+            service.Start();
         }
 
         public void Dispose()
         {
-            RepositoryAPIService.Stop();
+            service.Stop();
             setHosts(i => hosts[i]);
             server.Stop();
             Directory.Delete(folder, true);
@@ -69,10 +91,12 @@ namespace Pelridor.Tests.RepositoryAPI
     public class RepositoryOperationsTests
     {
         readonly RepositoryRestAPIContract contract = new RepositoryRestAPIContract();
+        readonly RepositoryAPIServiceFixture service;
         readonly string userName;
 
         public RepositoryOperationsTests(RepositoryAPIServiceFixture service)
         {
+            this.service = service;
             userName = service.UserName;
             contract.CreateUser(new HttpRequestCreateUser { UserName = userName, Password = RepositoryAPIServiceFixture.Password });
             contract.SetLocalEncryptionKey(new HttpRequestSetLocalEncryptionKey { UserName = userName, EncryptionKeyPassword = "" });
@@ -116,6 +140,38 @@ namespace Pelridor.Tests.RepositoryAPI
 
             Assert.Equal(ResultCode.Success, response.Result);
             Assert.True((DateTime.UtcNow - response.CurrentTime.ToUniversalTime()).Duration() < TimeSpan.FromMinutes(1));
+        }
+
+        [Fact]
+        public void FileReadToTheEndLeavesNoTemporaryCopy()
+        {
+            byte[] content = Encoding.UTF8.GetBytes("content");
+            contract.DeleteEncryptionKeyAction(new HttpRequestDeleteEncryptionKey { UserName = userName });
+            contract.SetEncryptionKey(new HttpRequestSetEncryptionKey { UserName = userName, EncryptionKeyPassword = "" });
+            RepositoryModule.Files.Create(new RequestCreateFile(userName, "C:\\docs\\t.txt", content.Length, new MemoryStream(content)));
+
+            Stream stream = RepositoryModule.Files.Get(new RequestGetFile(userName, "C:\\docs\\t.txt")).Stream;
+            string[] temporaryFiles = ServiceDatabase.GetTemporaryFiles();
+            MemoryStream read = new MemoryStream();
+            stream.CopyTo(read);
+
+            Assert.Equal(content, read.ToArray());
+            Assert.False(File.Exists(Assert.Single(temporaryFiles)));
+            Assert.Empty(ServiceDatabase.GetTemporaryFiles());
+        }
+
+        [Fact]
+        public void UpdatedUserSignsInAgainAndDeletedUserIsRefused()
+        {
+            string key = "repository/encryption_key?username=" + userName;
+            Assert.Contains("\"Result\":0", service.Send(null, key, null));
+
+            service.Send("PUT", "manager/users", "{\"UserName\":\"" + userName + "\",\"Password\":\"wrong\"}");
+            Assert.Contains("\"Result\":1", service.Send(null, key, null));
+            service.Send("PUT", "manager/users", "{\"UserName\":\"" + userName + "\",\"Password\":\"" + RepositoryAPIServiceFixture.Password + "\"}");
+            Assert.Contains("\"Result\":0", service.Send(null, key, null));
+            service.Send("POST", "manager/users/actions/delete_user", "{\"UserName\":\"" + userName + "\"}");
+            Assert.Contains("\"Result\":-1", service.Send(null, key, null));
         }
 
         [Fact]

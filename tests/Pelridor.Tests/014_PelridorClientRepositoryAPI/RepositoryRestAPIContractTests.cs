@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using Pelridor.Client.RepositoryAPI;
 using Pelridor.Client.RepositoryRestAPI;
 using Pelridor.Client.RepositoryRestAPI.KeyStore;
@@ -19,6 +20,12 @@ namespace Pelridor.Tests.RepositoryAPI
     public class RepositoryRestAPIContractTests
     {
         readonly RepositoryRestAPIContract contract = new RepositoryRestAPIContract();
+        readonly RepositoryAPIServiceFixture service;
+
+        public RepositoryRestAPIContractTests(RepositoryAPIServiceFixture service)
+        {
+            this.service = service;
+        }
 
         static string newUserName() { return "user_" + Guid.NewGuid().ToString("N"); }
 
@@ -50,6 +57,15 @@ namespace Pelridor.Tests.RepositoryAPI
             var duplicate = createUser(userName);
             Assert.Equal(ResultCode.Error, duplicate.Result);
             Assert.Contains(userName, duplicate.Message);
+        }
+
+        [Fact]
+        public void UnreadableRequestIsAnsweredWithHttpErrorAndTheServiceGoesOn()
+        {
+            var error = Assert.Throws<WebException>(() => service.Send("POST", "manager/users", "{\"Password\":\"x\"}"));
+
+            Assert.Equal(HttpStatusCode.BadRequest, ((HttpWebResponse)error.Response).StatusCode);
+            Assert.Contains("\"Result\":0", service.Send(null, "service/info", null));
         }
 
         [Fact]
