@@ -99,13 +99,13 @@ namespace Pelridor.Client.RepositoryRestAPI
         #region mono fault behavior
 
         /// <summary>
-        /// Answers a failed request with HTTP 400 under Mono, whose own fault (a SOAP fault without an envelope)
+        /// Answers a failed request with HTTP 400 under Mono, whose own fault for it (a fault code without a namespace)
         /// cannot be written and would end the process.
         /// </summary>
         private sealed class MonoFaultBehavior : WebHttpBehavior, IErrorHandler
         {
             /// <summary>
-            /// Reads a request body; one that is no JSON fails as unreadable, as Mono drops the request on an XmlException.
+            /// Reads a request body; one cut short fails as unreadable, where its XmlException would leave the request unanswered.
             /// </summary>
             private sealed class RequestFormatter : IDispatchMessageFormatter
             {
