@@ -116,6 +116,23 @@ namespace Pelridor.Tests.ClientNet
         }
 
         [Fact]
+        public void SmallFilesGetTheirVersionsAndBlocksInOneBatch()
+        {
+            // BackupTask's batch for small files (each briefcase file goes this way).
+            AuthenticationResult result;
+            Session session = signIn("secret", out result);
+            PhysicalHost host;
+            UploadTaskInfo task = createTask(session, out host);
+            LocalFileInfo[] files = { new LocalFileInfo(writeFile("a.txt", 100)), new LocalFileInfo(writeFile("b.txt", 200)) };
+
+            UploadRegularVersionInfo[] versions = RemoteRepository.CreateRegularVersions(files, new[] { CompressionMethod.Deflate, CompressionMethod.Deflate }, task, session);
+            DataBlockInfo[] blocks = RemoteRepository.CreateDataBlocks(versions, session);
+
+            Assert.Equal(2, blocks.Length);
+            Assert.NotEqual(blocks[0].DataBlockUID, blocks[1].DataBlockUID);
+        }
+
+        [Fact]
         public void RegularVersionRestoresTheSameBytes()
         {
             AuthenticationResult result;

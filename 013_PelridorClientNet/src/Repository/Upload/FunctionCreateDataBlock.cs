@@ -37,7 +37,7 @@ namespace Pelridor.Client.Net.Repository.Upload
 
 		public static DataBlockInfo[] Execute(UploadVersionInfo[] uploadVersionsInfo, Session session, int timeout, int maxSendAttempts)
 		{
-			var requests = new List<Common.Functionality.Repository.Upload.RequestCreateDataBlock>();
+			var requests = new List<Common.Functionality.Request>();
 
 			foreach (UploadVersionInfo uploadVersionInfo in uploadVersionsInfo)
 				requests.Add(createRequest(uploadVersionInfo.VersionUID, session));

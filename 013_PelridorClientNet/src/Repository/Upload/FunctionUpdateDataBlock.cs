@@ -67,7 +67,7 @@ namespace Pelridor.Client.Net.Repository.Upload
 			/// <exception cref="Pelridor.Common.Exceptions.PelridorExecutionException" />
 			public static DataBlockValidationResult[] Execute(DataBlock[] dataBlocks, Session session, int timeout, int maxSendAttempts)
 			{
-				List<RequestUpdateDataBlock> requests = new List<RequestUpdateDataBlock>();
+				List<Request> requests = new List<Request>();
 				foreach (DataBlock dataBlock in dataBlocks)
 				{
 					requests.Add(createRequest(dataBlock, session));

@@ -72,7 +72,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Regular
 			/// <exception cref="Pelridor.Common.Exceptions.PelridorExecutionException" />
 			public static Guid[] Execute(BackupMethod backupMethod, bool isPartial, LocalFileInfo[] filesInfo, CompressionMethod[] compressionMethods, Guid taskUID, Session session, int timeout, int maxSendAttempts)
 			{
-				List<RequestCreateVersion> requests = new List<RequestCreateVersion>();
+				List<Request> requests = new List<Request>();
 				for (int i=0; i<filesInfo.Length; i++)
 				{
 					requests.Add(createRequest(backupMethod, isPartial, filesInfo[i], compressionMethods[i], taskUID, session));

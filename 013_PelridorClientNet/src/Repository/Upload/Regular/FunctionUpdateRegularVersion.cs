@@ -32,7 +32,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Regular
 
 		public static void Execute(RegularVersionUpdateInfo[] regularVersionsUpdateInfo, Guid taskUID, Session session, int timeout, int maxSendAttempts)
 		{
-			var requests = new List<Common.Functionality.Repository.Upload.Regular.RequestUpdateRegularVersion>();
+			var requests = new List<Common.Functionality.Request>();
 
 			foreach (RegularVersionUpdateInfo updateInfo in regularVersionsUpdateInfo)
 				requests.Add(createRequest(updateInfo, taskUID, session));
