@@ -465,17 +465,15 @@ namespace Pelridor.Client.ClientService.Managers
                             backupJob.FilesToBackup[i].CopyFilePath =
                                 VolumeShadowCopy.GetShadowCopyFilePath(sourcePath, volumeShadowCopy);
                             backupJob.FilesToBackup[i].SnapshotFilePath = VolumeShadowCopy.GetShadowCopyFilePath(sourcePath, volumeShadowCopy);
+                            // Shadow-copy paths of 255 characters or more go back to a direct
+                            // copy of the source.
+                            if (backupJob.FilesToBackup[i].SnapshotFilePath.Length > 254)
+                            {
+                                backupJob.FilesToBackup[i].CopyFilePath = sourcePath;
+                                backupJob.FilesToBackup[i].CopyFile = true;
+                            }
                         }
                         else
-                        {
-                            backupJob.FilesToBackup[i].CopyFilePath = sourcePath;
-                            backupJob.FilesToBackup[i].CopyFile = true;
-                        }
-                        // This reads SnapshotFilePath, which only the shadow-copy branch above
-                        // sets. In the branch with no shadow copy it is still null at this point,
-                        // so the length check throws and the file is neither counted nor added.
-                        // Paths of 255 characters or more go back to a direct copy of the source.
-                        if (backupJob.FilesToBackup[i].SnapshotFilePath.Length > 254)
                         {
                             backupJob.FilesToBackup[i].CopyFilePath = sourcePath;
                             backupJob.FilesToBackup[i].CopyFile = true;
