@@ -257,13 +257,14 @@ namespace Pelridor.Client.ClientApplication.Controls
         #region Class Private Methods
 
         /// <summary>
-        /// Loads every *.xml in a "script" folder under the current working directory, keyed by the
+        /// Loads every *.xml in the "script" folder under the program folder (where the service runs
+        /// the scripts from, Tools.PrePost), keyed by the
         /// root Script element's name attribute. A duplicate name makes Hashtable.Add throw, and a
         /// file without that attribute throws on .Value; neither is caught.
         /// </summary>
         private void LoadCustomScript()
         {
-            string path = Path.Combine(Environment.CurrentDirectory, @"script");
+            string path = Path.Combine(Pelridor.Common.Runtime.CurrentProcess.GetExecutionDirectory(), @"script");
             if (Directory.Exists(path))
             {
                 foreach (string file in Directory.GetFiles(path, "*.xml"))

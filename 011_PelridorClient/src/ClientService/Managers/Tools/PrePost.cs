@@ -21,7 +21,9 @@ namespace Pelridor.Client.ClientService.Managers.Tools
             string execfile = xDocumentNode.SelectSingleNode("//Script/@file").Value;
             nlogger.Info("//Script/@file:" + execfile);
 
-            execfile = Path.Combine(Pelridor.Common.Runtime.CurrentProcess.GetExecutionDirectory(), execfile);
+            // The script sits in the "script" folder under the program folder, where the wizard
+            // lists the templates from (BWPrePostScriptControl).
+            execfile = Path.Combine(Pelridor.Common.Runtime.CurrentProcess.GetExecutionDirectory(), "script", execfile);
             nlogger.Info("path:" + execfile);
 
             StreamReader sr = new StreamReader(execfile);
