@@ -81,14 +81,15 @@ namespace Pelridor.Client.Common
         }
 
         // Under Mono every managed program's process is named after the mono binary: the program
-        // is the first .exe in its command line.
+        // is the first .exe in its command line. Only mono processes count, not a wrapper (a shell
+        // such as xvfb-run) that has the same .exe among its arguments.
         private static bool isNamed(Process process, string name)
         {
             if (isMonoRuntime)
             {
                 string[] arguments = File.ReadAllText("/proc/" + process.Id + "/cmdline").Split('\0');
                 string program = Array.Find(arguments, a => a.EndsWith(".exe", StringComparison.OrdinalIgnoreCase));
-                return program != null && Path.GetFileNameWithoutExtension(program).ToLower().Equals(Path.GetFileNameWithoutExtension(name).ToLower());
+                return program != null && Path.GetFileName(arguments[0]).StartsWith("mono") && Path.GetFileNameWithoutExtension(program).ToLower().Equals(Path.GetFileNameWithoutExtension(name).ToLower());
             }
             return process.ProcessName.ToLower().Equals(name.ToLower());
         }

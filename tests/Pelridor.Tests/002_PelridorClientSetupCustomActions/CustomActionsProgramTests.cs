@@ -32,10 +32,14 @@ namespace Pelridor.Tests.SetupCustomActions
             Process.Start("chmod", "+x " + setup).WaitForExit();
             string updater = typeof(Pelridor.Client.Setup.Updater.UpdaterProgram).Assembly.Location;
             Process process = Process.Start(new ProcessStartInfo(updater, "\"" + manifest + "\" \"" + setup + "\"") { UseShellExecute = false });
+            // A wrapper (as xvfb-run is) with the program among its arguments is no mono process: it stays.
+            Process wrapper = Process.Start(new ProcessStartInfo("/bin/sh", "-c \"sleep 20\" sh \"" + updater + "\"") { UseShellExecute = false });
             System.Threading.Thread.Sleep(2000);
 
             Assert.Equal(0, CustomActionsProgram.Run(new[] { "stopApp", "PelridorNetSetupUpdater" }));
             Assert.True(process.WaitForExit(5000));
+            Assert.False(wrapper.HasExited);
+            wrapper.Kill();
         }
 
         [Fact]
