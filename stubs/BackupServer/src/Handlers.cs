@@ -400,6 +400,25 @@ namespace Pelridor.Stubs.BackupServer
 		}
 
 		/// <summary>
+		/// Forgets the version and drops the blocks no other version reads.
+		/// </summary>
+		public Response Handle(Account account, RequestDeleteVersion request)
+		{
+			VersionRecord version = account.GetVersion(request.VersionUID);
+			account.State.Versions.Remove(version);
+			foreach (Guid dataBlockUID in (version.DataBlocksUIDs ?? new Guid[0]).Where(uid => !account.State.Versions.Any(v => v.DataBlocksUIDs != null && v.DataBlocksUIDs.Contains(uid))))
+			{
+				foreach (DataType dataType in new DataType[] { DataType.Full, DataType.Signature, DataType.Description })
+				{
+					File.Delete(account.GetBlockPath(dataBlockUID, dataType));
+				}
+				account.State.Blocks.RemoveAll(b => b.DataBlockUID == dataBlockUID);
+			}
+			account.State.VersionsTimestampUTC = Store.Now();
+			return new ResponseDeleteVersion();
+		}
+
+		/// <summary>
 		/// The latest version of the path in the project (domain) and on the host (global); size −1 where there is none.
 		/// </summary>
 		public Response Handle(Account account, RequestGetFileComparisonInfo request)

@@ -630,6 +630,7 @@ namespace Pelridor.Client.ClientService.Managers
                     switch (restorePathType)
                     {
 
+                        case LongPathFunctions.PathType.Missing:
                         case LongPathFunctions.PathType.IndirectFile:
                         case LongPathFunctions.PathType.Directory:
                         case LongPathFunctions.PathType.File:
