@@ -554,7 +554,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 // second.
                 if (this.notifyIcon != null && this.notificationIconBlink > 0)
                 {
-                    this.notifyIcon.Icon = (this.notificationIconBlink == 1) ? BrandIcons.Disconnected : BrandIcons.SystemTray;
+                    this.Invoke((MethodInvoker)(() => this.notifyIcon.Icon = (this.notificationIconBlink == 1) ? BrandIcons.Disconnected : BrandIcons.SystemTray));
                     this.notificationIconBlink = this.notificationIconBlink == 1 ? 2 : 1;
                 }
 
