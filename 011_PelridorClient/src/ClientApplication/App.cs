@@ -322,6 +322,10 @@ namespace Pelridor.Client.ClientApplication
                     //------------------Syvafen change end ---------------------------
                     using (SingleProgramInstance instance = new SingleProgramInstance(BrandParameters.WindowsApplicationId))
                     {
+                        // Under Mono a restart ends the process with Environment.Exit on this thread;
+                        // the mutex is released here then, not by the finalizer thread, which does not own it.
+                        if (RuntimeInfo.IsMonoRuntime)
+                            AppDomain.CurrentDomain.ProcessExit += delegate { instance.Dispose(); };
                         //wait max 10 second for application, if application is not started continue
                         for (int i = 1; i < 100; i++)
                         {
