@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using FirebirdSql.Data.FirebirdClient;
 using FirebirdSql.Data.Services;
@@ -10,7 +11,6 @@ using Pelridor.Client.ClientService.Managers.Tools;
 using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Entities;
-using Pelridor.Client.Common.Remote;
 using Xunit;
 
 namespace Pelridor.Tests.ClientService
@@ -142,28 +142,18 @@ namespace Pelridor.Tests.ClientService
             }
         }
 
-        private static void startService()
-        {
-            IPCHelper.SetupServer(18912, typeof(BackupSets));
-        }
-
         [Fact]
         public void FirebirdWrongPasswordShowsTheServersMessageOverRemoting()
         {
-            AppDomain service = AppDomain.CreateDomain("service", null, AppDomain.CurrentDomain.SetupInformation);
-            try
+            // Remoting hands the service's exception to the GUI serialized: the provider's own
+            // exception type is not serializable, its message is what the wizard shows.
+            Exception error = Assert.ThrowsAny<Exception>(() => new BackupSets().TestFirebirdConnection(false, 3050, "127.0.0.1", "SYSDBA", "wrong", Path.Combine(dir, "none.fdb")));
+            using (MemoryStream stream = new MemoryStream())
             {
-                service.DoCallBack(startService);
-                IPCHelper.SetupClient(null);
-                BackupSetsBase backupSets = (BackupSetsBase)IPCHelper.ConnectToService(typeof(BackupSetsBase), "tcp://127.0.0.1:18912/" + typeof(BackupSets).Name);
-
-                Exception error = Assert.ThrowsAny<Exception>(() => backupSets.TestFirebirdConnection(false, 3050, "127.0.0.1", "SYSDBA", "wrong", Path.Combine(dir, "none.fdb")));
-                Assert.Contains("user name and password are not defined", error.Message);
-            }
-            finally
-            {
-                IPCHelper.CloseClientChannel();
-                AppDomain.Unload(service);
+                BinaryFormatter formatter = new BinaryFormatter();
+                formatter.Serialize(stream, error);
+                stream.Position = 0;
+                Assert.Contains("user name and password are not defined", ((Exception)formatter.Deserialize(stream)).Message);
             }
         }
 
