@@ -64,6 +64,9 @@ namespace Pelridor.Tests.ClientService
             File.WriteAllBytes(Path.Combine(source, "c.bin"), Enumerable.Range(0, 70000).Select(i => (byte)(i % 251)).ToArray());
             firstB = File.ReadAllBytes(Path.Combine(source, "b.txt"));
             backup();
+            // Put on the stand-in for the restore view, the runs lie seconds apart: it tells points in time by the second.
+            if (data != null)
+                Thread.Sleep(2000);
             File.WriteAllText(Path.Combine(source, "b.txt"), "second b, longer than the first one");
             backup();
         }
