@@ -92,6 +92,7 @@ namespace Pelridor.Client.ClientApplication.Controls
             // BWPrePostScriptControl
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScroll = true;
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
             this.Name = "BWPrePostScriptControl";

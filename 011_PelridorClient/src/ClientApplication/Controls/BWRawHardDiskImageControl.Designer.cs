@@ -68,6 +68,7 @@ namespace Pelridor.Client.ClientApplication.Controls
             // BWRawHardDiskImageControl
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScroll = true;
             this.Controls.Add(this.groupBox1);
             this.Name = "BWRawHardDiskImageControl";
             this.Load += new System.EventHandler(this.BWRawHardDiskImageControl_Load);
