@@ -2377,9 +2377,8 @@ namespace Pelridor.Client.ClientApplication.Controls
         /// </summary>
         private void addItem(ClientFileInfoTree clientFileInfoTree, ClientFileInfo clientFileInfo)
         {
-            // Splits on the platform separator; on Windows that is the backslash used in stored
-            // paths.
-            string[] folders = clientFileInfo.Path.Split(Path.DirectorySeparatorChar);
+            // Splits on the backslash the stored paths are written with, on every platform.
+            string[] folders = clientFileInfo.Path.Split('\\');
 
             bool special = false;
             foreach (string folder in folders)

@@ -6,7 +6,7 @@ namespace Pelridor.Client.ClientApplication.Controls
     /// <summary>
     /// A tree view of TriStateTreeNode: checking a node checks or unchecks the nodes below it, and
     /// with UseCustomImages the check box is drawn from the state image list (unchecked, checked,
-    /// indeterminate indexes).
+    /// indeterminate indexes), and a node with children gets a plus/minus box.
     /// </summary>
     public class TriStateTreeView : TreeView
     {
@@ -65,7 +65,20 @@ namespace Pelridor.Client.ClientApplication.Controls
                 index = IndeterminateImageIndex;
             }
 
-            int x = e.Bounds.X + Indent * node.Level;
+            // The box goes where the tree ticks a node on a click: Mono's TreeView hit-tests its check
+            // box 6 to 14 px right of (text left - Indent - image width - 3) and draws it 3 px before.
+            int x = node.Bounds.Left + 2 - Indent - (ImageList == null ? 0 : ImageList.ImageSize.Width + 3);
+            if (node.Nodes.Count > 0)
+            {
+                // The plus/minus box, where a click opens or closes the node (9 to 15 px left of the check box).
+                int middle = e.Bounds.Y + e.Bounds.Height / 2;
+                e.Graphics.DrawRectangle(SystemPens.ControlDark, x - 16, middle - 4, 8, 8);
+                e.Graphics.DrawLine(SystemPens.ControlText, x - 14, middle, x - 10, middle);
+                if (!node.IsExpanded)
+                {
+                    e.Graphics.DrawLine(SystemPens.ControlText, x - 12, middle - 2, x - 12, middle + 2);
+                }
+            }
             if (node.CheckboxVisible && index >= 0 && index < states.Images.Count)
             {
                 e.Graphics.DrawImage(states.Images[index], x, e.Bounds.Y);
