@@ -361,12 +361,13 @@ namespace Pelridor.Stubs.BackupServer
 		{
 			return new ResponseGetVersionsListChanges
 			{
-				Entries = getComplete(account, request.HostName, null).Where(v => v.CompletionDateUTC > request.VersionsTimestampUTC.ToUniversalTime()).Select(v => new FileVersionChangeEntry
+				Entries = getComplete(account, request.HostName, null).Concat(account.State.DeletedVersions.Where(v => v.HostName == request.HostName))
+					.Where(v => v.CompletionDateUTC > request.VersionsTimestampUTC.ToUniversalTime()).Select(v => new FileVersionChangeEntry
 				{
 					VersionUID = v.Entry.VersionUID, Path = v.Entry.Path, VersionCreationDateUTC = v.Entry.VersionCreationDateUTC, Size = v.Entry.Size,
 					CreationDateUTC = v.Entry.CreationDateUTC, ModificationDateUTC = v.Entry.ModificationDateUTC, FileAttributes = v.Entry.FileAttributes,
 					CompressionMethod = v.Entry.CompressionMethod, Metadata = v.Entry.Metadata, IsPartial = v.Entry.IsPartial, Checksum = v.Checksum,
-					ProjectName = v.Entry.ProjectName, VersionStatus = VersionStatusEntry.Verified, VersionModificationDateUTC = v.CompletionDateUTC,
+					ProjectName = v.Entry.ProjectName, VersionStatus = v.IsComplete ? VersionStatusEntry.Verified : VersionStatusEntry.Deleted, VersionModificationDateUTC = v.CompletionDateUTC,
 					BlocksCount = v.DataBlocksUIDs.Length, EncryptionMethod = v.Entry.EncryptionMethod, BackupMethod = v.Entry.BackupMethod
 				}).ToArray()
 			};
@@ -418,12 +419,18 @@ namespace Pelridor.Stubs.BackupServer
 		}
 
 		/// <summary>
-		/// Forgets the version and drops the blocks no other version reads.
+		/// Forgets the version, keeping it as deleted for the clients' caches, and drops the blocks no other version reads.
 		/// </summary>
 		public Response Handle(Account account, RequestDeleteVersion request)
 		{
 			VersionRecord version = account.GetVersion(request.VersionUID);
 			account.State.Versions.Remove(version);
+			if (version.IsComplete)
+			{
+				version.IsComplete = false;
+				version.CompletionDateUTC = Store.Now();
+				account.State.DeletedVersions.Add(version);
+			}
 			foreach (Guid dataBlockUID in (version.DataBlocksUIDs ?? new Guid[0]).Where(uid => !account.State.Versions.Any(v => v.DataBlocksUIDs != null && v.DataBlocksUIDs.Contains(uid))))
 			{
 				foreach (DataType dataType in new DataType[] { DataType.Full, DataType.Signature, DataType.Description })
@@ -434,6 +441,34 @@ namespace Pelridor.Stubs.BackupServer
 			}
 			account.State.VersionsTimestampUTC = Store.Now();
 			return new ResponseDeleteVersion();
+		}
+
+		/// <summary>
+		/// Deletes every version of the files, and of all under the folders (paths ending in a backslash),
+		/// in the project, or with no project in every project of the host.
+		/// </summary>
+		public Response Handle(Account account, RequestDeleteFilesVersions request)
+		{
+			deleteByPaths(account, request.HostName, request.ProjectName, request.Paths.GetValue());
+			return new ResponseDeleteFilesVersions();
+		}
+
+		/// <summary>
+		/// As deleteFilesVersions; the restore view sends "" for all projects.
+		/// </summary>
+		public Response Handle(Account account, RequestDeleteVersionByPaths request)
+		{
+			deleteByPaths(account, request.HostName, request.ProjectName, request.Paths);
+			return new ResponseDeleteVersionByPaths();
+		}
+
+		private void deleteByPaths(Account account, string hostName, string projectName, string[] paths)
+		{
+			foreach (VersionRecord version in getComplete(account, hostName, string.IsNullOrEmpty(projectName) ? null : projectName)
+				.Where(v => paths.Any(p => v.Entry.Path == p || p.EndsWith("\\") && v.Entry.Path.StartsWith(p, StringComparison.Ordinal))).ToArray())
+			{
+				Handle(account, new RequestDeleteVersion { VersionUID = version.Entry.VersionUID });
+			}
 		}
 
 		/// <summary>

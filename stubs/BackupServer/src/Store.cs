@@ -72,6 +72,9 @@ namespace Pelridor.Stubs.BackupServer
 		[DataMember] public List<HostEntry> Hosts;
 		[DataMember] public List<TaskRecord> Tasks;
 		[DataMember] public List<VersionRecord> Versions;
+		// Deleted versions, no longer complete and with the time of deletion as CompletionDateUTC,
+		// which getVersionsListChanges lists so that the clients' caches drop them.
+		[DataMember] public List<VersionRecord> DeletedVersions;
 		[DataMember] public List<BlockRecord> Blocks;
 		[DataMember] public DateTime HostsTimestampUTC;
 		[DataMember] public DateTime PropertiesTimestampUTC;
@@ -91,6 +94,8 @@ namespace Pelridor.Stubs.BackupServer
 			if (File.Exists(statePath))
 			{
 				State = (AccountState)JsonSerializer.Deserialize(File.ReadAllBytes(statePath), typeof(AccountState));
+				// A data folder written before deleted versions were kept has none.
+				State.DeletedVersions = State.DeletedVersions ?? new List<VersionRecord>();
 			}
 			else
 			{
@@ -102,6 +107,7 @@ namespace Pelridor.Stubs.BackupServer
 					Hosts = new List<HostEntry>(),
 					Tasks = new List<TaskRecord>(),
 					Versions = new List<VersionRecord>(),
+					DeletedVersions = new List<VersionRecord>(),
 					Blocks = new List<BlockRecord>(),
 					HostsTimestampUTC = now,
 					PropertiesTimestampUTC = now,

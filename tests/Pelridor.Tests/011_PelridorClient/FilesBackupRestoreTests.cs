@@ -161,5 +161,23 @@ namespace Pelridor.Tests.ClientService
             Assert.DoesNotContain(backupSets.GetFileVersions(HostName, ProjectName, path), v => v.VersionUID == older.VersionUID);
             Assert.Throws<PelridorExecutionException>(() => backupSets.DeleteFileVersion(older));
         }
+
+        [Fact]
+        public void DeletedFilesAndFolderLeaveTheProject()
+        {
+            bool all;
+            string b = remote(Path.Combine(source, "b.txt"));
+
+            // As the restore view deletes: the ticked files of the project, or by path with "" for all projects.
+            backupSets.DeleteFiles(new[] { b }, HostName, ProjectName, true);
+            string[] left = backupSets.GetAllFiles(HostName, ProjectName, null, out all).Items.Select(f => f.Path).ToArray();
+            backupSets.DeleteFileVersionByPaths(new[] { remote(source) + "\\" }, "", HostName);
+            // The service's cache refresh (RepositoryCacheManager) takes the server's changes.
+            Cache.Value.UpdateVersions(new PhysicalHost(HostName, HardwareId.DefaultValue), CurrentSession.Value);
+
+            Assert.Equal(new[] { "a.txt", "c.bin" }, left.Select(p => p.Substring(p.LastIndexOf('\\') + 1)).OrderBy(p => p));
+            Assert.Empty(backupSets.GetFileVersions(HostName, ProjectName, b));
+            Assert.Empty(backupSets.GetAllFiles(HostName, ProjectName, null, out all).Items);
+        }
     }
 }
