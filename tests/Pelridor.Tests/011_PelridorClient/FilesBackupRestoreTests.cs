@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using Pelridor.Client.ClientService;
 using Pelridor.Client.ClientService.Managers;
@@ -54,6 +56,11 @@ namespace Pelridor.Tests.ClientService
                 CacheManager.Instance.WriteDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "pelridor-tests-profile")).FullName;
             SettingsManager.Instance.FilePath = Path.Combine(folder, "settings.xml");
             SettingsManager.Instance.CreateLocalAccount("demo", new Password("demo").HashAsString, null, null, null, true, false);
+            // Mono's System.Web (HttpUtility in the service's databases, the REST API's web host), once started by an
+            // earlier test, puts in a configuration system that in the test host (no entry assembly) reads no appSettings;
+            // the service's MiniLogger reads LogFilePath from them, so the client's own system is put back first.
+            Type clientSystem = typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem");
+            typeof(ConfigurationManager).GetMethod("ChangeConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new[] { Activator.CreateInstance(clientSystem, true) });
             CredentialsManager.Instance.Username = "demo";
             // Builds the repository cache, as the service does once the host is known.
             CredentialsManager.Instance.HostName = HostName;
