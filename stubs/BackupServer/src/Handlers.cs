@@ -26,7 +26,7 @@ namespace Pelridor.Stubs.BackupServer
 {
 	internal class Handlers
 	{
-		// Versions of a file the account keeps, as the stand-in answers when asked.
+		// Versions of a file the account keeps until the client sets its own limit.
 		private const int versionsLimit = 10;
 
 		private readonly Store store;
@@ -151,8 +151,8 @@ namespace Pelridor.Stubs.BackupServer
 
 		public Response Handle(Account account, RequestGetRemoteManagement request)
 		{
-			// No management console manages accounts here.
-			return new ResponseGetRemoteManagement { Value = false };
+			// The switch the client set; no management console manages accounts here.
+			return new ResponseGetRemoteManagement { Value = account.State.RemoteManagement };
 		}
 
 		public Response Handle(Account account, RequestGetProductKeyInfo request)
@@ -240,7 +240,46 @@ namespace Pelridor.Stubs.BackupServer
 
 		public Response Handle(Account account, RequestGetVersionsLimit request)
 		{
-			return new ResponseGetVersionsLimit { Value = versionsLimit };
+			return new ResponseGetVersionsLimit { Value = account.State.VersionsLimit ?? versionsLimit };
+		}
+
+		public Response Handle(Account account, RequestSetVersionsLimit request)
+		{
+			account.State.VersionsLimit = request.Value;
+			return new ResponseSetVersionsLimit();
+		}
+
+		/// <summary>
+		/// Keeps the projects a host exports (the client's XML) for the host to import again; no console sends commands.
+		/// </summary>
+		public Response Handle(Account account, RequestSetHostSettings request)
+		{
+			List<HostSettingsRecord> settings = account.State.HostSettings = account.State.HostSettings ?? new List<HostSettingsRecord>();
+			settings.RemoveAll(h => h.HostName == request.HostName);
+			settings.Add(new HostSettingsRecord { HostName = request.HostName, Value = request.Value, TimestampUTC = Store.Now() });
+			return new ResponseSetHostSettings();
+		}
+
+		public Response Handle(Account account, RequestGetHostSettings request)
+		{
+			HostSettingsRecord record = account.State.HostSettings == null ? null : account.State.HostSettings.Find(h => h.HostName == request.HostName);
+			return new ResponseGetHostSettings { Value = record == null ? null : record.Value };
+		}
+
+		/// <summary>
+		/// When the host last exported its projects; no console sets them here, so the administrator's time is the earliest.
+		/// </summary>
+		public Response Handle(Account account, RequestGetHostSettingsTimestamps request)
+		{
+			DateTime never = DateTime.SpecifyKind(DateTime.MinValue, DateTimeKind.Utc);
+			HostSettingsRecord record = account.State.HostSettings == null ? null : account.State.HostSettings.Find(h => h.HostName == request.HostName);
+			return new ResponseGetHostSettingsTimestamps { UserTimestampUTC = record == null ? never : record.TimestampUTC, AdminTimestampUTC = never };
+		}
+
+		public Response Handle(Account account, RequestSetRemoteManagement request)
+		{
+			account.State.RemoteManagement = request.Value;
+			return new ResponseSetRemoteManagement();
 		}
 
 		public Response Handle(Account account, RequestGetTimestamps request)

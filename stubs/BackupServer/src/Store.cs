@@ -63,6 +63,15 @@ namespace Pelridor.Stubs.BackupServer
 	}
 
 	[DataContract]
+	internal class HostSettingsRecord
+	{
+		[DataMember] public string HostName;
+		// The host's projects as the client's XML, and when it sent them.
+		[DataMember] public string Value;
+		[DataMember] public DateTime TimestampUTC;
+	}
+
+	[DataContract]
 	internal class AccountState
 	{
 		// Default key salt and password, custom key salt, shared key salt and password: made once per account.
@@ -78,6 +87,11 @@ namespace Pelridor.Stubs.BackupServer
 		[DataMember] public DateTime VersionsTimestampUTC;
 		// Set once the briefcase is created: the encryption method of its files.
 		[DataMember] public EncryptionMethodEntry? BriefcaseEncryptionMethod;
+		// Set once the client sets the versions limit; a state saved before then reads as the default.
+		[DataMember] public int? VersionsLimit;
+		// Projects the hosts exported; null in a state saved before the first export.
+		[DataMember] public List<HostSettingsRecord> HostSettings;
+		[DataMember] public bool RemoteManagement;
 	}
 
 	internal class Account

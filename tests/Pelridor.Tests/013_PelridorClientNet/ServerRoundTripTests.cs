@@ -3,6 +3,8 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Pelridor.Client.ClientService;
+using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.FileSystem;
 using Pelridor.Client.Net;
 using Pelridor.Client.Net.FileProcessing;
@@ -113,6 +115,25 @@ namespace Pelridor.Tests.ClientNet
 
             Assert.Null(signIn("secret", out result));
             Assert.NotNull(signIn("changed", out result));
+        }
+
+        [Fact]
+        public void VersionsLimitSetThroughTheServiceIsReadBackInTheNextSession()
+        {
+            // Settings' OK and the Settings dialog go through the service's Others with its current session.
+            AuthenticationResult result;
+            CurrentSession.Value = signIn("secret", out result);
+            try
+            {
+                new Others().SetVersionsLimit(12);
+                CurrentSession.Value = signIn("secret", out result);
+
+                Assert.Equal(12, new Others().GetVersionsLimit());
+            }
+            finally
+            {
+                CurrentSession.Value = null;
+            }
         }
 
         [Fact]

@@ -379,7 +379,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 
         /// <summary>
         /// Sets breakloop, stops the cache thread, drops the main form, closes every open form and
-        /// exits the message loops.
+        /// exits the message loops; under Mono it then ends the process.
         /// </summary>
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -397,6 +397,11 @@ namespace Pelridor.Client.ClientApplication.Forms
                 f.Close();
 
             Application.Exit();
+            // Mono's Application.Exit posts one quit message to the form of the innermost loop.
+            // Chosen while a message box is open over a dialog, the quit goes with the disposed box
+            // and the main loop, its form closed, goes on with no window, so the process exits here.
+            if (RuntimeInfo.IsMonoRuntime)
+                Environment.Exit(0);
         }
 
         /// <summary>
