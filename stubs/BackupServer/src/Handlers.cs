@@ -254,15 +254,14 @@ namespace Pelridor.Stubs.BackupServer
 		/// </summary>
 		public Response Handle(Account account, RequestSetHostSettings request)
 		{
-			List<HostSettingsRecord> settings = account.State.HostSettings = account.State.HostSettings ?? new List<HostSettingsRecord>();
-			settings.RemoveAll(h => h.HostName == request.HostName);
-			settings.Add(new HostSettingsRecord { HostName = request.HostName, Value = request.Value, TimestampUTC = Store.Now() });
+			account.State.HostSettings.RemoveAll(h => h.HostName == request.HostName);
+			account.State.HostSettings.Add(new HostSettingsRecord { HostName = request.HostName, Value = request.Value, TimestampUTC = Store.Now() });
 			return new ResponseSetHostSettings();
 		}
 
 		public Response Handle(Account account, RequestGetHostSettings request)
 		{
-			HostSettingsRecord record = account.State.HostSettings == null ? null : account.State.HostSettings.Find(h => h.HostName == request.HostName);
+			HostSettingsRecord record = account.State.HostSettings.Find(h => h.HostName == request.HostName);
 			return new ResponseGetHostSettings { Value = record == null ? null : record.Value };
 		}
 
@@ -272,7 +271,7 @@ namespace Pelridor.Stubs.BackupServer
 		public Response Handle(Account account, RequestGetHostSettingsTimestamps request)
 		{
 			DateTime never = DateTime.SpecifyKind(DateTime.MinValue, DateTimeKind.Utc);
-			HostSettingsRecord record = account.State.HostSettings == null ? null : account.State.HostSettings.Find(h => h.HostName == request.HostName);
+			HostSettingsRecord record = account.State.HostSettings.Find(h => h.HostName == request.HostName);
 			return new ResponseGetHostSettingsTimestamps { UserTimestampUTC = record == null ? never : record.TimestampUTC, AdminTimestampUTC = never };
 		}
 

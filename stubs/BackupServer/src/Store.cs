@@ -92,7 +92,7 @@ namespace Pelridor.Stubs.BackupServer
 		[DataMember] public EncryptionMethodEntry? BriefcaseEncryptionMethod;
 		// Set once the client sets the versions limit; a state saved before then reads as the default.
 		[DataMember] public int? VersionsLimit;
-		// Projects the hosts exported; null in a state saved before the first export.
+		// Projects the hosts exported.
 		[DataMember] public List<HostSettingsRecord> HostSettings;
 		[DataMember] public bool RemoteManagement;
 	}
@@ -108,8 +108,9 @@ namespace Pelridor.Stubs.BackupServer
 			if (File.Exists(statePath))
 			{
 				State = (AccountState)JsonSerializer.Deserialize(File.ReadAllBytes(statePath), typeof(AccountState));
-				// A data folder written before deleted versions were kept has none.
+				// A data folder written before deleted versions and exported projects were kept has neither.
 				State.DeletedVersions = State.DeletedVersions ?? new List<VersionRecord>();
+				State.HostSettings = State.HostSettings ?? new List<HostSettingsRecord>();
 			}
 			else
 			{
@@ -122,6 +123,7 @@ namespace Pelridor.Stubs.BackupServer
 					Tasks = new List<TaskRecord>(),
 					Versions = new List<VersionRecord>(),
 					DeletedVersions = new List<VersionRecord>(),
+					HostSettings = new List<HostSettingsRecord>(),
 					Blocks = new List<BlockRecord>(),
 					HostsTimestampUTC = now,
 					PropertiesTimestampUTC = now,
