@@ -5,8 +5,9 @@ namespace Pelridor.Client.ClientApplication.Controls
 
     /// <summary>
     /// A tree view of TriStateTreeNode: checking a node checks or unchecks the nodes below it, and
-    /// with UseCustomImages the check box is drawn from the state image list (unchecked, checked,
-    /// indeterminate indexes), and a node with children gets a plus/minus box.
+    /// each node above is then checked exactly when all its children are; with UseCustomImages the
+    /// check box is drawn from the state image list (unchecked, checked, indeterminate indexes),
+    /// and a node with children gets a plus/minus box.
     /// </summary>
     public class TriStateTreeView : TreeView
     {
@@ -25,6 +26,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                 try
                 {
                     setChildren(e.Node.Nodes, e.Node.Checked);
+                    setParents(e.Node.Parent);
                 }
                 finally
                 {
@@ -41,6 +43,23 @@ namespace Pelridor.Client.ClientApplication.Controls
             {
                 node.Checked = value;
                 setChildren(node.Nodes, value);
+            }
+        }
+
+        private static void setParents(TreeNode parent)
+        {
+            for (; parent != null; parent = parent.Parent)
+            {
+                bool all = true;
+                foreach (TreeNode node in parent.Nodes)
+                {
+                    all &= node.Checked;
+                }
+                if (parent.Checked == all)
+                {
+                    return;
+                }
+                parent.Checked = all;
             }
         }
 
