@@ -550,6 +550,10 @@ namespace Pelridor.Client.ClientApplication.Controls
                         // knows it.
                         TreeNode parent = node.Parent;
                         node.Remove();
+                        // Its path-tree entry goes too, so a later LoadLevelTreeView or
+                        // getSelectetFileFromTree under its folder does not bring it back.
+                        ClientFileInfoTree tree = (ClientFileInfoTree) node.Tag;
+                        tree.Parent.Childs.Remove(tree.Path);
                         if (parent != null)
                         {
                             DeleteEmptyNode(parent);
@@ -596,7 +600,7 @@ namespace Pelridor.Client.ClientApplication.Controls
         /// <summary>
         /// Removes a node that has no children and walks upward, removing each ancestor that
         /// becomes empty. Example: deleting the only file in C:\a\b removes b, then a, then C: if
-        /// they hold nothing else.
+        /// they hold nothing else. Each removed node's path-tree entry goes with it.
         /// </summary>
         private void DeleteEmptyNode(TreeNode node)
         {
@@ -604,6 +608,8 @@ namespace Pelridor.Client.ClientApplication.Controls
             {
                 TreeNode parent = node.Parent;
                 node.Remove();
+                ClientFileInfoTree tree = (ClientFileInfoTree) node.Tag;
+                tree.Parent.Childs.Remove(tree.Path);
                 if (parent != null)
                 {
                     DeleteEmptyNode(parent);
