@@ -52,7 +52,7 @@ namespace Pelridor.Client.FileSystem
 			}
 			catch (Exception exception)
 			{
-				throw new PelridorFileSystemException(GlobalResources.LocalFileAccessError, exception, Path,
+				throw new PelridorFileSystemException(GlobalResources.LocalFileAccessError, exception, originalPath,
 					exception.Message);
 			}
 		}
@@ -116,7 +116,7 @@ namespace Pelridor.Client.FileSystem
 			}
 			catch (Exception exception)
 			{
-				throw new PelridorFileSystemException(GlobalResources.LocalFileAccessError, exception, Path,
+				throw new PelridorFileSystemException(GlobalResources.LocalFileAccessError, exception, originalPath,
 					exception.Message);
 			}
 		}
