@@ -367,7 +367,7 @@ namespace Pelridor.Client.FileSystem
 						
 						if (0 < bytesDiscarded)
 						{
-							Buffer.BlockCopy(mem.Buffer, offset - bytesDiscarded, mem.Buffer, 0,
+							Buffer.BlockCopy(mem.Buffer, bufferBytesRead - bytesDiscarded, mem.Buffer, 0,
 								bytesDiscarded);
 						}
 					}

@@ -158,5 +158,42 @@ namespace Pelridor.Tests.ClientFileSystem
             Assert.Contains(uids[0], kept);
             Assert.True(changedLength > 0 && changedLength < data.Length);
         }
+
+        [Fact]
+        public void ComparerFindsABlockWhoseHeaderCrossesTheBufferEdge()
+        {
+            byte[] data = createData(3 * 1024 * 1024);
+            PartialFileReader reader = new PartialFileReader(new MemoryStream(data), CompressionMethod.Deflate, CompressionLevel.Lowest, encryptionKey, keySalt,
+                HeaderSize, MaxBlockSize, PartialFileReader.GetDefaultRegions(data.Length));
+            int blockCount = readBlocks(reader).Count;
+            reader.Close();
+            Guid[] uids = new Guid[blockCount];
+            for (int i = 0; i < blockCount; i++)
+            {
+                uids[i] = Guid.NewGuid();
+            }
+            FilePartOutput[] parts = reader.GetFileParts(uids);
+            Cipher cipher = Cipher.Create(encryptionKey, keySalt);
+            FilePartInput[] inputs = Array.ConvertAll(parts, part => new FilePartInput(part, CompressionMethod.Deflate, cipher));
+
+            // New bytes put in front and the first 15 blocks changed, so the scan runs unmatched into the
+            // comparer's 1 MB buffer and block 15's header starts 535 bytes before the buffer's end.
+            const int inserted = 65001;
+            byte[] changed = new byte[inserted + data.Length];
+            new Random(5).NextBytes(changed);
+            Buffer.BlockCopy(data, 0, changed, inserted, data.Length);
+            for (int i = 0; i < 15; i++)
+            {
+                changed[inserted + i * MaxBlockSize + HeaderSize + 100] ^= 0xFF;
+            }
+            FileComparer comparer = new FileComparer();
+            PartialFileItem[] items = comparer.ComparePartial(new MemoryStream(changed), inputs, ComparisonThreshold.Normal, ComparisonAccuracyLevel.Normal,
+                new PartialComparerMemory(), progress => true, 100);
+            comparer.Close();
+
+            PartialFileRegion region = Assert.IsType<PartialFileRegion>(items[0]);
+            Assert.Equal(inserted + 15 * MaxBlockSize, region.Length);
+            Assert.Equal(uids[15], ((FilePartInput)items[1]).DataBlockUID);
+        }
     }
 }
