@@ -330,13 +330,13 @@ namespace Pelridor.Client.FileSystem
 
         /// <summary>
         /// Call when a block's processed output starts being read. It keeps the count before the
-        /// previous mark as the base and takes the source bytes read since the previous mark as
+        /// previous mark as the base and takes the region bytes read since the previous mark as
         /// that block's source size.
         /// </summary>
         public void NotifyProcessedDataReadingStarted()
         {
             _prevBytesReadFromRegions = prevBytesReadFromRegions;
-            sourceDataSize = bytesReadFromSource - prevBytesReadFromRegions;
+            sourceDataSize = bytesReadFromRegions - prevBytesReadFromRegions;
             prevBytesReadFromRegions = bytesReadFromRegions;
         }
 
