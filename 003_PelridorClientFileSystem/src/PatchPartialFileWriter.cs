@@ -131,7 +131,7 @@ namespace Pelridor.Client.FileSystem
 
         void prepareDestination()
         {
-            Stream destinationStream = File.OpenWrite(destinationFilePath.Value);
+            Stream destinationStream = new FileStream(destinationFilePath.Value, FileMode.Create, FileAccess.Write);
 
             // This is the same decrypt-then-decompress chain as in DeltaPartialFileWriter, except
             // that it ends in the destination file itself.

@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using Pelridor.Client.FileSystem;
 using Pelridor.Common.Compression;
 using Pelridor.Common.Cryptography;
 using Pelridor.Common.DataDescription;
+using Pelridor.Common.FileSystem;
 using Xunit;
 
 namespace Pelridor.Tests.ClientFileSystem
@@ -92,6 +94,38 @@ namespace Pelridor.Tests.ClientFileSystem
             writer.Close();
 
             Assert.Throws<PelridorFileSystemException>(() => writer.ValidateData());
+        }
+
+        [Fact]
+        public void PatchWriterReplacesALongerFileAtTheDestination()
+        {
+            byte[] data = createData(100000);
+            byte[] processed;
+            string checksum;
+            using (DataPartialFileReader reader = new DataPartialFileReader(new MemoryStream(data), CompressionMethod.Deflate, CompressionLevel.Lowest, encryptionKey, keySalt))
+            {
+                processed = readAll(reader);
+                reader.Close();
+                checksum = reader.Checksum;
+            }
+            string path = Path.GetTempFileName();
+            try
+            {
+                // An older, longer copy of the file is where the restore writes.
+                File.WriteAllBytes(path, createData(150000));
+                using (PatchPartialFileWriter writer = new PatchPartialFileWriter(new FilePath(path), data.Length, checksum, CompressionMethod.Deflate, encryptionKey, keySalt, new ManualResetEvent(false)))
+                {
+                    writer.Write(processed, 0, processed.Length);
+                    writer.Close();
+                    writer.ValidateData();
+                }
+
+                Assert.Equal(data, File.ReadAllBytes(path));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         [Fact]
