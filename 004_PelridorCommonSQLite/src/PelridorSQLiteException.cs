@@ -19,6 +19,12 @@ namespace Pelridor.Common.SQLite {
     }
 
     protected PelridorSQLiteException(SerializationInfo info, StreamingContext context) : base(info, context) {
+      errorCode = info.GetInt32("SQLiteErrorCode");
+    }
+
+    public override void GetObjectData(SerializationInfo info, StreamingContext context) {
+      base.GetObjectData(info, context);
+      info.AddValue("SQLiteErrorCode", errorCode);
     }
 
     public int ErrorCode {
