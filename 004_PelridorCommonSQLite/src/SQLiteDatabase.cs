@@ -198,6 +198,11 @@ namespace Pelridor.Common.SQLite {
                     connection.Open();
                     isOpen = true;
                 } catch (Exception exception) {
+                    if (connection != null) {
+                        connection.Dispose();
+                        connection = null;
+                    }
+
                     if (exists) {
                         throw new PelridorSQLiteException(string.Format(Pelridor.Properties.GlobalResources.UnableToOpenDatabaseFileErrorFormat, databaseFilePath), exception);
                     } else {
