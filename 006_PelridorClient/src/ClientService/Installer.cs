@@ -35,8 +35,8 @@ namespace Pelridor.Client.ClientService
         {
             var assemblyLoader = new AssemblyLoader(AssembliesPackage.Default);
 
-            var installer = new ServiceInstaller(assemblyLoader);
-            installer.Initialize(Installers);
+            serviceInstaller = new ServiceInstaller(assemblyLoader);
+            serviceInstaller.Initialize(Installers);
         }
     }
 }
