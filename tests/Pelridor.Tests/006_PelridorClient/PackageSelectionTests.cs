@@ -4,11 +4,17 @@ using System;
 using System.CodeDom.Compiler;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using Microsoft.CSharp;
 using Xunit;
 using ServiceUtils = service::Pelridor.Client.Common.DynamicLoading.Utils;
 using ServicePackage = service::Pelridor.Client.Common.DynamicLoading.AssembliesPackage;
+using ServiceManifest = service::Pelridor.Client.Common.DynamicLoading.ModuleManifest;
+using ServiceModule = service::Pelridor.Client.Common.DynamicLoading.ModuleType;
+using DesktopUtils = desktop::Pelridor.Client.Common.DynamicLoading.Utils;
 using DesktopPackage = desktop::Pelridor.Client.Common.DynamicLoading.AssembliesPackage;
+using DesktopManifest = desktop::Pelridor.Client.Common.DynamicLoading.ModuleManifest;
+using DesktopModule = desktop::Pelridor.Client.Common.DynamicLoading.ModuleType;
 
 namespace Pelridor.Tests.Launchers
 {
@@ -69,5 +75,28 @@ namespace Pelridor.Tests.Launchers
             Assert.Same(DesktopPackage.Default, DesktopPackage.GetLatestPackage(older));
             Assert.Same(DesktopPackage.Default, DesktopPackage.GetLatestPackage(new DesktopPackage[0]));
         }
+
+        /// <summary>
+        /// A thread that ends holding its manifest, as a crashed service or GUI does, leaves the mutex abandoned.
+        /// </summary>
+        static void abandon(ThreadStart takeManifest)
+        {
+            Thread holder = new Thread(takeManifest);
+            holder.Start();
+            holder.Join();
+        }
+
+        [Fact]
+        public void LaunchersProbeAManifestLeftByAnEndedHolderAsFree()
+        {
+            Version serviceVersion = new Version(9, 0, 0, 1);
+            abandon(() => new ServiceManifest(ServiceModule.ClientApplication, serviceVersion));
+            Assert.False(ServiceManifest.IsExist(ServiceModule.ClientApplication, ServiceUtils.GetCurrentAssemblyDirectory(), serviceVersion));
+
+            Version desktopVersion = new Version(9, 0, 0, 2);
+            abandon(() => new DesktopManifest(DesktopModule.ClientService, desktopVersion));
+            Assert.False(DesktopManifest.IsExist(DesktopModule.ClientService, DesktopUtils.GetCurrentAssemblyDirectory(), desktopVersion));
+        }
+
     }
 }

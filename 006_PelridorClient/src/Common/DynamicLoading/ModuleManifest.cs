@@ -31,6 +31,7 @@ namespace Pelridor.Client.Common.DynamicLoading
             if (mutex != null)
             {
                 mutex.ReleaseMutex();
+                mutex.Close();
                 mutex = null;
             }
         }
@@ -56,8 +57,20 @@ namespace Pelridor.Client.Common.DynamicLoading
             mutex = new Mutex(false, getName(module, Utils.GetCurrentAssemblyDirectory(), version));
             // Waits up to five seconds; if another owner keeps the mutex, the field is cleared so
             // Dispose won't release a mutex this instance doesn't own.
-            if (!mutex.WaitOne(DynamicLoadingConstants.ModuleManifestMutexTimeout))
+            bool acquired;
+            try
+            {
+                acquired = mutex.WaitOne(DynamicLoadingConstants.ModuleManifestMutexTimeout);
+            }
+            catch (AbandonedMutexException)
+            {
+                acquired = true;
+            }
+            if (!acquired)
+            {
+                mutex.Close();
                 mutex = null;
+            }
         }
 
         public ModuleManifest(ModuleType module) : this(module, Assembly.GetExecutingAssembly().GetName().Version)
@@ -76,7 +89,16 @@ namespace Pelridor.Client.Common.DynamicLoading
                 {
                     // Acquiring with no wait means nobody holds it, so it is released at once;
                     // failing means another owner holds the mark.
-                    if (mutex.WaitOne(0, false))
+                    bool acquired;
+                    try
+                    {
+                        acquired = mutex.WaitOne(0, false);
+                    }
+                    catch (AbandonedMutexException)
+                    {
+                        acquired = true;
+                    }
+                    if (acquired)
                         mutex.ReleaseMutex();
                     else
                         retVal = true;
