@@ -18,6 +18,7 @@ namespace Pelridor.Client.Common.DynamicLoading
             if (this.mutex != null)
             {
                 this.mutex.ReleaseMutex();
+                this.mutex.Dispose();
                 this.mutex = null;
             }
         }
@@ -39,9 +40,19 @@ namespace Pelridor.Client.Common.DynamicLoading
             this.Module = module;
             this.Version = version;
             this.mutex = new Mutex(false, getName(module, Utils.GetCurrentAssemblyDirectory(), version));
-            // On timeout the mutex is dropped, so Dispose releases nothing it does not own.
-            if (!this.mutex.WaitOne(DynamicLoadingConstants.ModuleManifestMutexTimeout))
+            bool acquired;
+            try
             {
+                acquired = this.mutex.WaitOne(DynamicLoadingConstants.ModuleManifestMutexTimeout);
+            }
+            catch (AbandonedMutexException)
+            {
+                acquired = true;
+            }
+            // On timeout the mutex is dropped, so Dispose releases nothing it does not own.
+            if (!acquired)
+            {
+                this.mutex.Dispose();
                 this.mutex = null;
             }
         }
@@ -66,7 +77,16 @@ namespace Pelridor.Client.Common.DynamicLoading
             {
                 using (var mutex = new Mutex(false, getName(module, rootDirectory, version)))
                 {
-                    if (mutex.WaitOne(0, false))
+                    bool acquired;
+                    try
+                    {
+                        acquired = mutex.WaitOne(0, false);
+                    }
+                    catch (AbandonedMutexException)
+                    {
+                        acquired = true;
+                    }
+                    if (acquired)
                     {
                         mutex.ReleaseMutex();
                     }
