@@ -84,6 +84,7 @@ namespace Pelridor.Common.Compression.Deflate
                 catch (Xceed.Compression.CompressionException ex)
                 {
                     nlogger.ErrorException(GlobalResources.DecompressionError, ex);
+                    throw;
                 }
             }
             return decompressed;
