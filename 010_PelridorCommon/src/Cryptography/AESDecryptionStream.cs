@@ -82,6 +82,7 @@ namespace Pelridor.Common.Cryptography
                     catch (Exception ex)
                     {
                         nlogger.Trace("AESDecryptionStream: " + ex.Message);
+                        throw;
                     }
                 }
             }
