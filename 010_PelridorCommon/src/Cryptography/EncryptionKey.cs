@@ -88,6 +88,7 @@ namespace Pelridor.Common.Cryptography
         /// <value>
         /// The cipher type.
         /// </value>
+        [XmlIgnore]
         public Type CipherType
         {
             get { return cipherType; }
