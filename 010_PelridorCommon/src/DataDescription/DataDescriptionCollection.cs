@@ -69,8 +69,9 @@ namespace Pelridor.Common.DataDescription
             {
                 collection = (DataDescriptionCollection)JsonSerializer.DeserializeText(value, typeof(DataDescriptionCollection));
             }
-            catch
+            catch (Exception ex)
             {
+                LogManager.GetCurrentClassLogger().Error("Failed to parse data description collection: " + ex);
             }
 
             return (collection);
