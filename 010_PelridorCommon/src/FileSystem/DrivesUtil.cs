@@ -20,7 +20,7 @@ namespace Pelridor.Common.FileSystem
 
             foreach (DriveInfo drive in DriveInfo.GetDrives())
             {
-                if (path.IndexOf(drive.RootDirectory.ToString()) == 0)
+                if (path.IndexOf(drive.RootDirectory.ToString(), StringComparison.OrdinalIgnoreCase) == 0)
                 {
                     if (driveInfo == null)
                     {
