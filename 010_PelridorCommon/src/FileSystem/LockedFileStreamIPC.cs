@@ -25,6 +25,11 @@ namespace Pelridor.Common.FileSystem
                     this.fileMutex.ReleaseMutex();
                     isLocked = false;
                 }
+                if (disposing && this.fileMutex != null)
+                {
+                    this.fileMutex.Close();
+                    this.fileMutex = null;
+                }
             }
             finally
             {
