@@ -83,6 +83,10 @@ namespace Pelridor.Common.FileSystem
                     }
                 }
 
+                if (-1 == index)
+                {
+                    index = relativePath.IndexOf(separator, 0);
+                }
                 relativePath = relativePath.Remove(index) + separator;
                 if (null != localDirectory)
                 {
@@ -168,6 +172,11 @@ namespace Pelridor.Common.FileSystem
             if (0 == absolutePath.IndexOf(rootPath, 0))
             {
                 char separator = getSeparator(rootPath);
+                if (rootPath[rootPath.Length - 1] != separator && absolutePath.Length != rootPath.Length &&
+                    absolutePath[rootPath.Length] != separator)
+                {
+                    throw new PelridorArgumentException(Pelridor.Properties.GlobalResources.RootPathNotPartOfAbsolutePathError);
+                }
                 relativePath = absolutePath.Remove(0, rootPath.Length);
                 if (0 < relativePath.Length && relativePath[0] == separator)
                 {
@@ -220,7 +229,11 @@ namespace Pelridor.Common.FileSystem
         static public string GetRelativePath(string rootPath, string absolutePath)
         {
             string relativePath;
-            if (0 == absolutePath.IndexOf(rootPath, 0))
+            if (0 == absolutePath.IndexOf(rootPath, 0) &&
+                (0 == rootPath.Length ||
+                 rootPath[rootPath.Length - 1] == Constants.WindowsPathSeparator ||
+                 absolutePath.Length == rootPath.Length ||
+                 absolutePath[rootPath.Length] == Constants.WindowsPathSeparator))
             {
                 relativePath = absolutePath.Remove(0, rootPath.Length);
                 if (0 < relativePath.Length &&
