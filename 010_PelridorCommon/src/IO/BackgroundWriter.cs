@@ -140,6 +140,9 @@ namespace Pelridor.Common.IO
 					stream = null;
 				}
 
+				readyToReadEvent.Close();
+				readyToWriteEvent.Close();
+
 				buffer = null;
 				isOpen = false;
 				isDisposed = true;
