@@ -30,8 +30,10 @@ namespace Pelridor.Common.Mono
 
 		public static void Wait(Signum signum)
 		{
-			WaitHandle waitHandle = MonoUnixSignal.GetUnixSignal(signum);
-			waitHandle.WaitOne();
+			using (WaitHandle waitHandle = MonoUnixSignal.GetUnixSignal(signum))
+			{
+				waitHandle.WaitOne();
+			}
 		}
 	}
 }
