@@ -74,7 +74,10 @@ namespace Pelridor.Common.Security
 
 		public static byte[] Calculate(byte[] data)
 		{
-			return checksum.ComputeHash(data, 0, data.Length);
+			lock (checksum)
+			{
+				return checksum.ComputeHash(data, 0, data.Length);
+			}
 		}
 	}
 }
@@ -97,7 +100,10 @@ namespace Pelridor.Common.Security
 		public static Checksum GetSHA256(byte[] data)
 		{
 			Checksum _c = new Checksum();
-			_c.checksum = (new SHA256Managed()).ComputeHash(data);
+			using (SHA256Managed _h = new SHA256Managed())
+			{
+				_c.checksum = _h.ComputeHash(data);
+			}
 			return _c;
 		}
 
@@ -109,7 +115,10 @@ namespace Pelridor.Common.Security
 		public static Checksum GetMD5(byte[] data)
 		{
 			Checksum _c = new Checksum();
-			_c.checksum = (new MD5CryptoServiceProvider()).ComputeHash(data);
+			using (MD5CryptoServiceProvider _h = new MD5CryptoServiceProvider())
+			{
+				_c.checksum = _h.ComputeHash(data);
+			}
 			return _c;
 		}
 
@@ -211,9 +220,11 @@ namespace Pelridor.Common.Security
 
 		public PasswordRFC2898(byte[] passwordHash, string passwordSalt)
 		{
-			Rfc2898DeriveBytes _rb = new Rfc2898DeriveBytes(Encoding.UTF8.GetBytes(Common.Conversion.HexConverter.GetHexString(passwordHash)), Encoding.UTF8.GetBytes(passwordSalt), Constants.RFC2898PasswordIterations);
-			byte[] _b = _rb.GetBytes(Conversion.SizeConverter.BitsToBytes(Constants.RFC2898PasswordSize));
-			value = Conversion.HexConverter.GetHexString(_b);
+			using (Rfc2898DeriveBytes _rb = new Rfc2898DeriveBytes(Encoding.UTF8.GetBytes(Common.Conversion.HexConverter.GetHexString(passwordHash)), Encoding.UTF8.GetBytes(passwordSalt), Constants.RFC2898PasswordIterations))
+			{
+				byte[] _b = _rb.GetBytes(Conversion.SizeConverter.BitsToBytes(Constants.RFC2898PasswordSize));
+				value = Conversion.HexConverter.GetHexString(_b);
+			}
 		}
 
 		public string Value
