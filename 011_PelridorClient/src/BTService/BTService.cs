@@ -37,6 +37,7 @@ namespace Pelridor.Client.BTService
             {
                 string errMsg = string.Format(GlobalResources.ServiceStartingFailed, serviceName);
                 nlogger.ErrorException(errMsg, exc);
+                throw;
             }
         }
         protected override void OnStop()
