@@ -403,7 +403,7 @@ namespace Pelridor.Client.ClientApplication
                                 }
 
                                 //---------------- Syvafen change --------------------- v1.2
-                                if (syvafenArgs.Count != 0 && result != AuthentiactionResult.Cancel)
+                                if (syvafenArgs.Count != 0 && result != AuthentiactionResult.Cancel && result != AuthentiactionResult.ServiceError)
                                 {
                                     SetEncryptionKey(isCompanyExist, isCompanyCreated);
                                     CreateNewBackupSet(isCompanyExist, isCompanyCreated);
@@ -678,26 +678,27 @@ namespace Pelridor.Client.ClientApplication
                 {
                     nlogger.Debug(a.ToString());
                     // Order matters: each argument is tested against "-n" first, so any argument
-                    // containing "-n" anywhere is taken as the name even if it also holds "-le",
-                    // "-pid" or "-path".
-                    if (a.ToLower().Contains("-n"))
+                    // containing "-n" anywhere, other than the no-GUI switch or a path argument,
+                    // is taken as the name even if it also holds "-le" or "-pid".
+                    if (a.ToLower().Contains("-n") && !a.ToLower().Contains("-path")
+                        && !a.Equals("-NOGUI", StringComparison.OrdinalIgnoreCase))
                     {
                         // The offset skips the switch plus one separator character, so "-n:Acme"
-                        // yields "Acme"; IndexOf here is case-sensitive while the test above is
-                        // not, so an upper-case switch gives index -1 and a wrong substring.
-                        localSyvafenArgs.Add("n", a.Substring((a.IndexOf("-n") + 3)));
+                        // yields "Acme"; the position is found in the lower-cased text, so an
+                        // upper-case switch works too.
+                        localSyvafenArgs.Add("n", a.Substring((a.ToLower().IndexOf("-n") + 3)));
                     }
                     else if (a.ToLower().Contains("-le"))
                     {
-                        localSyvafenArgs.Add("le", a.Substring((a.IndexOf("-le") + 4)));
+                        localSyvafenArgs.Add("le", a.Substring((a.ToLower().IndexOf("-le") + 4)));
                     }
                     else if (a.ToLower().Contains("-pid"))
                     {
-                        localSyvafenArgs.Add("pid", a.Substring((a.IndexOf("-pid") + 5)));
+                        localSyvafenArgs.Add("pid", a.Substring((a.ToLower().IndexOf("-pid") + 5)));
                     }
                     else if (a.ToLower().Contains("-path"))
                     {
-                        string str1 = a.Substring((a.IndexOf("-path") + 6));
+                        string str1 = a.Substring((a.ToLower().IndexOf("-path") + 6));
 
                         if (str1.Contains("\""))
                         {
@@ -708,7 +709,7 @@ namespace Pelridor.Client.ClientApplication
                         // Strips trailing spaces one at a time: the loop runs only while the last
                         // space is the final character, so "C:\Data  " ends as "C:\Data" and a
                         // path with inner spaces keeps them.
-                        for (int i = str1.LastIndexOf(" "); i.Equals(str1.Length - 1); )
+                        for (int i = str1.LastIndexOf(" "); str1.Length > 0 && i.Equals(str1.Length - 1); )
                         {
                             str1 = str1.Remove(str1.Length - 1);
                             i = str1.LastIndexOf(" ");
