@@ -168,22 +168,22 @@ namespace Pelridor.Client.ClientApplication
         }
 
         /// <summary>
-        /// Expired items are removed on read, so items are dropped only when asked for. The first
-        /// lookup runs outside the lock.
+        /// Expired items are removed on read, so items are dropped only when asked for. The
+        /// lookup runs under the lock.
         /// </summary>
         public object Get(string key)
         {
             CacheItem ci = null;
 
-            if (items.TryGetValue(key, out ci) == false)
+            lock (items)
             {
-                return null;
-            }
-            else if (ci != null)
-            {
-                // check expiration
-                lock (items)
+                if (items.TryGetValue(key, out ci) == false)
                 {
+                    return null;
+                }
+                else if (ci != null)
+                {
+                    // check expiration
                     // Expiry is compared with local time; an item stays valid up to and including
                     // its expiration instant.
                     if (DateTime.Now > ci.Expiration)
