@@ -41,7 +41,7 @@ namespace Pelridor.Client.ClientApplication.Controller
                 {
                     try
                     {
-                        var sc = new ServiceController(BrandParameters.WindowsServiceName);
+                        using (var sc = new ServiceController(BrandParameters.WindowsServiceName))
                         if (sc.Status == ServiceControllerStatus.Stopped)
                         {
                             sc.Start();
@@ -130,8 +130,10 @@ namespace Pelridor.Client.ClientApplication.Controller
                         }
                     }
                 }
-                catch
+                catch (Exception exc)
                 {
+                    nlogger.ErrorException("Account.TryAutoAuthorization", exc);
+                    if (err == null) err = string.Format(AppResources.EXCEPTION_RemotingException_FORMAT, BrandParameters.WindowsServiceName);
                 }
 
                
@@ -194,7 +196,7 @@ namespace Pelridor.Client.ClientApplication.Controller
                 }
                 catch (Exception exc)
                 {
-                    nlogger.Error(AppResources.ERROR_AUTOLOGIN + err);
+                    nlogger.ErrorException(AppResources.ERROR_AUTOLOGIN + exc.Message, exc);
                     err = exc.Message;
                 }
             }
@@ -204,9 +206,10 @@ namespace Pelridor.Client.ClientApplication.Controller
 
             if (BrandParameters.ConfigurationName == "CalviLia")
             {
+                RegistryKey regKeyL = null;
                 try
                 {
-                    RegistryKey regKeyL = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Pelridor");
+                    regKeyL = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Pelridor");
                     if (regKeyL == null)
                     {
                         regKeyL = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Wow6432Node\\Pelridor");
@@ -225,8 +228,20 @@ namespace Pelridor.Client.ClientApplication.Controller
                             LoginResult lrr = RemoteServices.Instance.Account.Authorization(Username, new Password(tmppass).HashAsString, true);
                             if (lrr == LoginResult.Success)
                             {
-                                regKeyL.SetValue("O_USER", " ");
-                                regKeyL.SetValue("O_PASSWORD", " ");
+                                // The key is reopened writable only to clear the credentials; without
+                                // the right to write there the sign-in still counts.
+                                try
+                                {
+                                    using (RegistryKey regKeyW = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(regKeyL.Name.Substring(regKeyL.Name.IndexOf('\\') + 1), true))
+                                    {
+                                        regKeyW.SetValue("O_USER", " ");
+                                        regKeyW.SetValue("O_PASSWORD", " ");
+                                    }
+                                }
+                                catch (Exception we)
+                                {
+                                    nlogger.ErrorException("RegistryKey", we);
+                                }
                                 return AuthentiactionResult.OK;
                             }
                         }
@@ -237,6 +252,10 @@ namespace Pelridor.Client.ClientApplication.Controller
                 catch (Exception re)
                 {
                     nlogger.ErrorException("RegistryKey", re);
+                }
+                finally
+                {
+                    if (regKeyL != null) regKeyL.Close();
                 }
             }
 
@@ -319,7 +338,7 @@ namespace Pelridor.Client.ClientApplication.Controller
                         {
                             return false;
                         }
-                    } while (RemoteServices.Instance.Account.HostSetup() == null);
+                    } while (String.IsNullOrEmpty(RemoteServices.Instance.Account.HostSetup()));
                 }
                 return true;
             }
