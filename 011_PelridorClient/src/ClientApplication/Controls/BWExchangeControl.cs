@@ -110,7 +110,7 @@ namespace Pelridor.Client.ClientApplication.Controls {
                 // error.
                 if (!string.IsNullOrEmpty(cfg1.TmpPath))
                 {
-                    string file = System.IO.Path.Combine(cfg1.TmpPath, "test.txt");
+                    string file = System.IO.Path.Combine(cfg1.TmpPath, System.IO.Path.GetRandomFileName());
                     System.IO.File.WriteAllText(file, "test");
                     System.IO.File.Delete(file);
                 }
@@ -163,12 +163,13 @@ namespace Pelridor.Client.ClientApplication.Controls {
                 pleaseWaitForm.ShowDialog(delegate
                 {
                     pleaseWaitForm.ChangeLabelText(GlobalResources.LabelPleaseWait);
-                    serversConfig = RemoteServices.Instance.Exchange.GetServerConfiguration(_user, _pass);
+                    ExchangeConfig fetchedConfig = RemoteServices.Instance.Exchange.GetServerConfiguration(_user, _pass);
                     if (editMode)
                     {
                         pleaseWaitForm.ChangeLabelText(AppResources.QueueItemOperationStatusSynchronizeNaw);
-                        serversConfig = RemoteServices.Instance.Exchange.SynchronizeConfiguration(configExists, serversConfig);
+                        fetchedConfig = RemoteServices.Instance.Exchange.SynchronizeConfiguration(configExists, fetchedConfig);
                     }
+                    serversConfig = fetchedConfig;
                 });
                 if (pleaseWaitForm.Exception != null)
                 {
@@ -215,6 +216,7 @@ namespace Pelridor.Client.ClientApplication.Controls {
                 return;
             }
             this.StopRefreshState();
+            this.tRefreshExecute = true;
             this.tRefresh = new Thread(this.DoRefreshState);
             this.tRefresh.IsBackground = true;
             this.tRefresh.Start();
@@ -233,6 +235,7 @@ namespace Pelridor.Client.ClientApplication.Controls {
             {
                 while (this.tRefresh.IsAlive)
                 {
+                    Application.DoEvents();
                     Thread.Sleep(100);
                 }
             }
@@ -244,12 +247,19 @@ namespace Pelridor.Client.ClientApplication.Controls {
 
         private void DoRefreshState()
         {
-            // The flag is set inside the thread itself, so StopRefreshState called right after
-            // Start may see it as false only briefly before the loop begins.
-            this.tRefreshExecute = true;
+            // The flag is set by StartRefreshState before the thread starts, so a stop issued
+            // right after Start is not undone here.
             while (this.tRefreshExecute) 
             {
-                this.RefreshState();
+                try
+                {
+                    this.RefreshState();
+                }
+                catch (Exception e)
+                {
+                    nlogger.ErrorException(e.Message, e);
+                    return;
+                }
                 Thread.Sleep(1000);
             }
         }
