@@ -124,6 +124,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                     return true;
                 }
                 this.Cursor = System.Windows.Forms.Cursors.Default;
+                SetFtpServerError(string.Format(Properties.AppResources.SRVERROR, ftp.Host));
                 return false;
             }
             catch (Exception ex)
