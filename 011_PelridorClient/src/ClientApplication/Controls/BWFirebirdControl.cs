@@ -101,9 +101,9 @@ namespace Pelridor.Client.ClientApplication.Controls
 			// rests on the connection test alone.
 			try 
 			{
-                // An empty folder box makes Combine return just test.txt, so the probe runs in the
-                // current working directory.
-                string filepath = System.IO.Path.Combine(firebird_Folder.Text, "test.txt");
+                // An empty folder box makes Combine return just the probe's random name, so the
+                // probe runs in the current working directory.
+                string filepath = System.IO.Path.Combine(firebird_Folder.Text, System.IO.Path.GetRandomFileName());
 				System.IO.File.WriteAllText(filepath, "test");
 				System.IO.File.Delete(filepath);
 			} 
@@ -121,11 +121,12 @@ namespace Pelridor.Client.ClientApplication.Controls
 
 		private void firebird_SelFolder_Click(object sender, EventArgs e)
 		{
-			FolderBrowserDialog dialog = new FolderBrowserDialog();
-
-			if (dialog.ShowDialog() == DialogResult.OK)
+			using (FolderBrowserDialog dialog = new FolderBrowserDialog())
 			{
-				firebird_Folder.Text = dialog.SelectedPath;
+				if (dialog.ShowDialog() == DialogResult.OK)
+				{
+					firebird_Folder.Text = dialog.SelectedPath;
+				}
 			}
 		}
 
