@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using Pelridor.Client.ClientApplication.Controls;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.Common.Entities;
@@ -44,6 +45,32 @@ namespace Pelridor.Tests.ClientService
             {
                 File.Delete(path);
                 File.Delete(path + "bak");
+            }
+        }
+
+        [Fact]
+        public void OutlookFolderCheckLeavesTheFilesInTheFolder()
+        {
+            string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "outlook-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                File.WriteAllText(Path.Combine(folder, "test.txt"), "my notes");
+                BackupSet backupSet = new BackupSet();
+                backupSet.Outlook_File = Path.Combine(folder, "mail.pst");
+                backupSet.Outlook_Folder = folder;
+
+                using (BWMsOutlookControl page = new BWMsOutlookControl())
+                {
+                    page.SetBackupSet(backupSet);
+                    Assert.True(page.ValidateControl());
+                }
+
+                Assert.Equal("my notes", File.ReadAllText(Path.Combine(folder, "test.txt")));
+                Assert.Single(Directory.GetFiles(folder));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
             }
         }
     }

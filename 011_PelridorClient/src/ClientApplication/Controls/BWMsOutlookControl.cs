@@ -53,7 +53,10 @@ namespace Pelridor.Client.ClientApplication.Controls
             this.backupSet = value;
             // Check for any data files
             if (backupSet.Outlook_File == null)
+            {
+                outlook_Folder.Text = backupSet.Outlook_Folder;
                 return;
+            }
 
             // Add data files
             string[] files = backupSet.Outlook_File.Split(new char[] { '?' });
@@ -108,7 +111,7 @@ namespace Pelridor.Client.ClientApplication.Controls
 			// Proves the folder accepts writes by creating and deleting a probe file. Any
 			// exception, such as a missing folder, denied access or a malformed path, is reported
 			// as the folder error and keeps the page from validating.
-			string PstFile = Path.Combine(this.outlook_Folder.Text,"test.txt");
+			string PstFile = Path.Combine(this.outlook_Folder.Text,"test_" + Guid.NewGuid().ToString("N") + ".tmp");
 			File.WriteAllText(PstFile,"test");
 			File.Delete(PstFile);
 		} catch {
@@ -171,6 +174,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                 dialog.InitialDirectory = initialDir;
             }
 
+            using (dialog)
             if (dialog.ShowDialog(this) == DialogResult.OK)
             {
                 // Duplicates are found by exact, case-sensitive string comparison of the full
@@ -222,6 +226,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                         }
                     }
                 }
+                co.Close();
             }
             return files.ToArray();
         }
@@ -229,7 +234,7 @@ namespace Pelridor.Client.ClientApplication.Controls
         private void buttonOutlookFolderSel_Click(object sender, EventArgs e)
         {
             // Setup dialog and show it
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             if (dialog.ShowDialog() == DialogResult.OK)
             {
                 this.outlook_Folder.Text = dialog.SelectedPath;
