@@ -137,16 +137,16 @@ namespace Pelridor.Client.ClientApplication.Controls
                     // text is used as one path.
                     if (sqlserver_Folder.Text.IndexOf(';') > 0)
                     {
-                        // Writability is proved by creating and then deleting "test.txt"; any
-                        // existing file of that name in the folder is overwritten and then
-                        // removed.
-                        string testPath = Path.Combine(sqlserver_Folder.Text.Split(';')[0], "test.txt");
+                        // Writability is proved by creating and then deleting a probe file with
+                        // a randomly generated name, so files already in the folder are left
+                        // alone.
+                        string testPath = Path.Combine(sqlserver_Folder.Text.Split(';')[0], Path.GetRandomFileName());
                         File.WriteAllText(testPath, "test");
                         File.Delete(testPath);
                     }
                     else
                     {
-                        string testPath = Path.Combine(sqlserver_Folder.Text, "test.txt");
+                        string testPath = Path.Combine(sqlserver_Folder.Text, Path.GetRandomFileName());
                         File.WriteAllText(testPath, "test");
                         File.Delete(testPath);
                     }
@@ -173,7 +173,7 @@ namespace Pelridor.Client.ClientApplication.Controls
 
         private void sqlserver_FolderSel_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fb = new FolderBrowserDialog();
+            using (FolderBrowserDialog fb = new FolderBrowserDialog())
 
             if (fb.ShowDialog() == DialogResult.OK)
             {
