@@ -73,5 +73,23 @@ namespace Pelridor.Tests.ClientService
                 Directory.Delete(folder, true);
             }
         }
+
+        [Fact]
+        public void EditedMySqlProjectKeepsItsOwnConnectString()
+        {
+            // A project saved from the wizard's advanced mode: the typed string is what the job connects with.
+            const string typed = "Server=db1;Uid=backup;Pwd=secret;Port=3307;Database=shop;";
+            BackupSet backupSet = new BackupSet();
+            backupSet.MySQLBackup = new MySQL { TmpFolder = "/tmp", ConnectStringAdvace = typed, ConnectString = typed };
+
+            using (BWMySqlUserControl page = new BWMySqlUserControl())
+            {
+                page.SetBackupSet(backupSet);
+                page.UpdateBackupSet();
+            }
+
+            Assert.Equal(typed, backupSet.MySQLBackup.ConnectStringAdvace);
+            Assert.Equal(typed, backupSet.MySQLBackup.ConnectString);
+        }
     }
 }

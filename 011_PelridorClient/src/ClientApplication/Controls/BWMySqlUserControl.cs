@@ -58,10 +58,14 @@ namespace Pelridor.Client.ClientApplication.Controls
             }
             this.MySQL_Folder.Text = backupSet.MySQLBackup.TmpFolder;
             // An empty advanced connect string means the page runs in field mode. A non-empty one
-            // leaves ReadOnly as it is, and the edit-box state is not changed here.
+            // switches the page to advanced mode.
             if (String.IsNullOrEmpty(backupSet.MySQLBackup.ConnectStringAdvace))
             {
                 this.textBoxConnectString.ReadOnly = true;
+            }
+            else if (this.textBoxConnectString.ReadOnly)
+            {
+                buttonAdvence_Click(this, EventArgs.Empty);
             }
 
             this.textBoxConnectString.Text = backupSet.MySQLBackup.ConnectStringAdvace;
@@ -255,8 +259,21 @@ namespace Pelridor.Client.ClientApplication.Controls
         private void comboBoxDataBase_DropDown(object sender, EventArgs e)
         {
             // The list is fetched from the server each time it opens, using the current connection
-            // settings. An exception here is not caught in this method.
-            string[] schemas = RemoteServices.Instance.BackupSets.MySQLGetDatabases(getConnectString());
+            // settings. An exception here is logged and shown to the user.
+            string[] schemas;
+            try
+            {
+                schemas = RemoteServices.Instance.BackupSets.MySQLGetDatabases(getConnectString());
+            }
+            catch (Exception exp)
+            {
+                nlogger.ErrorException(exp.Message, exp);
+                MessageBox.Show(AppResources.DBERROR + ":" + exp.Message,
+                                 AppResources.ERROR,
+                                 MessageBoxButtons.OK,
+                                 MessageBoxIcon.Error);
+                return;
+            }
             comboBoxDataBase.Items.Clear();
             foreach (string s in schemas)
             {
@@ -266,7 +283,7 @@ namespace Pelridor.Client.ClientApplication.Controls
 
         private void sqlserver_FolderSel_Click(object sender, EventArgs e)
         {
-            var dlg = new FolderBrowserDialog();
+            using (var dlg = new FolderBrowserDialog())
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 this.MySQL_Folder.Text = dlg.SelectedPath;
