@@ -58,11 +58,15 @@ namespace Pelridor.Client.ClientApplication.Controls
                 return;
             }
             this.postgresql_Folder.Text = backupSet.PostgreSqlBackup.TmpFolder;
-            // An empty advanced connect string means field mode. Otherwise ReadOnly is left as it
-            // is.
+            // An empty advanced connect string means field mode. Otherwise advanced mode is
+            // switched on.
             if (String.IsNullOrEmpty(backupSet.PostgreSqlBackup.ConnectStringAdvace))
             {
                 this.textBoxConnectString.ReadOnly = true;
+            }
+            else if (this.textBoxConnectString.ReadOnly)
+            {
+                buttonAdvence_Click(this, EventArgs.Empty);
             }
 
             this.textBoxConnectString.Text = backupSet.PostgreSqlBackup.ConnectStringAdvace;
@@ -282,9 +286,22 @@ namespace Pelridor.Client.ClientApplication.Controls
 
         private void comboBoxDataBase_DropDown(object sender, EventArgs e)
         {
-            // The list is reloaded from the server each time it opens. Remote errors are not
-            // caught in this method.
-            string[] schemas = RemoteServices.Instance.BackupSets.PostgrSQLGetDatabases(getConnectString());
+            // The list is reloaded from the server each time it opens. Remote errors are shown
+            // in a message box.
+            string[] schemas;
+            try
+            {
+                schemas = RemoteServices.Instance.BackupSets.PostgrSQLGetDatabases(getConnectString());
+            }
+            catch (Exception exp)
+            {
+                nlogger.ErrorException(exp.Message, exp);
+                MessageBox.Show(AppResources.DBERROR + ":" + exp.Message,
+                                 AppResources.ERROR,
+                                 MessageBoxButtons.OK,
+                                 MessageBoxIcon.Error);
+                return;
+            }
             comboBoxDataBase.Items.Clear();
             foreach (string s in schemas)
             {
@@ -296,7 +313,20 @@ namespace Pelridor.Client.ClientApplication.Controls
         {
             // Schemas are listed for the database currently selected, or for "postgres" when none
             // is selected. After changing the database, reopen this list.
-            string[] schemas = RemoteServices.Instance.BackupSets.PostgrSQLGetSchemata(getConnectString());
+            string[] schemas;
+            try
+            {
+                schemas = RemoteServices.Instance.BackupSets.PostgrSQLGetSchemata(getConnectString());
+            }
+            catch (Exception exp)
+            {
+                nlogger.ErrorException(exp.Message, exp);
+                MessageBox.Show(AppResources.DBERROR + ":" + exp.Message,
+                                 AppResources.ERROR,
+                                 MessageBoxButtons.OK,
+                                 MessageBoxIcon.Error);
+                return;
+            }
             comboBoxschema.Items.Clear();
             foreach (string s in schemas)
             {
@@ -306,7 +336,7 @@ namespace Pelridor.Client.ClientApplication.Controls
 
         private void sqlserver_FolderSel_Click(object sender, EventArgs e)
         {
-            var dlg = new FolderBrowserDialog();
+            using (var dlg = new FolderBrowserDialog())
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 this.postgresql_Folder.Text = dlg.SelectedPath;
