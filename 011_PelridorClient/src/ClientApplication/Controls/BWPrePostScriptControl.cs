@@ -81,10 +81,12 @@ namespace Pelridor.Client.ClientApplication.Controls
                                 psFile = attr.Value;
                         }
                     }
-                    // Every child node becomes a property, including text and comment nodes; those
-                    // have no Attributes, so the descriptor lookups on them would fail.
+                    // Every element child becomes a property; text and comment nodes have no
+                    // Attributes, so the descriptor lookups on them would fail and they are skipped.
                     foreach (XmlNode item in ((NodeWrapper)value).node.ChildNodes)
                     {
+                        if (item.NodeType != XmlNodeType.Element)
+                            continue;
                         properties.Add(new NodePropertyDescriptor(item));
                     }
 
@@ -259,8 +261,8 @@ namespace Pelridor.Client.ClientApplication.Controls
         /// <summary>
         /// Loads every *.xml in the "script" folder under the program folder (where the service runs
         /// the scripts from, Tools.PrePost), keyed by the
-        /// root Script element's name attribute. A duplicate name makes Hashtable.Add throw, and a
-        /// file without that attribute throws on .Value; neither is caught.
+        /// root Script element's name attribute. A file without that attribute is skipped, and a
+        /// file whose name is already loaded is skipped.
         /// </summary>
         private void LoadCustomScript()
         {
@@ -274,7 +276,10 @@ namespace Pelridor.Client.ClientApplication.Controls
                     // entities.
                     templateConfig.XmlResolver = null;
                     templateConfig.Load(file);
-                    string name = (string)templateConfig.SelectSingleNode("//Script/@name").Value;
+                    XmlNode nameNode = templateConfig.SelectSingleNode("//Script/@name");
+                    if (nameNode == null || scriptHashtable.ContainsKey(nameNode.Value))
+                        continue;
+                    string name = (string)nameNode.Value;
                     scriptHashtable.Add(name, templateConfig);
                 }
             }
