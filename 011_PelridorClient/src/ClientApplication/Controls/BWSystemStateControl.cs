@@ -393,15 +393,15 @@ namespace Pelridor.Client.ClientApplication.Controls
             hardDisks = RemoteServices.Instance.BackupSets.GetHardDrives();
             volumes = RemoteServices.Instance.BackupSets.GetVolumes();
 
-            // The else-if means a volume flagged as both boot and system is recorded only as the
-            // boot volume.
+            // A volume flagged as both boot and system is recorded as both the boot and the
+            // system volume.
             foreach (Pelridor.Common.Win32.Volume volume in volumes)
             {
                 if (volume.BootVolume)
                 {
                     bootVolume = volume;
                 }
-                else if (volume.SystemVolume)
+                if (volume.SystemVolume)
                 {
                     systemVolume = volume;
                 }
@@ -417,7 +417,7 @@ namespace Pelridor.Client.ClientApplication.Controls
             }
             else
             {
-                System.Windows.Forms.MessageBox.Show(Pelridor.Properties.AppResources.ERROR, Pelridor.Properties.AppResources.HARDDRIVESLOADERROR, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show(Pelridor.Properties.AppResources.HARDDRIVESLOADERROR, Pelridor.Properties.AppResources.ERROR, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
@@ -468,9 +468,9 @@ namespace Pelridor.Client.ClientApplication.Controls
                         systemVolumeNode = partNode;
                     }
                 }
-                treeViewBackupElements.EndUpdate();
-                treeViewBackupElements.ExpandAll();
             }
+            treeViewBackupElements.EndUpdate();
+            treeViewBackupElements.ExpandAll();
         }
 
         private void checkOSVersion()
