@@ -169,7 +169,7 @@ namespace Pelridor.Client.ClientApplication.Controls
 
 		void btnSelectDir_Click(object sender, EventArgs e)
 		{
-            FolderBrowserDialog dialog = new FolderBrowserDialog();
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
 
 			if (dialog.ShowDialog() == DialogResult.OK)
 				tbTmpDir.Text = dialog.SelectedPath;
