@@ -228,8 +228,12 @@ namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
             else
             {
                 radioButtonWithoutFilesFilter.IsChecked = true;
+                listBoxFilesOrExtensions.ItemsSource = _listOfFileExtension;
             }
 
+            checkBoxSkipFilesOlderThan.IsChecked = false;
+            checkBoxSkipFilesModifiedBefore.IsChecked = false;
+            checkBoxSkipFilesLargerThan.IsChecked = false;
             if (backupSet.SkipOlderFiles)
             {
                 checkBoxSkipFilesOlderThan.IsChecked = true;
@@ -270,8 +274,11 @@ namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
                 {
                     _listOfPathsToExclude.Add(directory);
                 }
-                // The ListBox is rebound only when paths exist; for an empty list it keeps its
-                // earlier ItemsSource.
+                // The ListBox is rebound to the new list whether or not paths exist.
+                listBoxDirectoryFilter.ItemsSource = _listOfPathsToExclude;
+            }
+            else
+            {
                 listBoxDirectoryFilter.ItemsSource = _listOfPathsToExclude;
             }
         }
