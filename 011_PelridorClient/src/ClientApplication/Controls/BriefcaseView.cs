@@ -349,11 +349,13 @@ namespace Pelridor.Client.ClientApplication.Controls
 				FirstRunWizzardMono firstRunWizzardMono = new FirstRunWizzardMono();
 				firstRunWizzardMono.BrieftCaseConfig();
 				firstRunWizzardMono.ShowDialog();
+				firstRunWizzardMono.Dispose();
 				return;
 			}
 			FirstRunWizzardMono firstRunWizzard = new FirstRunWizzardMono();
 			firstRunWizzard.BrieftCaseConfig();
 			firstRunWizzard.ShowDialog();
+			firstRunWizzard.Dispose();
 		}
 
 		void AnimateBitmap()
@@ -376,6 +378,13 @@ namespace Pelridor.Client.ClientApplication.Controls
 			// components owns imageList1, so disposing it releases the queue icons.
 			if (disposing && (components != null))
 				components.Dispose();
+
+			if (disposing && brifcaseActive != null)
+			{
+				ImageAnimator.StopAnimate(brifcaseActive, new EventHandler(this.OnFrameChanged));
+				brifcaseActive.Dispose();
+				brifcaseActive = null;
+			}
 
 			base.Dispose(disposing);
 		}
