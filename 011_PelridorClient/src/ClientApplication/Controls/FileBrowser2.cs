@@ -173,7 +173,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                 string removedPath = e.Item.Path + ((e.Item.IsFolder() && !e.Item.Path.EndsWith(@"\")) ? @"\" : "");
                 for (int i = 0; i < myPaths.Count; i++)
                 {
-                    if (myPaths[i].Path.Equals(removedPath))
+                    if (myPaths[i].Path.Equals(removedPath, StringComparison.OrdinalIgnoreCase))
                     {
                         myPaths.RemoveAt(i);
                     }
@@ -211,7 +211,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                 string removedPath = e.Node.Path + ((e.Node.IsFolder() && !e.Node.Path.EndsWith(@"\")) ? @"\" : "");
                 for (int i = 0; i < myPaths.Count; i++)
                 {
-                    if (myPaths[i].Path.Equals(removedPath))
+                    if (myPaths[i].Path.Equals(removedPath, StringComparison.OrdinalIgnoreCase))
                     {
                         myPaths.RemoveAt(i);
                     }
@@ -578,19 +578,21 @@ namespace Pelridor.Client.ClientApplication.Controls
                 foreach (string file in files)
                 {
                     FileInfo info = null;
+                    long length;
                     try
                     {
                         info = new FileInfo(file);
+                        length = info.Length;
                     }
                     catch
                     {
                         continue;
                     }
-                    totalSize += info.Length;
+                    totalSize += length;
                     // calculatedSize grows across the whole run rather than per folder, so every
                     // report shows the total so far; CalculateUsedSpace zeroes it before
                     // measuring.
-                    calculatedSize += info.Length;
+                    calculatedSize += length;
 
                     if (bw.CancellationPending)
                     {
@@ -746,8 +748,8 @@ namespace Pelridor.Client.ClientApplication.Controls
         #region EventHandlers
         /// <summary>
         /// Runs off the UI thread. The final total is reported only when it is non-negative, so a
-        /// cancelled or failed run leaves the bar at its last partial total. calculatedSize then
-        /// takes the result itself, which is -1 in those cases.
+        /// cancelled or failed run leaves the bar at its last partial total. calculatedSize takes
+        /// the result only when it is non-negative, so it keeps its running total otherwise.
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -756,8 +758,8 @@ namespace Pelridor.Client.ClientApplication.Controls
             if (result >= 0) 
             {
                 bw.ReportProgress(0, result);
+                calculatedSize = result;
             }
-            calculatedSize = result;
             // Marks the run as cancelled when a cancel request arrived during the scan.
             e.Cancel =  bw.CancellationPending;
         }
