@@ -46,11 +46,11 @@ namespace Pelridor.Client.ClientApplication.Controls
         }
         protected override void OnLoad(EventArgs e)
         {
-            // The main form's flag pre-selects type index 2 and is reset at once, so it applies to
+            // The main form's flag pre-selects type index 3 and is reset at once, so it applies to
             // one load only.
             if (((MainFormInterface)App.mainForm).GetShowErrorLogs())
             { 
-                typeSelector.SelectedIndex = 2;
+                typeSelector.SelectedIndex = 3;
                 ((MainFormInterface)App.mainForm).SetShowErrorLogs(false);
             }
             // The combo box starts with no selection, so this change raises
@@ -93,8 +93,8 @@ namespace Pelridor.Client.ClientApplication.Controls
             dateFromBackgroundWorker = dateFrom;
             dateToBackgroundWorker = dateTo;
 
-            // A call made while a fetch runs starts nothing new, although the fields above already
-            // hold the newest bounds.
+            // A call made while a fetch runs starts nothing new; the running worker sees the newer
+            // bounds in the fields above and fetches again.
             if (!backgroundWorker1.IsBusy)
             {
                 backgroundWorker1.RunWorkerAsync();
@@ -185,17 +185,42 @@ namespace Pelridor.Client.ClientApplication.Controls
                 Cursor = Cursors.WaitCursor;
             }));
 
-            // If this call throws, the second Invoke never runs, so the list is not refilled and
-            // the wait cursor stays.
-            logEntries = RemoteServices.Instance.Others.GetLogs(dateFromBackgroundWorker.Ticks, dateToBackgroundWorker.Ticks);
-
-            Invoke(new MethodInvoker(delegate()
+            // If this call throws, the cursor is restored and the error is shown. If the bounds
+            // changed while the call ran, the newer period is fetched before the list is refilled.
+            bool again;
+            do
             {
+                DateTime periodFrom = dateFromBackgroundWorker, periodTo = dateToBackgroundWorker;
+                LogDB.LogEntry[] fetched;
+                try
+                {
+                    fetched = RemoteServices.Instance.Others.GetLogs(periodFrom.Ticks, periodTo.Ticks);
+                }
+                catch (Exception ex)
+                {
+                    Invoke(new MethodInvoker(delegate()
+                    {
+                        Cursor = Cursors.Default;
+                        MessageBox.Show(ex.Message, Pelridor.Properties.AppResources.WARNING_INFO, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }));
+                    return;
+                }
 
-                FillList();
+                again = false;
+                Invoke(new MethodInvoker(delegate()
+                {
+                    if (periodFrom != dateFromBackgroundWorker || periodTo != dateToBackgroundWorker)
+                    {
+                        again = true;
+                        return;
+                    }
+                    logEntries = fetched;
+
+                    FillList();
                 
-                Cursor = Cursors.Default;
-            }));
+                    Cursor = Cursors.Default;
+                }));
+            } while (again);
         }
 
         private void flatButtonDetails_Click(object sender, EventArgs e)
@@ -209,8 +234,10 @@ namespace Pelridor.Client.ClientApplication.Controls
             // details button.
             if (!string.IsNullOrEmpty(log.Message))
             {
-                LogDetails detailsForm = new LogDetails();
-                detailsForm.ShowDialog(log);
+                using (LogDetails detailsForm = new LogDetails())
+                {
+                    detailsForm.ShowDialog(log);
+                }
             }
         
 
