@@ -263,19 +263,21 @@ namespace Pelridor.Client.ClientApplication.Controls
 			foreach (string p in files)
 			{
 				FileInfo fi = null;
+				long length;
 				try
 				{
 					
 					fi = new FileInfo(p);
+					length = fi.Length;
 				}
 				catch
 				{
 					continue;
 				}
-				size += fi.Length;
+				size += length;
 				// Also added to the run-wide total so progress shows bytes across all paths, not
 				// just this directory.
-				calculatedSize += fi.Length;
+				calculatedSize += length;
 				// Cancellation is checked after every file so a restart does not wait for a large
 				// tree.
 				if (bw.CancellationPending)
