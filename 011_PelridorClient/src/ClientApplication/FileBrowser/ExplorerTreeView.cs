@@ -137,7 +137,7 @@ namespace Pelridor.Client.ClientApplication.FileBrowser
                     // If currently selected
                     if (path.Equals(item.Path + "\\"))
                     {
-                        treeView.NodeMouse(tempNode);
+                        if (!tempNode.Checked) treeView.NodeMouse(tempNode);
                     }
 
                     // Check it
@@ -207,7 +207,8 @@ namespace Pelridor.Client.ClientApplication.FileBrowser
                 // Descends into the first child whose path is a prefix of the searched path and
                 // returns the deepest match. Example: searching C:\Docs\a.txt from the C:\ node
                 // yields C:\Docs when Docs has no subfolder matching further.
-                if (path.StartsWith(item.Path))
+                if (path.StartsWith(item.Path) && (path.Length == item.Path.Length
+                    || item.Path.EndsWith("\\") || path[item.Path.Length] == '\\'))
                 {
                     TreeNode tempNode = FindNode(n, path);
                     if (tempNode != null) return tempNode;
@@ -439,10 +440,10 @@ namespace Pelridor.Client.ClientApplication.FileBrowser
                         // Keep folder state in mind, and ignore the unchecked state
                         // of the unchecked path. (We're unchecking it after all)
 
-                        if (s.IsFile && !s.Path.Equals(path) && !filePaths.Contains(path))
+                        if (s.IsFile && !s.Path.Equals(path) && !filePaths.Contains(s.Path))
                             filePaths.Add(s.Path);
 
-                        if (!s.IsFile && !filePaths.Contains(path)) 
+                        if (!s.IsFile && !filePaths.Contains(s.Path + "\\")) 
                             filePaths.Add(s.Path + "\\");
                     }
                 }
@@ -581,21 +582,21 @@ namespace Pelridor.Client.ClientApplication.FileBrowser
                 myItem.Text = item.DisplayName;
                 if (item.FileInfo != null)
                 {
-                    // Sub-items fill the size, then last-write and creation time, in that order,
+                    // Sub-items fill the size, then creation and last-write time, in that order,
                     // for both files and folders.
                     myItem.SubItems.Add(Utils.SizeToHumanReadable(item.FileInfo.Length));
-                    myItem.SubItems.Add(item.FileInfo.LastWriteTime.ToShortDateString() + " "
-                                        + item.FileInfo.LastWriteTime.ToShortTimeString());
                     myItem.SubItems.Add(item.FileInfo.CreationTime.ToShortDateString() + " "
                                         + item.FileInfo.CreationTime.ToShortTimeString());
+                    myItem.SubItems.Add(item.FileInfo.LastWriteTime.ToShortDateString() + " "
+                                        + item.FileInfo.LastWriteTime.ToShortTimeString());
                 }
                 if (item.DirectoryInfo != null)
                 {
                     myItem.SubItems.Add(""); // The folder doesn't have a static file size
-                    myItem.SubItems.Add(item.DirectoryInfo.LastWriteTime.ToShortDateString() + " "
-                                        + item.DirectoryInfo.LastWriteTime.ToShortTimeString());
                     myItem.SubItems.Add(item.DirectoryInfo.CreationTime.ToShortDateString() + " "
                                         + item.DirectoryInfo.CreationTime.ToShortTimeString());
+                    myItem.SubItems.Add(item.DirectoryInfo.LastWriteTime.ToShortDateString() + " "
+                                        + item.DirectoryInfo.LastWriteTime.ToShortTimeString());
                 }
                 myItem.ImageIndex = item.IconIndex;
                 myItem.Tag = item;
