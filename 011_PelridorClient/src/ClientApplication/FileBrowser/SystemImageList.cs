@@ -41,19 +41,15 @@ namespace Pelridor.Client.ClientApplication.FileBrowser
 
         public static void SetTVImageList(IntPtr tvwHandle)
         {
-            int returnValue = ShellAPI.SendMessage(tvwHandle, TVM_SETIMAGELIST, TVSIL_NORMAL, m_pImgHandle);
-            if (returnValue != 0) {
-                System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(returnValue);
-            }
+            // The message returns the previous image list handle, not a status code.
+            ShellAPI.SendMessage(tvwHandle, TVM_SETIMAGELIST, TVSIL_NORMAL, m_pImgHandle);
         }
 
         public static void SetLVImageList(IntPtr tvwHandle)
         {
             // The list view gets the list in its small image slot.
-            int returnValue = ShellAPI.SendMessage(tvwHandle, LVM_SETIMAGELIST, 1u, m_pImgHandle);
-            if (returnValue != 0) {
-                System.Runtime.InteropServices.Marshal.ThrowExceptionForHR(returnValue);
-            }
+            // The message returns the previous image list handle, not a status code.
+            ShellAPI.SendMessage(tvwHandle, LVM_SETIMAGELIST, 1u, m_pImgHandle);
         }
     }
 }
