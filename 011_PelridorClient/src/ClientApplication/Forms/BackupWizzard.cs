@@ -720,6 +720,7 @@ namespace Pelridor.Client.ClientApplication.Forms
             }
             if (!editMode)
             {
+                nameTextBox.Text = nameTextBox.Text.Trim();
                 if (string.IsNullOrEmpty(nameTextBox.Text))
                 {
                     groupBox1.Text = AppResources.BSNAMEEMPTY;
@@ -877,18 +878,17 @@ namespace Pelridor.Client.ClientApplication.Forms
 
                 case 1:
                     // Shadow copy is offered only for local file jobs, and the probe below may
-                    // still disable it. In Active Directory mode the cached result goes to both
-                    // Checked and Enabled, so opening this page checks the box whenever the probe
-                    // succeeded.
+                    // still disable it. In Active Directory mode the cached result is used, and
+                    // only a failed probe clears and disables the box.
                     useVSSCheckBox.Enabled = rbLocal.Checked;
                     try
                     {
                         if (isInAD)
                         {
-                            if (vssAvailableToDo.HasValue)
+                            if (vssAvailableToDo.HasValue && !vssAvailableToDo.Value)
                             {
-                                useVSSCheckBox.Checked = vssAvailableToDo.Value;
-                                useVSSCheckBox.Enabled = vssAvailableToDo.Value;
+                                useVSSCheckBox.Checked = false;
+                                useVSSCheckBox.Enabled = false;
                             }
                         }
                         else
@@ -1082,12 +1082,14 @@ namespace Pelridor.Client.ClientApplication.Forms
         /// </summary>
         private void labelPlan_Click(object sender, EventArgs e)
         {
-            SheduleTemplateForm frm = new SheduleTemplateForm();
-            frm.Schedule = schedule;
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (SheduleTemplateForm frm = new SheduleTemplateForm())
             {
-                scheduleDefine = frm.Schedule;
-                schedule = scheduleDefine;
+                frm.Schedule = schedule;
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    scheduleDefine = frm.Schedule;
+                    schedule = scheduleDefine;
+                }
             }
         }
 
@@ -1411,7 +1413,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         }
 
         /// <summary>
-        /// Replaces the source control when the type changes: the old one is hidden, and a new one
+        /// Replaces the source control when the type changes: the old one is hidden and disposed, and a new one
         /// matching the type is created, told its type, docked into panelBWControl and given
         /// backupSet. A null type, or the same type with an existing control, returns at once.
         /// </summary>
@@ -1426,6 +1428,7 @@ namespace Pelridor.Client.ClientApplication.Forms
             if (bwControl != null)
             {
                 bwControl.Visible = false;
+                bwControl.Dispose();
                 bwControl = null;
             }
             this.backupType = backupType.Value;
