@@ -436,7 +436,7 @@ namespace Pelridor.Client.ClientApplication.Forms
             this.groupBox1.ForeColor = Color.Black;
             this.groupBox1.Text = AppResources.Name;
 
-            if (selectedTabIndex == 0 && filesTreeView.GetPaths().Length == 0)
+            if (filesTreeView.GetPaths().Length == 0)
             {
                 SetFileError();
                 return;
@@ -797,14 +797,16 @@ namespace Pelridor.Client.ClientApplication.Forms
         {
             // The template form receives the current schedule. Cancelling keeps both schedule
             // fields unchanged.
-            SheduleTemplateForm form = new SheduleTemplateForm();
-            form.Schedule = schedule;
-            if (form.ShowDialog() == DialogResult.OK)
+            using (SheduleTemplateForm form = new SheduleTemplateForm())
             {
-                // Storing the result in scheduleDefine is what satisfies the check in
-                // okButton_Click when radioButtonDefine is selected.
-                this.scheduleDefine = form.Schedule;
-                this.schedule = scheduleDefine;
+                form.Schedule = schedule;
+                if (form.ShowDialog() == DialogResult.OK)
+                {
+                    // Storing the result in scheduleDefine is what satisfies the check in
+                    // okButton_Click when radioButtonDefine is selected.
+                    this.scheduleDefine = form.Schedule;
+                    this.schedule = scheduleDefine;
+                }
             }
         }
 
