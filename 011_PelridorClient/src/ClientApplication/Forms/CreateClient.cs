@@ -453,7 +453,9 @@ namespace Pelridor.Client.ClientApplication.Forms {
 				saveFileDialog1.DefaultExt = "pdf";
 				saveFileDialog1.Filter = "Text files (*.pdf)|*.pdf|All files (*.*)|*.*";
 
-				saveFileDialog1.ShowDialog();
+				if (saveFileDialog1.ShowDialog() != DialogResult.OK) {
+					return;
+				}
 				string savePath = string.Empty;
 				savePath = saveFileDialog1.FileName;
 				
@@ -472,7 +474,9 @@ namespace Pelridor.Client.ClientApplication.Forms {
 				gif.ScaleAbsolute(595, 840);
 				
 				// The writer has to be attached before Open so the content goes to the file.
-				PdfWriter.GetInstance(document, new FileStream(savePath, FileMode.Create));
+				// The stream is also released when a step below fails before the document is closed.
+				using (FileStream pdfStream = new FileStream(savePath, FileMode.Create)) {
+				PdfWriter.GetInstance(document, pdfStream);
 				document.Open();
 				// The parent of the system folder is the Windows folder, so this points to
 				// VERDANA.TTF in its Fonts subfolder, e.g. C:\Windows\Fonts\VERDANA.TTF.
@@ -568,10 +572,13 @@ namespace Pelridor.Client.ClientApplication.Forms {
 
 				// Closing the document finishes the PDF and closes the file stream it writes to.
 				document.Close();
+				}
 
 				
 			}
-			catch (Exception) {
+			catch (Exception ex) {
+				nlogger.ErrorException(ex.GetBaseException().Message, ex.GetBaseException());
+				MessageBox.Show(ex.GetBaseException().Message, BrandParameters.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
