@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using Pelridor.Client.ClientApplication.Controls;
+using Pelridor.Client.ClientApplication.Forms;
 using Xunit;
 
 namespace Pelridor.Tests.ClientService
@@ -31,6 +32,26 @@ namespace Pelridor.Tests.ClientService
             unticked.Checked = true;
             Assert.Equal(CheckState.Checked, folder.CheckState);
             Assert.Equal(CheckState.Checked, disk.CheckState);
+        }
+
+        [Fact]
+        public void CopyingARestoreErrorRowWithTwoCellsUnderFiveColumnsCopiesIt()
+        {
+            using (var form = new LogDetailesList())
+            using (var list = new ListView())
+            {
+                foreach (string column in new[] { "Message", "Source", "Path", "Code", "Time" })
+                {
+                    list.Columns.Add(column);
+                }
+                var row = new ListViewItem("Access denied");
+                row.SubItems.Add("restore");
+                list.Items.Add(row);
+
+                form.CopyListViewToClipboard(list);
+
+                Assert.Equal("Message\tSource\tPath\tCode\tTime\t\nAccess denied\trestore\t\t\t\t\n", Clipboard.GetText());
+            }
         }
     }
 }

@@ -69,7 +69,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 			{
 				for (int k = 0; k < lv.Columns.Count; k++)
 				{
-					buff.Append(lv.Items[j].SubItems[k].Text);
+					buff.Append(k < lv.Items[j].SubItems.Count ? lv.Items[j].SubItems[k].Text : "");
 					buff.Append("\t");
 				}
 				buff.Append("\n");
