@@ -81,7 +81,19 @@ namespace Pelridor.Client.ClientApplication.Forms
 						Cursor = Cursors.WaitCursor; 
 					}));
 
-			logDetailesEntries = RemoteServices.Instance.Others.GetLogDetailes(logEntry.Id);
+			try
+			{
+				logDetailesEntries = RemoteServices.Instance.Others.GetLogDetailes(logEntry.Id);
+			}
+			catch (Exception ex)
+			{
+				this.Invoke(new MethodInvoker(delegate
+				{
+					Cursor = Cursors.Default;
+					MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				}));
+				return;
+			}
 			this.Invoke(new MethodInvoker(delegate
 			{
 				if (logDetailesEntries.Length>0)
@@ -95,8 +107,10 @@ namespace Pelridor.Client.ClientApplication.Forms
 
 		private void labelList_Click(object sender, EventArgs e)
 		{
-			LogDetailesList logDetailesList = new LogDetailesList();
-			logDetailesList.ShowDialog(logDetailesEntries);
+			using (LogDetailesList logDetailesList = new LogDetailesList())
+			{
+				logDetailesList.ShowDialog(logDetailesEntries);
+			}
 		}
 
 		private void LogDetails_Shown(object sender, EventArgs e)
