@@ -294,7 +294,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         /// <summary>
         /// Shows the busy picture until onSearchingCompleted hides it. The handlers are attached
         /// before BeginFind because bind failures fire SearchingFailed during that call. The static
-        /// events keep this form referenced, and only onSearchingFailed ever detaches itself.
+        /// events keep this form referenced until Login_FormClosing detaches the handlers.
         /// </summary>
         private void getQnapAdress()
         {
@@ -503,6 +503,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                                         BrandParameters.ProductName);
                                 }
                                 result = LoginResult.Error;
+                                loginErrorLabel.Text = errorMsg;
                                 if (!panelError.Visible)
                                 {
                                     panelError.Visible = true;
@@ -581,7 +582,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 // OnLoad reads this value back into an empty email box the next time the form
                 // opens.
                 Settings st = Settings.Load();
-                st.LastLogin = emailTextBox.Text;
+                st.LastLogin = userName;
                 st.Save();
             }
             catch (Exception ex)
@@ -741,20 +742,22 @@ namespace Pelridor.Client.ClientApplication.Forms
         private void panelProxy_Click(object sender, EventArgs e)
         {
             ProxySettings proxy = RemoteServices.Instance.Others.GetProxySettings();
-            Proxy frm = new Proxy(proxy);
-            if (frm.ShowDialog() == DialogResult.OK)
+            using (Proxy frm = new Proxy(proxy))
             {
-                frm.SaveProxySettings();
-
-                RemoteServices.Instance.Others.SetProxySettings(proxy);
-
-                if (!string.IsNullOrEmpty(proxy.Server))
+                if (frm.ShowDialog() == DialogResult.OK)
                 {
-                    pictureBoxProxy.Visible = true;
-                }
-                else
-                {
-                    pictureBoxProxy.Visible = false;
+                    frm.SaveProxySettings();
+
+                    RemoteServices.Instance.Others.SetProxySettings(proxy);
+
+                    if (!string.IsNullOrEmpty(proxy.Server))
+                    {
+                        pictureBoxProxy.Visible = true;
+                    }
+                    else
+                    {
+                        pictureBoxProxy.Visible = false;
+                    }
                 }
             }
         }
@@ -803,6 +806,9 @@ namespace Pelridor.Client.ClientApplication.Forms
                 Process.GetCurrentProcess().Kill();
             }
             LoginVisble = false;
+            QNAPFinder.DeviceFound -= new QNAPFinder.DeviceFoundEvent(onDeviceFound);
+            QNAPFinder.SearchingCompleted -= new QNAPFinder.SearchingCompletedEvent(onSearchingCompleted);
+            QNAPFinder.SearchingFailed -= new QNAPFinder.SearchingFailedEvent(onSearchingFailed);
         }
 
         /// <summary>
