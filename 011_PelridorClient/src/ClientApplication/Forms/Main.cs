@@ -153,19 +153,19 @@ namespace Pelridor.Client.ClientApplication.Forms
                         object item = null;   
                                          
                         views.TryGetValue(ViewIndex.Start, out item);
-                        ((StartView)item).Dispose();
+                        if (item != null) ((StartView)item).Dispose();
 
                         views.TryGetValue(ViewIndex.Backup, out item);
-                        ((BackupView)item).Dispose();
+                        if (item != null) ((BackupView)item).Dispose();
 
                         views.TryGetValue(ViewIndex.Restore, out item);
-                        ((RestoreView)item).Dispose();
+                        if (item != null) ((RestoreView)item).Dispose();
 
                         views.TryGetValue(ViewIndex.Briefcase, out item);
-                        ((BriefcaseView)item).Dispose();
+                        if (item != null) ((BriefcaseView)item).Dispose();
 
                         views.TryGetValue(ViewIndex.Log, out item);
-                        ((LogsView)item).Dispose();
+                        if (item != null) ((LogsView)item).Dispose();
 
                         // The dictionary must be empty before InternalInit, because Dictionary.Add
                         // throws on an existing key.
@@ -364,19 +364,19 @@ namespace Pelridor.Client.ClientApplication.Forms
 				object item = null;
 
                 views.TryGetValue(ViewIndex.Start, out item);
-				((StartView)item).Dispose();
+				if (item != null) ((StartView)item).Dispose();
 
                 views.TryGetValue(ViewIndex.Backup, out item);
-				((BackupView)item).Dispose();
+				if (item != null) ((BackupView)item).Dispose();
 
                 views.TryGetValue(ViewIndex.Restore, out item);
-				((RestoreView)item).Dispose();
+				if (item != null) ((RestoreView)item).Dispose();
 
                 views.TryGetValue(ViewIndex.Briefcase, out item);
-				((BriefcaseView)item).Dispose();
+				if (item != null) ((BriefcaseView)item).Dispose();
 
                 views.TryGetValue(ViewIndex.Log, out item);
-				((LogsView)item).Dispose();
+				if (item != null) ((LogsView)item).Dispose();
 
 				views.Clear();
 			}
@@ -752,11 +752,13 @@ namespace Pelridor.Client.ClientApplication.Forms
 
 				((BriefcaseView)briefcaseView).DisplayBrifcaseStatus(isSynchronizationEnabled);
 
+				DateTime serverDateUpdated = DateTime.MinValue;
+
 				// The queue block is skipped for the Backup, Restore and Log views, and the
 				// timestamp is then left unchanged, so switching to Start or Briefcase still sees
 				// the pending change.
 				if (briefcaseOn && 
-					briefcaseDatabaseDateUpdated < RemoteServices.Instance.Others.GetBriefcaseDatabaseDateUpdated() &&
+					briefcaseDatabaseDateUpdated < (serverDateUpdated = RemoteServices.Instance.Others.GetBriefcaseDatabaseDateUpdated()) &&
 					(activeControl == ViewIndex.Start || activeControl == ViewIndex.Briefcase))
 				{
 					// The Start view only needs to know whether anything is queued, so it asks for
@@ -786,7 +788,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 
 					// Records the server timestamp, so later calls skip the reload until it
 					// changes.
-					briefcaseDatabaseDateUpdated = RemoteServices.Instance.Others.GetBriefcaseDatabaseDateUpdated();
+					briefcaseDatabaseDateUpdated = serverDateUpdated;
 				}
 
 				// Shown whenever the briefcase is off, including straight after the
