@@ -265,6 +265,14 @@ namespace Pelridor.Client.ClientApplication.Forms
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				processingControl.Dispose();
+				submitControl.Dispose();
+				completedControl.Dispose();
+				messageSetEvent.Close();
+				completedEvent.Close();
+			}
 			base.Dispose(disposing);
 		}
 
