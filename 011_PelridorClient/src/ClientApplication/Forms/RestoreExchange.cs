@@ -4,7 +4,7 @@
  * values. Showing the dialog starts the poller and, unless a restore is running or has finished,
  * launches a restore. Closing it stops the poller but leaves the restore thread running. Shared
  * flags and the last status snapshot are guarded by one static lock, and worker threads touch
- * controls only through Paint. A credentials failure switches the dialog from status mode to a
+ * controls only through Paint and PaintAndWait. A credentials failure switches the dialog from status mode to a
  * login panel, so OK can relaunch the restore with alternate user and password.
  */
 using System;
@@ -150,17 +150,40 @@ namespace Pelridor.Client.ClientApplication.Forms
 		}
 
 		/// <summary>
-		/// Marshals method to the UI thread with Invoke, only while the dialog is shown; any
-		/// exception is swallowed so worker threads keep going.
+		/// Queues method to the UI thread with BeginInvoke, only while the dialog is shown, without
+		/// waiting for it; any exception is swallowed so worker threads keep going.
 		/// </summary>
 		private void Paint(MethodInvoker method)
 		{
 			lock (LOCK) {
 				if (isShown) {
 					try {
-						Invoke(method);
+						BeginInvoke(new MethodInvoker(delegate {
+							try {
+								method();
+							} catch (Exception) {
+							}
+						}));
 					} catch (Exception) {
 					}
+				}
+			}
+		}
+
+		/// <summary>
+		/// Runs method on the UI thread with Invoke and waits for it, only while the dialog is
+		/// shown; any exception is swallowed. Callers must not hold LOCK.
+		/// </summary>
+		private void PaintAndWait(MethodInvoker method)
+		{
+			bool shown;
+			lock (LOCK) {
+				shown = isShown;
+			}
+			if (shown) {
+				try {
+					Invoke(method);
+				} catch (Exception) {
 				}
 			}
 		}
@@ -177,13 +200,13 @@ namespace Pelridor.Client.ClientApplication.Forms
 					isRestoring = true;
 					restoreFinished = false;
 				}
-				// Read inside the Paint delegate because the text boxes belong to the UI thread;
+				// Read inside the PaintAndWait delegate because the text boxes belong to the UI thread;
 				// if the dialog is hidden, both stay null and the restore runs without alternate
 				// credentials.
 				String user = null;
 				String pass = null;
 
-				Paint(delegate {
+				PaintAndWait(delegate {
 					StateLV.ForeColor = DefaultForeColor;
 					StateLV.Text = "Initializing...";
 					WarningLV.Text = "...";
@@ -413,7 +436,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 								// muestro todo
 								hideButton.Visible = false;
 								okButton.Visible = true;
-								if (lastStatus != null && lastStatus.all.Length > 0) {
+								if (lastStatus != null && lastStatus.all != null && lastStatus.all.Length > 0) {
 									detailsButton.Visible = true;
 									detailsButton.Left = okButton.Left - detailsButton.Width - 10;
 								}
@@ -438,7 +461,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 						} else {
 							// Login panel mode: the details button sits left of Cancel when a log
 							// exists.
-							if (lastStatus != null && lastStatus.all.Length > 0) {
+							if (lastStatus != null && lastStatus.all != null && lastStatus.all.Length > 0) {
 								detailsButton.Visible = true;
 								detailsButton.Left = cancelButton.Left - detailsButton.Width - 10;
 							}
@@ -448,7 +471,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 						// fills in the values.
 						if (isStatus) {
 							if (!detailsButton.Visible) {
-								if (lastStatus != null && lastStatus.all.Length > 0) {
+								if (lastStatus != null && lastStatus.all != null && lastStatus.all.Length > 0) {
 									detailsButton.Visible = true;
 									detailsButton.Left = hideButton.Left - detailsButton.Width - 10;
 								}
@@ -473,9 +496,9 @@ namespace Pelridor.Client.ClientApplication.Forms
 		private void RestoreExchange_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			lock (LOCK) {
-				refresh.stop();
 				isShown = false;
 			}
+			refresh.stop();
 		}
 
 		/// <summary>
@@ -864,8 +887,8 @@ namespace Pelridor.Client.ClientApplication.Forms
 							t = null;
 							break;
 						}
-						Thread.Sleep(100);
 					}
+					Thread.Sleep(100);
 				}
 			}
 
@@ -881,8 +904,8 @@ namespace Pelridor.Client.ClientApplication.Forms
 							break;
 						}
 						refresh();
-						Thread.Sleep(interval);
 					}
+					Thread.Sleep(interval);
 				}
 			}
 		}
