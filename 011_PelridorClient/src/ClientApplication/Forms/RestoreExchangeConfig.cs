@@ -87,6 +87,8 @@ namespace Pelridor.Client.ClientApplication.Forms
 		{
 			tree.Nodes.Clear();
 			TreeNode db = null;
+			if (serversConfig.Server.Databases == null)
+				return;
 
 			foreach (ExchangeConfig.ExchangeDataBase database in serversConfig.Server.Databases)
 			{
@@ -544,7 +546,16 @@ namespace Pelridor.Client.ClientApplication.Forms
 			job.DestinationPath = SnapshotManager.TempPath;
 			job.BackupOriginal = false;
 			
-			RemoteServices.Instance.BackupSets.RestoreStart(job);
+			try
+			{
+				RemoteServices.Instance.BackupSets.RestoreStart(job);
+			}
+			catch (Exception exc)
+			{
+				MessageBox.Show(exc.Message, AppResources.ERROR_INFO, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				treeViewRestore.Enabled = okButton.Enabled = cancelButton.Enabled = comboVersion.Enabled = true;
+				return;
+			}
 
 			PleaseWaitForm2 form = new PleaseWaitForm2(this, GlobalResources.LabelPleaseWait);
 			form.ShowDialog(new PleaseWaitForm2.ExecuteDelegate(delegate
@@ -561,9 +572,10 @@ namespace Pelridor.Client.ClientApplication.Forms
 					Thread.Sleep(1000);
 				}
 
-				exchangeConf = RemoteServices.Instance.Exchange.ReadConfiguration(job.File);
-				if (exchangeConf == null)
+				ExchangeConfig conf = RemoteServices.Instance.Exchange.ReadConfiguration(job.File);
+				if (conf == null)
 					throw new Exception("CONFIG");
+				exchangeConf = conf;
 			}));
 			if(form.Exception == null)
 			{
