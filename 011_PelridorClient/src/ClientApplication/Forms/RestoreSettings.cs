@@ -48,8 +48,8 @@ namespace Pelridor.Client.ClientApplication.Forms
                 switch( value )
                 {
                     case FileOverriding.OnlyLater: fileOverridingComboBox.SelectedIndex = 0; break;
-                    case FileOverriding.AlwaysOverride: fileOverridingComboBox.SelectedIndex = 2; break;
-                    case FileOverriding.NoOverride: fileOverridingComboBox.SelectedIndex = 1; break;
+                    case FileOverriding.AlwaysOverride: fileOverridingComboBox.SelectedIndex = 1; break;
+                    case FileOverriding.NoOverride: fileOverridingComboBox.SelectedIndex = 2; break;
                     default: break;
                 }
             }
@@ -75,7 +75,9 @@ namespace Pelridor.Client.ClientApplication.Forms
                 else
                 {
                     restoreToOriginalComboBox.Checked = false;
+                    restoreToFolderComboBox.CheckedChanged -= restoreToFolderComboBox_CheckedChanged;
                     restoreToFolderComboBox.Checked = true;
+                    restoreToFolderComboBox.CheckedChanged += restoreToFolderComboBox_CheckedChanged;
                     destFolderTextBox.Text = value;
                 }
 
@@ -138,10 +140,12 @@ namespace Pelridor.Client.ClientApplication.Forms
             // the switch to checked. Cancelling keeps the previous path.
             if( restoreToFolderComboBox.Checked )
             {
-                FolderBrowserDialog fbd = new FolderBrowserDialog();
-                if( fbd.ShowDialog() == DialogResult.OK )
+                using( FolderBrowserDialog fbd = new FolderBrowserDialog() )
                 {
-                    destFolderTextBox.Text = fbd.SelectedPath;
+                    if( fbd.ShowDialog() == DialogResult.OK )
+                    {
+                        destFolderTextBox.Text = fbd.SelectedPath;
+                    }
                 }
             }
         }
@@ -161,10 +165,12 @@ namespace Pelridor.Client.ClientApplication.Forms
             // pick, the user must click again to confirm.
             if( restoreToFolderComboBox.Checked && destFolderTextBox.Text == "" )
             {
-                FolderBrowserDialog fbd = new FolderBrowserDialog();
-                if( fbd.ShowDialog() == DialogResult.OK )
+                using( FolderBrowserDialog fbd = new FolderBrowserDialog() )
                 {
-                    destFolderTextBox.Text = fbd.SelectedPath;
+                    if( fbd.ShowDialog() == DialogResult.OK )
+                    {
+                        destFolderTextBox.Text = fbd.SelectedPath;
+                    }
                 }
             }
             else
