@@ -63,7 +63,7 @@ namespace Pelridor.Client.ClientApplication.Forms
     {
       InitializeComponent();
       Utils.BrendButton((Button) okButton);
-      okButton.Focus();
+      ActiveControl = okButton;
       Icon = BrandIcons.Main;
     }
 
