@@ -673,8 +673,8 @@ namespace Pelridor.Client.ClientApplication.Forms
                 this.proxyAuthorization.Visible = true;
                 this.proxyUserName.Visible = true;
                 this.proxyUserPassword.Visible = true;
-                this.label8.Visible = false;
-                this.label9.Visible = false;
+                this.label8.Visible = true;
+                this.label9.Visible = true;
             }
         }
 
