@@ -34,7 +34,13 @@ namespace Pelridor.Client.ClientApplication
 
         ~SingleProgramInstance()
         {
-            Release();
+            try
+            {
+                Release();
+            }
+            catch (ApplicationException)
+            {
+            }
         }
 
         public bool IsSingleInstance
@@ -94,6 +100,7 @@ namespace Pelridor.Client.ClientApplication
         public void Dispose()
         {
             Release();
+            _processSync.Close();
             GC.SuppressFinalize(this);
         }
     }
