@@ -56,7 +56,7 @@ namespace Pelridor.Client.ClientService.BackupEngine.HardDriveImage
             OSVersion.Version win = OSVersion.GetCurrentVersion();
             // For these two versions UEFI is decided by reading the disk itself; all others ask
             // the firmware type.
-            if (win == OSVersion.Version.Windows10 || win == OSVersion.Version.WindowsServer2008R2)
+            if (win == OSVersion.Version.Windows7 || win == OSVersion.Version.WindowsServer2008R2)
             {
                 m.IsUEFIFirmwareDetected = win7isEFIpart(hardDrive);
             }
