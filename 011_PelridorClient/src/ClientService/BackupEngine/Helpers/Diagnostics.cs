@@ -40,7 +40,7 @@ namespace Pelridor.Client.ClientService.BackupEngine.Helpers
                 }
             }
             // default
-            nlogger.Info(message, args);
+            nlogger.Error(message, args);
         }
 
         public static void AddErrorAndThrow(string message)
