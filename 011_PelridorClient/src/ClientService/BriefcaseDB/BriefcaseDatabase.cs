@@ -34,6 +34,7 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
         private static string workingDirectoryDB;
         private static string userNameDB;
         private static string databaseFilePath;
+        private static bool isRepairing = false;
 
         private static void initializeDatabase(SQLiteDatabase sqliteDatabase) {
             sqliteDatabase.ExecuteNonQuery(Properties.DatabaseResources.InitializeDatabaseQuery);
@@ -46,24 +47,32 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
             SQLiteDatabase sqliteDatabase = new SQLiteDatabase(databaseFilePath,
                 "Version=3;Count Changes=off;Journal Mode=off;", true);
 
-            // A brand-new file has no schema yet, so the tables are created before any DAO touches
-            // it.
-            if (sqliteDatabase.IsEmpty())
+            try
             {
-                initializeDatabase(sqliteDatabase);
+                // A brand-new file has no schema yet, so the tables are created before any DAO touches
+                // it.
+                if (sqliteDatabase.IsEmpty())
+                {
+                    initializeDatabase(sqliteDatabase);
+                }
+
+                // The DAOs are static and swapped on every open, so after a reopen or repair they
+                // always point at the current connection.
+                queueItemDAO = new QueueItemDAO(sqliteDatabase);
+                historyItemDAO = new HistoryItemDAO(sqliteDatabase);
+
+                // A probe query: if the schema is unreadable or differs, the tables are dropped and
+                // rebuilt in the same file rather than failing the open.
+                try {
+                    queueItemDAO.Select();
+                } catch (Exception) {
+                    sqliteDatabase = recreateDatabase(sqliteDatabase, databaseFilePath);
+                }
             }
-
-            // The DAOs are static and swapped on every open, so after a reopen or repair they
-            // always point at the current connection.
-            queueItemDAO = new QueueItemDAO(sqliteDatabase);
-            historyItemDAO = new HistoryItemDAO(sqliteDatabase);
-
-            // A probe query: if the schema is unreadable or differs, the tables are dropped and
-            // rebuilt in the same file rather than failing the open.
-            try {
-                queueItemDAO.Select();
-            } catch (Exception) {
-                sqliteDatabase = recreateDatabase(sqliteDatabase, databaseFilePath);
+            catch
+            {
+                try { sqliteDatabase.Close(); } catch { }
+                throw;
             }
 
             return sqliteDatabase;
@@ -76,16 +85,15 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
         /// </summary>
         public static void Open(string workingDirectory, string userName)
         {
-            // Stored before taking the lock, so these are overwritten even when the call then
-            // throws because the store is already open.
-            workingDirectoryDB = workingDirectory;
-            userNameDB = userName;
-
             Monitor.Enter(publicLock);
             try
             {
                 if (!isOpen)
                 {
+                    // Stored under the lock, and only when the store is not already open.
+                    workingDirectoryDB = workingDirectory;
+                    userNameDB = userName;
+
                     if (Directory.Exists(workingDirectory))
                     {
                         try
@@ -100,6 +108,10 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
                         catch (PelridorSQLiteException exc)
                         {
                             nlogger.ErrorException("BriefcaseDatabase.Open", exc);
+                            if (isRepairing)
+                            {
+                                throw;
+                            }
 
                             // repairDatabase calls Open again on this same thread; this works only
                             // because the lock is reentrant.
@@ -610,7 +622,15 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
             // deleting it.
             FileUtil.WaitFileWriteUnlock(databaseFilePath, 300000);
             File.Delete(databaseFilePath);
-            Open(workingDirectoryDB, userNameDB);
+            isRepairing = true;
+            try
+            {
+                Open(workingDirectoryDB, userNameDB);
+            }
+            finally
+            {
+                isRepairing = false;
+            }
         }
 
         /// <summary>
