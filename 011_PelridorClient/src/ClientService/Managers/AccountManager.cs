@@ -134,8 +134,8 @@ namespace Pelridor.Client.ClientService.Managers
                     LoginResult result = LoginResult.Success;
 
                     // The medium timeout applies only to this login; the finally near the end of
-                    // the inner try restores the default, but the empty-credentials return and the
-                    // first failure paths leave before that try and keep the medium value.
+                    // the inner try restores the default, and the empty-credentials return and the
+                    // first failure paths restore it themselves before leaving.
                     RemoteRepository.ResponseTimeout = int.Parse(System.Configuration.ConfigurationManager.AppSettings["RepositoryResponseTimeoutMedium"]);
 
                     // Empty user name or hash is rejected without contacting the server; the user
@@ -146,6 +146,7 @@ namespace Pelridor.Client.ClientService.Managers
 
                         lastUserLogFail = userName;
 
+                        RemoteRepository.ResponseTimeout = RemoteRepository.DefaultResponseTimeout;
                         return result;
                     }
 
@@ -196,10 +197,11 @@ namespace Pelridor.Client.ClientService.Managers
                             }
                         }
 
-						// Results not listed here leave result as Success, so login continues with
-						// whatever session the call returned.
+						// Results not listed here count as LoginResult.Error, so login stops
+						// without touching the current session.
 						if (aResult != AuthenticationResult.Success)
 						{
+                            result = LoginResult.Error;
                             if (aResult == AuthenticationResult.UsernameOrPasswordIncorrect)
 							{
 								result = LoginResult.InvalidUserNameOrPassword;
@@ -227,7 +229,7 @@ namespace Pelridor.Client.ClientService.Managers
 							// A failure is written to the user log only when the user name differs
 							// from the previous failure, so repeated automatic retries for one
 							// user log once.
-							if (!lastUserLogFail.Equals(userName, StringComparison.OrdinalIgnoreCase))
+							if (!string.Equals(lastUserLogFail, userName, StringComparison.OrdinalIgnoreCase))
 							{
 								try
 								{
@@ -241,11 +243,13 @@ namespace Pelridor.Client.ClientService.Managers
 
 							lastUserLogFail = userName;
 
+							RemoteRepository.ResponseTimeout = RemoteRepository.DefaultResponseTimeout;
 							return result;
 						}
 					}
 					catch (Exception e)
 					{
+						RemoteRepository.ResponseTimeout = RemoteRepository.DefaultResponseTimeout;
 						// Errors are logged only while fewer than three HTTP errors happened in a
 						// row, to keep an unreachable server from flooding the log.
 						if (Pelridor.Client.Net.HTTP.Client.HttpClientStatistics.ErrorsInARow < 3)
@@ -618,6 +622,7 @@ namespace Pelridor.Client.ClientService.Managers
 			Cache.Value.Close();
 			Cache.Value = null;
 
+			string lastUserName = CredentialsManager.Instance.Username;
 			CredentialsManager.Instance.Username = null;
 			CredentialsManager.Instance.PaswordHash = null;
 
@@ -627,8 +632,8 @@ namespace Pelridor.Client.ClientService.Managers
 
 			try
 			{
-				// The user name was cleared above, so this entry is formatted with a null name.
-				MiniLogger.Instance.UserLog(LogEntryType.Info, String.Format(Pelridor.Properties.GlobalResources.USER_LOGOUT_FORMAT, CredentialsManager.Instance.Username, BrandParameters.ProductName), "", "");
+				// The user name is the one held before the credentials were cleared above.
+				MiniLogger.Instance.UserLog(LogEntryType.Info, String.Format(Pelridor.Properties.GlobalResources.USER_LOGOUT_FORMAT, lastUserName, BrandParameters.ProductName), "", "");
 			}
 			catch (Exception e)
 			{
@@ -645,7 +650,7 @@ namespace Pelridor.Client.ClientService.Managers
 
 		/// <summary>
 		/// After the server accepts the new password the local hash is updated and a fresh
-		/// automatic login is made; the result reflects that login, not the change itself.
+		/// login with the account's auto login setting is made; the result reflects that login, not the change itself.
 		/// </summary>
 		public bool ChangePassword(string newPassword)
 		{
@@ -666,7 +671,7 @@ namespace Pelridor.Client.ClientService.Managers
 
 			SettingsManager.Instance.SetLocalAccountPasswordHash(passwordHash);
 
-            if (Authorization(account.UserName, passwordHash, true, false) == LoginResult.Success)
+            if (Authorization(account.UserName, passwordHash, account.AutoLogin, false) == LoginResult.Success)
 			{
 				return true;
 			}
