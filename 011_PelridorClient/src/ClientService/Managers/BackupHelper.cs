@@ -292,6 +292,7 @@ namespace Pelridor.Client.ClientService.Managers
 			bool isValid = false;
 			do
 			{
+				sourceLength = 0;
 				var uploadBlocksInfo = BackgroundWorkManager.CreateDataBlocks(uploadVersionsInfo);
 
 				var dataBlocks = new List<DataBlock>();
@@ -910,12 +911,12 @@ namespace Pelridor.Client.ClientService.Managers
 				BackgroundWriter backgroundWriter;
 				var deltaDestinationInfo = new DeltaDestinationInfo();
 				long totalReceivedSize = 0;
-				// Progress spans the base and all deltas together. Each delta size is cast to int
-				// when it is added to the total.
+				// Progress spans the base and all deltas together. Each delta size is added to the
+				// total in full.
 				long totalDataSize = restoreInfo.DataSize;
 				foreach (var deltaSize in restoreInfo.DeltaDataSizes)
 				{
-					var deltaLength = (int)deltaSize;
+					var deltaLength = deltaSize;
 					totalDataSize += deltaLength;
 				}
 				using (backgroundWriter = new BackgroundWriter(fileWriter, backgroundWriterBufferSize, UserSettingsThreadPriority))
