@@ -1912,7 +1912,10 @@ namespace Pelridor.Client.ClientService.Managers
                     }
                 }
 
-                nlogger.Info(String.Format("Backup:CoreUsing:{0}", settings.CoreUsing));
+                if (settings != null)
+                {
+                    nlogger.Info(String.Format("Backup:CoreUsing:{0}", settings.CoreUsing));
+                }
 
                 LocalAccount localAccount = SettingsManager.Instance.GetLocalAccount();
                 try
@@ -1991,7 +1994,7 @@ namespace Pelridor.Client.ClientService.Managers
                         // was 25600 per thread and becomes 102400 here.
                         if (fileToBackupIndex == this.backupJob.FilesToBackup.Length - 1)
                         {
-                            if (settings.UploadLimit != null)
+                            if (settings != null && settings.UploadLimit != null)
                             {
                                 Net.Storage.RemoteStorage.UploadLimit = (settings.UploadLimit.Value * 1024);
                             }
@@ -2416,27 +2419,28 @@ namespace Pelridor.Client.ClientService.Managers
                 {
                     Net.Repository.FileVersionChange[] fileVersionChanges;
                     DateTime lastFileChange;
+                    Pelridor.Common.Cryptography.EncryptionKey encryptionKey;
 
                     switch (briefcaseSettings.EncryptionMethod)
                     {
                         case Pelridor.Common.Cryptography.EncryptionMethod.Shared:
                             {
-                                Pelridor.Common.Cryptography.EncryptionKey encryptionKey = CurrentSession.Value.GetSharedEncryptionKey();
+                                encryptionKey = CurrentSession.Value.GetSharedEncryptionKey();
                                 break;
                             }
                         case Pelridor.Common.Cryptography.EncryptionMethod.Custom:
                             {
-                                Pelridor.Common.Cryptography.EncryptionKey encryptionKey = new Pelridor.Common.Cryptography.CustomEncryptionKey(localAccount.EncryptionKey);
+                                encryptionKey = new Pelridor.Common.Cryptography.CustomEncryptionKey(localAccount.EncryptionKey);
                                 break;
                             }
                         case Pelridor.Common.Cryptography.EncryptionMethod.Empty:
                             {
-                                Pelridor.Common.Cryptography.EncryptionKey encryptionKey = new Pelridor.Common.Cryptography.EmptyEncryptionKey();
+                                encryptionKey = new Pelridor.Common.Cryptography.EmptyEncryptionKey();
                                 break;
                             }
                         default:
                             {
-                                Pelridor.Common.Cryptography.EncryptionKey encryptionKey = CurrentSession.Value.GetDefaultEncryptionKey();
+                                encryptionKey = CurrentSession.Value.GetDefaultEncryptionKey();
                                 break;
                             }
                     }
@@ -2699,11 +2703,11 @@ namespace Pelridor.Client.ClientService.Managers
                                                     {
                                                         if (fileVersionChange.VersionInfo.IsPartial)
                                                         {
-                                                            BackupHelper.DownloadPartial(sourceStream, fileVersionChange.VersionInfo, CurrentSession.Value.GetSharedEncryptionKey(), DownloadCallBack);
+                                                            BackupHelper.DownloadPartial(sourceStream, fileVersionChange.VersionInfo, encryptionKey, DownloadCallBack);
                                                         }
                                                         else
                                                         {
-                                                            BackupHelper.DownloadRegular(sourceStream, fileVersionChange.VersionInfo, CurrentSession.Value.GetSharedEncryptionKey(), DownloadCallBack);
+                                                            BackupHelper.DownloadRegular(sourceStream, fileVersionChange.VersionInfo, encryptionKey, DownloadCallBack);
                                                         }
                                                     }
 
@@ -2807,6 +2811,7 @@ namespace Pelridor.Client.ClientService.Managers
             catch (System.Exception err)
             {
                 nlogger.ErrorException("Backup catch", err);
+                throw;
             }
             finally
             {
@@ -2949,7 +2954,7 @@ namespace Pelridor.Client.ClientService.Managers
             {
                 dir = System.IO.Path.GetDirectoryName(path);
 
-                if (path == briefcasePath)
+                if (dir == briefcasePath)
                 {
                     return;
                 }
@@ -3193,6 +3198,10 @@ namespace Pelridor.Client.ClientService.Managers
 
                                 byte[] data = new byte[COPY_BUFFER_SIZE];
                                 int copyTmp = sourceStream.Read(data, 0, COPY_BUFFER_SIZE_TMP);
+                                if (copyTmp == 0 && COPY_BUFFER_SIZE_TMP > 0)
+                                {
+                                    throw new System.IO.EndOfStreamException();
+                                }
                                 targetStream.Write(data, 0, copyTmp);
 
                                 fileLengthTmp += copyTmp;
