@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Threading;
 using Pelridor.Client.ClientService.BriefcaseDB;
+using Pelridor.Client.ClientService.Managers;
 using Pelridor.Client.Common.Entities;
 using Xunit;
 
@@ -45,6 +47,41 @@ namespace Pelridor.Tests.ClientService
             finally
             {
                 BriefcaseDatabase.Close();
+                Directory.Delete(directory, true);
+            }
+        }
+
+        [Fact]
+        public void FirstRunQueuesExistingFilesAsSuspendedWhileSynchronizationIsOff()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "briefcase-" + Guid.NewGuid().ToString("N"));
+            string briefcase = Path.Combine(directory, "briefcase");
+            Directory.CreateDirectory(briefcase);
+            File.WriteAllText(Path.Combine(briefcase, "a.txt"), "a");
+            try
+            {
+                // The worker's priority is read from the settings, which the service loads first.
+                SettingsManager.Instance.FilePath = Path.Combine(directory, "settings.dat");
+                BriefcaseManager.Instance.Start(directory, "user", briefcase, false, true);
+                try
+                {
+                    QueueItem[] queue = BriefcaseDatabase.GetQueue();
+                    for (int i = 0; i < 100 && queue.Length == 0; i++)
+                    {
+                        Thread.Sleep(100);
+                        queue = BriefcaseDatabase.GetQueue();
+                    }
+
+                    QueueItem item = Assert.Single(queue);
+                    Assert.Equal(QueueItemStatus.Suspended, item.Status);
+                }
+                finally
+                {
+                    BriefcaseManager.Instance.Stop();
+                }
+            }
+            finally
+            {
                 Directory.Delete(directory, true);
             }
         }

@@ -172,7 +172,8 @@ namespace Pelridor.Client.ClientService.Managers
                                 if (this.isFirstRun)
                                 {
                                     BriefcaseDatabase.InsertToQueue(new QueueItem(file,
-                                        DateTime.Now, QueueItemOperationType.Create, QueueItemStatus.ToSynchronize));
+                                        DateTime.Now, QueueItemOperationType.Create, this.isSynchronizationEnabled ?
+                                        QueueItemStatus.ToSynchronize : QueueItemStatus.Suspended));
                                 }
                             }
                         }
@@ -570,6 +571,9 @@ namespace Pelridor.Client.ClientService.Managers
                     // stan zmiany...
                     Dictionary<string, QueueItemEntity> queueItems = new Dictionary<string, QueueItemEntity>();
 
+                    Thread.MemoryBarrier();
+                    bool isBatchSynchronizationEnabled = this.isSynchronizationEnabled;
+
                     foreach (KeyValuePair<string, ChangeType> changeEntry in changeMap)
                     {
                         string file = changeEntry.Key;
@@ -591,7 +595,7 @@ namespace Pelridor.Client.ClientService.Managers
                             
                         // New items take the current enabled state, matching the status
                         // UpdateQueue gives to existing items.
-                        if (this.isSynchronizationEnabled)
+                        if (isBatchSynchronizationEnabled)
                         {
                             queueItemStatus = QueueItemStatus.ToSynchronize;
                         }
@@ -620,6 +624,17 @@ namespace Pelridor.Client.ClientService.Managers
                         queueItems.Values.CopyTo(queueEntities, 0);
                         
                         BriefcaseDatabase.InsertToQueue(queueEntities);
+
+                        // If the enabled state changed while the batch was built, the queue is
+                        // brought to the current state so the new items match it.
+                        Thread.MemoryBarrier();
+                        bool isCurrentSynchronizationEnabled = this.isSynchronizationEnabled;
+
+                        if (isCurrentSynchronizationEnabled != isBatchSynchronizationEnabled)
+                        {
+                            BriefcaseDatabase.UpdateQueue(isCurrentSynchronizationEnabled ?
+                                QueueItemStatus.ToSynchronize : QueueItemStatus.Suspended);
+                        }
                     }
                     finally
                     {
@@ -684,7 +699,18 @@ namespace Pelridor.Client.ClientService.Managers
                 // The database is opened before the worker starts because the worker writes to the
                 // queue.
                 BriefcaseDatabase.Open(databaseWorkingDirectory, userName);
-                this.fileSystemWatcher.Path = briefcaseDirectory;
+                try
+                {
+                    this.fileSystemWatcher.Path = briefcaseDirectory;
+                }
+                catch
+                {
+                    this.fileSystemWatcher.Dispose();
+                    this.worker.Close();
+                    this.fileWatcherEvent.Close();
+                    BriefcaseDatabase.Close();
+                    throw;
+                }
                 this.fileSystemWatcher.IncludeSubdirectories = true;
                 // A larger buffer lowers the chance of overflow when many files change at once; on
                 // overflow the watcher drops events.
@@ -828,6 +854,7 @@ namespace Pelridor.Client.ClientService.Managers
                 }
 
                 this.worker.Close();
+                this.fileWatcherEvent.Close();
                 this.briefcaseTree = null;
                 this.worker = null;
                 this.fileWatcherEvent = null;
