@@ -20,6 +20,8 @@ namespace Pelridor.Client.ClientService.Managers
 
         private object stateLock = new object();
 
+        private object initLock = new object();
+
         private Pelridor.Client.ClientService.Managers.Tools.Exchange.ExchangeVirtual exchange;
         private Pelridor.Client.ClientService.Managers.Tools.Exchange.ExchangeVirtual.State state;
 
@@ -357,37 +359,50 @@ namespace Pelridor.Client.ClientService.Managers
         /// </summary>
         private void initExchange()
         {
+            lock (initLock)
+            {
             if (exchange != null)
             {
                 return;
             }
+
+            Pelridor.Client.ClientService.Managers.Tools.Exchange.ExchangeVirtual candidate;
             
             try
             {
-                exchange = new Exchange2013();
+                candidate = new Exchange2013();
                 // A handler is attached to each probed instance, including ones that are
                 // discarded.
-                exchange.Event += SetState;
-                if (exchange.Version != null)
+                candidate.Event += SetState;
+                if (candidate.Version != null)
+                {
+                    exchange = candidate;
                     return;
+                }
             }
             catch (Exception) { }
 
             try
             {
-                exchange = new Exchange2010();
-                exchange.Event += SetState;
-                if (exchange.Version != null)
+                candidate = new Exchange2010();
+                candidate.Event += SetState;
+                if (candidate.Version != null)
+                {
+                    exchange = candidate;
                     return;
+                }
             }
             catch (Exception) { }
 
             try
             {
-                exchange = new Exchange2007();
-                exchange.Event += SetState;
-                if (exchange.Version != null)
+                candidate = new Exchange2007();
+                candidate.Event += SetState;
+                if (candidate.Version != null)
+                {
+                    exchange = candidate;
                     return;
+                }
                 else
                     throw new Exception("No Exchange server installed");
             }
@@ -396,6 +411,7 @@ namespace Pelridor.Client.ClientService.Managers
                // Any failure of the 2007 probe is reported with the same message as having no
                // server installed.
                throw new Exception("No Exchange server installed");
+            }
             }
         }
     }
