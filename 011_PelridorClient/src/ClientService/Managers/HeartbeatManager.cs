@@ -113,6 +113,7 @@ namespace Pelridor.Client.ClientService.Managers
                     {
                         using (Socket socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
                         {
+                            socket.EnableBroadcast = true;
                             IPEndPoint ipep;
                             string msg;
                             byte[] msgBytes;
