@@ -39,7 +39,14 @@ namespace Pelridor.Client.ClientService.Managers
                 foreach (KeyValuePair<BackupTask, ThreadWorker> worker in workers)
                 {
                     worker.Value.KillThread();
+                    worker.Value.Close();
+
+                    if (worker.Value.ExecutionException != null && executionException == null)
+                    {
+                        executionException = worker.Value.ExecutionException;
+                    }
                 }
+                workers.Clear();
             }
         }
 
