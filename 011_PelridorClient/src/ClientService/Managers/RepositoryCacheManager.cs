@@ -163,7 +163,8 @@ namespace Pelridor.Client.ClientService.Managers
 
 						if (userSettings.UserSettings != null && userSettings.UserSettings.BriefcaseOn && userSettings.UserSettings.BriefcaseHost != null)
 						{
-							if (Cache.Value.GetLocalVersionsTimestampUTC(userSettings.UserSettings.BriefcaseHost) < Cache.Value.RemoteVersionsTimestampUTC)
+							DateTime? briefcaseVersionsTimestamp = Cache.Value.GetLocalVersionsTimestampUTC(userSettings.UserSettings.BriefcaseHost);
+							if (!briefcaseVersionsTimestamp.HasValue || briefcaseVersionsTimestamp.Value < Cache.Value.RemoteVersionsTimestampUTC)
 							{
 								Cache.Value.UpdateVersions(userSettings.UserSettings.BriefcaseHost, CurrentSession.Value);
 							}
