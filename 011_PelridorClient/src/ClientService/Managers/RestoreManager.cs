@@ -60,6 +60,7 @@ namespace Pelridor.Client.ClientService.Managers
 
         private object fileCountLock;
         private int fileCount;
+        private int loginCounter = -1;
 
         public RestoreManager()
         {
@@ -209,7 +210,10 @@ namespace Pelridor.Client.ClientService.Managers
                             restoreJob.State = RestoreState.Error;
                         }
                     }
-                    restoreJob.State = RestoreState.NotRunning;
+                    if (restoreJob.State != RestoreState.Error)
+                    {
+                        restoreJob.State = RestoreState.NotRunning;
+                    }
                 }
                 restoreJob.FileProgress = 0;
 
@@ -641,7 +645,7 @@ namespace Pelridor.Client.ClientService.Managers
                                     string tmpPath;
                                     string tmpdir = path.Substring(0, path.LastIndexOf(Path.DirectorySeparatorChar));
                                     string tmpName = Path.GetFileName(path);
-                                    tmpName = tmpName.Substring(0, tmpName.LastIndexOf('.'));
+                                    tmpName = Path.GetFileNameWithoutExtension(tmpName);
 
                                     string tmpExtendtion = Path.GetExtension(path);
                                     int index = 1;
@@ -676,8 +680,11 @@ namespace Pelridor.Client.ClientService.Managers
                     }
 
                     restoreJob.FileProgress = 100;
-                    restoreJob.SendFilesSize += resultFileSize;
-                    restoreJob.SendFilesCount++;
+                    lock (fileCountLock)
+                    {
+                        restoreJob.SendFilesSize += resultFileSize;
+                        restoreJob.SendFilesCount++;
+                    }
 
                     try
                     {
@@ -710,16 +717,22 @@ namespace Pelridor.Client.ClientService.Managers
                     long hr = System.Runtime.InteropServices.Marshal.GetHRForException(ex) & 0xFFFF;
                     if (hr == 0x27 || hr == 0x70)
                     {
-                        fileExceptions.Add(ex);
+                        lock (fileExceptions)
+                        {
+                            fileExceptions.Add(ex);
 
-                        restoreJob.FileError = fileExceptions.ToArray();
+                            restoreJob.FileError = fileExceptions.ToArray();
+                        }
 
                         throw ex;
                     }
                     else
                     {
                         ex.Source = path; // Get the file path
-                        fileExceptions.Add(ex);
+                        lock (fileExceptions)
+                        {
+                            fileExceptions.Add(ex);
+                        }
                         nlogger.ErrorException("restoreSingle.IOException:" + path, ex);
                     }
                 }
@@ -735,7 +748,10 @@ namespace Pelridor.Client.ClientService.Managers
                     }
 
                     ex.Source = path; // Get the file path
-                    fileExceptions.Add(ex);
+                    lock (fileExceptions)
+                    {
+                        fileExceptions.Add(ex);
+                    }
                     nlogger.ErrorException("restoreSingle.Exception ex:" + path, ex);
                 }
             }
@@ -912,7 +928,6 @@ namespace Pelridor.Client.ClientService.Managers
             restoreJob.FileProgress = progress;
             restoreJob.Progress = (fileCount * 100) / restoreJob.Files.Length;
             int TotalSeconds, PlusSeconds;
-            int loginCounter = 0;
             restoreJob.FilesProgress[path] = progress;
             if (restoreJob.State == RestoreState.Downloading)
             {
@@ -933,7 +948,7 @@ namespace Pelridor.Client.ClientService.Managers
             // Calculate total seconds
             TotalSeconds = Convert.ToInt32(downloadDuration - PlusSeconds);
 
-            if (0 < TotalSeconds)
+            if (0 >= TotalSeconds)
             {
                 restoreJob.TransferSpeed = 0;
             }
@@ -944,10 +959,10 @@ namespace Pelridor.Client.ClientService.Managers
 
             if (restoreJob.Progress % 10 == 0)
             {
-                if (loginCounter != (restoreJob.Progress % 10))
+                if (loginCounter != restoreJob.Progress)
                 {
                     nlogger.Info(String.Format("Restore end file:{0}, data:{1}, speed:{2}", restoreJob.SendFilesCount, restoreJob.SendFilesSize, speed));
-                    loginCounter = (restoreJob.Progress % 10);
+                    loginCounter = restoreJob.Progress;
                 }
             }
 
