@@ -66,5 +66,25 @@ namespace Pelridor.Tests.ClientService
 
             Assert.Equal(now, SchedulerManager.Instance.GetBackupSetStartTime(backupSet, now.AddDays(-8), now));
         }
+
+        [Fact]
+        public void MonthlyScheduleFindsAFirstMondayFiveWeeksAhead()
+        {
+            BackupSet backupSet = new BackupSet
+            {
+                Schedule = new Schedule
+                {
+                    TaskRepeat = TaskRepeat.everyMonth,
+                    EveryMonthWeek = 0,
+                    EveryMonthDay = DayOfWeek.Monday,
+                    EveryMonthTime = new DateTime(2000, 1, 1, 9, 0, 0)
+                }
+            };
+            // Monday 1 June 2026, after its run; the next first Monday, 6 July, is 35 days on.
+            DateTime now = new DateTime(2026, 6, 1, 10, 0, 0);
+            DateTime? next = SchedulerManager.Instance.GetBackupSetStartTime(backupSet, new DateTime(2026, 6, 1, 9, 5, 0), now);
+
+            Assert.Equal(new DateTime(2026, 7, 6, 9, 0, 0), next);
+        }
     }
 }

@@ -74,9 +74,9 @@ namespace Pelridor.Client.ClientService.Managers
 
                 case TaskRepeat.everyMonth:
                     {
-                        // Thirty-one days is the longest gap between monthly runs, so the search
-                        // window always covers at least one candidate.
-                        return GetNextStartTime(backupSet.Schedule, lastRun, 31, Monthly_DayStartTimeMap, now);
+                        // Thirty-five days (five weeks) is the longest gap between monthly runs, so
+                        // the search window always covers at least one candidate.
+                        return GetNextStartTime(backupSet.Schedule, lastRun, 35, Monthly_DayStartTimeMap, now);
                     }
 
                 case TaskRepeat.cyclic:
@@ -116,9 +116,9 @@ namespace Pelridor.Client.ClientService.Managers
                         RetentionType = (int)backupSet.RetentionType
                     });
 
-                    // Passing null as lastRun skips the missed-run checks, so the reported time is
-                    // the next scheduled slot or retry time.
-                    DateTime? nextRun = Instance.GetBackupSetStartTime(backupSet, null, null);
+                    // Passing the last run applies the missed-run, one-off and retry checks, so the
+                    // reported time is the next scheduled slot or retry time.
+                    DateTime? nextRun = Instance.GetBackupSetStartTime(backupSet, backupSet.LastRun, null);
                     scheduledTasks.Add(new ScheduledTask(backupSet.Name, nextRun));
                 }
             }
