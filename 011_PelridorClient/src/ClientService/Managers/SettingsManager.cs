@@ -28,6 +28,7 @@ namespace Pelridor.Client.ClientService.Managers
 		private static bool isCreated = false;
 		private static Logger nlogger = LogManager.GetCurrentClassLogger();
 		private static object settingsFileLock = new object();
+		private static object backupSetsLock = new object();
 
 		LocalAccounts model;
 		string filePath;
@@ -200,7 +201,7 @@ namespace Pelridor.Client.ClientService.Managers
 
 		public void AddBackupSet(BackupSet backupSet)
 		{
-			ThreadPool.QueueUserWorkItem(new WaitCallback(addBackupSet), backupSet);
+			ThreadPool.QueueUserWorkItem(delegate(object state) { lock (backupSetsLock) addBackupSet(state); }, backupSet);
 		}
 
 		void addBackupSet(object backupSetObj)
@@ -241,7 +242,7 @@ namespace Pelridor.Client.ClientService.Managers
 
 		public void RemoveBackupSet(Guid backupSetId)
 		{
-			ThreadPool.QueueUserWorkItem(new WaitCallback(removeBackupSet), backupSetId);
+			ThreadPool.QueueUserWorkItem(delegate(object state) { lock (backupSetsLock) removeBackupSet(state); }, backupSetId);
 		}
 
 		void removeBackupSet(object backupSetIdObj)
@@ -269,13 +270,13 @@ namespace Pelridor.Client.ClientService.Managers
 				Save(true);
 			}
 			else
-				throw new Exception("BackupSet not exist in current local account!");
+				nlogger.Error("BackupSet not exist in current local account!");
 		}
 
 		public DateTime? UpdateBackupSet(BackupSet backupSet, bool copy)
 		{
 			backupSet.NextPlannedRun = SchedulerManager.Instance.GetBackupSetStartTime(backupSet);
-			ThreadPool.QueueUserWorkItem(new WaitCallback(updateBackupSet), new object[] { backupSet, copy });
+			ThreadPool.QueueUserWorkItem(delegate(object state) { lock (backupSetsLock) updateBackupSet(state); }, new object[] { backupSet, copy });
 			
 			return backupSet.NextPlannedRun;
 		}
@@ -325,7 +326,7 @@ namespace Pelridor.Client.ClientService.Managers
 				}
 			}
 
-			throw new Exception("BackupSet not exist in current local account!");
+			nlogger.Error("BackupSet not exist in current local account!");
 		}
 
 		public BackupSet GetBackupSet(Guid backupSetId)
@@ -652,6 +653,7 @@ namespace Pelridor.Client.ClientService.Managers
 			catch (Exception exc)
 			{
 				nlogger.ErrorException(exc.Message, exc);
+				return;
 			}
 
 			model.MustSendSetings = false;
