@@ -227,6 +227,9 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
                                     {
                                         InvokeObject mS = this.InvokeScriptS("Get-MailboxStatistics -Identity '" + EscapeQuotes(tmpMB.Guid) + "'");
 
+                                        if (this.error != null)
+                                            throw new Exception("Reading MB statistics '" + tmpMB.Name + "' on DB '" + tmpDB.Name + "' on S '" + ret.Server.Name + "': " + this.error);
+
                                         // A mailbox that has never been logged on to returns no
                                         // statistics, so "not active" means nothing was returned.
                                         tmpMB.State = mS == null ? "not active" : "active";
@@ -340,6 +343,10 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
                             tmpDBRet = this.InvokeScriptS("New-MailboxDatabase -Name '" + EscapeQuotes(iDB.Name) + "' -StorageGroup '" + EscapeQuotes(iDB.StorageGroup) + "'");
                             if (tmpDBRet == null)
                                 throw new Exception("Can not create DB '" + sG_DB + "'");
+
+                            tmpDBRet = this.InvokeScriptS("Get-MailboxDatabase -Identity '" + EscapeQuotes(sG_DB) + "' -Status:$true | Select Name, Mounted");
+                            if (tmpDBRet == null)
+                                throw new Exception("Can not create DB '" + sG_DB + "'");
                         }
 
                         object mounted = tmpDBRet.Get("Mounted");
@@ -443,7 +450,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
                                         tmpState.msg = "Creating mailbox...";
                                         this.RunStateEvent(tmpState);
 
-                                        tmpMB = this.InvokeScriptS(@"[System.Security.SecureString]$spass = New-Object System.Security.SecureString;foreach( $c in 'Pass123'.ToCharArray() ) {$spass.AppendChar($c)};New-Mailbox -Database '" + EscapeQuotes(sG_DB) + @"' -Name '" + EscapeQuotes(iMB.Name) + "' -UserPrincipalName '" + EscapeQuotes(iMB.UserPrincipalName) + "' -Password $spass");
+                                        tmpMB = this.InvokeScriptS(@"[System.Security.SecureString]$spass = New-Object System.Security.SecureString;foreach( $c in '" + Guid.NewGuid().ToString() + @"'.ToCharArray() ) {$spass.AppendChar($c)};New-Mailbox -Database '" + EscapeQuotes(sG_DB) + @"' -Name '" + EscapeQuotes(iMB.Name) + "' -UserPrincipalName '" + EscapeQuotes(iMB.UserPrincipalName) + "' -Password $spass");
 
                                         if (tmpMB == null)
                                             throw new Exception("Can not create MB '" + iMB.Name + @"' on DB '" + sG_DBName + @"'");
@@ -563,7 +570,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
                         if (tmpRestoreFolder != null)
                         {
                             string tmpPathToEDB = tmpRestoreFolder + iDB.EdbFilePath.Substring(2);
-                            string fldEDBLog = tmpPathToEDB + "_rlogs_" + rand;
+                            string fldEDBLog = tmpPathToEDB + "_rlogs" + rand;
 
                             if (Directory.Exists(fldEDBLog))
                             {
