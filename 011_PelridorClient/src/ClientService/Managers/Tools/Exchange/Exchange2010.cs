@@ -319,6 +319,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
 
                         // A mailbox that returns no statistics is marked "not active".
                         InvokeObject receiveMBS = InvokeScriptS("Get-MailboxStatistics -Identity '" + Quote(mb.Guid) + "'");
+                        if (error != null) throw new Exception("Reading MB statistics '" + mb.Name + "' on DB '" + db.Name + "' on S '" + config.Server.Name + "': " + error);
                         mb.State = (receiveMBS == null ? "not active" : "active");
                     }
                 }
@@ -426,6 +427,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
                                 if (error != null)
                                     throw new Exception("Dismounting RDB '" + mountedDB + "' from S '" + config.Server.Name + "': " + error);
                             }
+                            else mountedDB = null;
                          }  
 
                         statistic.msg = "Searching for recovery database...";
@@ -559,7 +561,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
 
                                     statistic.msg = "Enabling mailbox...";
                                     RunStateEvent(statistic);
-                                    receiveMB = InvokeScriptS("Enable-Mailbox -Database '" + Quote(dataBase.Name) + "' -Name '" + Quote(mailbox.Name) + "'");
+                                    receiveMB = InvokeScriptS("Enable-Mailbox -Identity '" + Quote(mailbox.Name) + "' -Database '" + Quote(dataBase.Name) + "'");
                                     if (error != null)
                                         throw new Exception("Can not enable MB '" + mailbox.Name + "' on DB '" + dataBase.Name + "' on S '" + config.Server.Name + "': " + error);
                                     if (receiveMB == null)
@@ -598,7 +600,8 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
                                 throw new Exception("Restoring MB '" + mailbox.Name + "' to DB '" + dataBase.Name + "' on S '" + config.Server.Name + "': " + error);
 
                             string lastStatus = "";
-                            // Polls once a second until the request reports completed or failed. A
+                            // Polls once a second until the request reports completed, completed
+                            // with warning, failed, suspended or auto-suspended. A
                             // progress event is raised only when the status changes. There is no
                             // time limit.
                             while(true){
@@ -608,10 +611,10 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
                                     RunStateEvent(statistic);
                                 }
                                 lastStatus = status;
-                                if(status.Equals("completed") || status.Equals("failed")) break;
+                                if(status.Equals("completed") || status.Equals("failed") || status.Equals("completedwithwarning") || status.Equals("suspended") || status.Equals("autosuspended")) break;
                                 System.Threading.Thread.Sleep(1000);
                             }
-                            // The request is removed whether it completed or failed.
+                            // The request is removed whether it completed, failed or was suspended.
                             InvokeScript("Remove-MailboxRestoreRequest -Identity '" + request.Get("RequestGuid") + "' -Confirm:$false");
                         }
                     }
