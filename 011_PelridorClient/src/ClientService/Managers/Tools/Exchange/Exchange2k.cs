@@ -254,6 +254,24 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
 			catch (Exception e)
 			{
 				error = e.Message;
+				if (shell != null)
+				{
+					try
+					{
+						shell.Dispose();
+					}
+					catch (Exception) { }
+					shell = null;
+				}
+				if (space != null)
+				{
+					try
+					{
+						space.Dispose();
+					}
+					catch (Exception) { }
+					space = null;
+				}
 				throw new Exception("Opening session: " + error);
 			}
 		}
@@ -399,7 +417,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
 			{
 				return true;
 			}
-			if(!DeleteFile(newPath))
+			if(!File.Exists(oldPath) || !DeleteFile(newPath))
 			{
 				return false;
 			}
@@ -610,8 +628,13 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
 						// Without a prefix, the first three characters of the file name are taken.
 						// The scan stops at the first "E*.log" file; if none is found, the last
 						// file examined sets the prefix.
-						logFilePrefix = file.Substring(file.LastIndexOf('\\') + 1, 3);
-						if (logFilePrefix[0].Equals('E') && file.Substring(file.LastIndexOf('.'), 4).Equals(".log"))
+						string fileName = Path.GetFileName(file);
+						if (fileName.Length < 3)
+						{
+							continue;
+						}
+						logFilePrefix = fileName.Substring(0, 3);
+						if (logFilePrefix[0].Equals('E') && Path.GetExtension(file).StartsWith(".log", StringComparison.Ordinal))
 						{
 							break;
 						}
