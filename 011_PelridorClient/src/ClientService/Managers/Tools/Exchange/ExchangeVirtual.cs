@@ -135,17 +135,19 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
 		}
 
 		/// <summary>
-		/// Returns false and a null config on any error. If deserialization throws, the reader is
-		/// not closed.
+		/// Returns false and a null config on any error. The reader is closed even if
+		/// deserialization throws.
 		/// </summary>
 		public virtual bool ReadXmlFile(String path, out Common.Entities.ExchangeConfig config)
 		{
 			try
 			{
 				XmlSerializer serializer = new XmlSerializer(typeof(Common.Entities.ExchangeConfig));
-				TextReader reader = new StreamReader(path);
-				config = (Common.Entities.ExchangeConfig)serializer.Deserialize(reader);
-				reader.Close();
+				using (TextReader reader = new StreamReader(path))
+				{
+					config = (Common.Entities.ExchangeConfig)serializer.Deserialize(reader);
+					reader.Close();
+				}
 			}
 			catch (Exception ex)
 			{
@@ -162,9 +164,11 @@ namespace Pelridor.Client.ClientService.Managers.Tools.Exchange
 			try
 			{
 				XmlSerializer serializer = new XmlSerializer(typeof(Common.Entities.ExchangeConfig));
-				TextWriter writer = new StreamWriter(path);
-				serializer.Serialize(writer, config);
-				writer.Close();
+				using (TextWriter writer = new StreamWriter(path))
+				{
+					serializer.Serialize(writer, config);
+					writer.Close();
+				}
 			}
 			catch (Exception ex)
 			{
