@@ -202,7 +202,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
                     case FtpFileSystemObjectType.File:
                         PathItem pathItem = new PathItem(ftpListItem.FullName);
                         pathItem.Size = ftpListItem.Size;
-                        pathItem.ModifiedTime = ftpListItem.Modified;
+                        pathItem.ModifiedTime = ftpListItem.Modified.Kind == DateTimeKind.Utc ? ftpListItem.Modified.ToLocalTime() : ftpListItem.Modified;
                         pathItemList.Add(pathItem);
                         break;
                     case FtpFileSystemObjectType.Link:
