@@ -60,6 +60,7 @@ namespace Alphaleonis.Win32.Vss
         VssSnapshotProperties GetSnapshotProperties(Guid snapshotId);
         void SetBackupSucceeded(Guid instanceId, Guid writerId, VssComponentType componentType, string logicalPath, string componentName, bool succeeded);
         void BackupComplete();
+        void AbortBackup();
         void DeleteSnapshotSet(Guid snapshotSetId, bool forceDelete);
     }
 

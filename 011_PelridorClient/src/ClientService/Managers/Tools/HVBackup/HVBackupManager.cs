@@ -53,6 +53,8 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
 			{
 				// Init VSS
 				IVssBackupComponents vss = VssUtils.LoadImplementation().CreateVssBackupComponents();
+				try
+				{
 				// The VSS calls must run in this order: initialise, set backup state and context,
 				// choose the writer, gather metadata, add components, then build and take the
 				// snapshot set.
@@ -162,6 +164,20 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
                 // No component matched, so no snapshot is taken; Guid.Empty tells Release that
                 // there is no set to delete.
                 return new HVBackupManagerResources() { MachinesList = machinesList, VSS = vss, Metadata = metadata, Components = components, SnapshotSet = Guid.Empty };
+				}
+				catch
+				{
+					try
+					{
+						vss.AbortBackup();
+					}
+					catch (Exception ex)
+					{
+						nlogger.WarnException("AbortBackup", ex);
+					}
+					vss.Dispose();
+					throw;
+				}
 			}
 			else
 				return null;
@@ -198,7 +214,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
                     nlogger.Info("HVBackupManager.GetPathsItems : CreateSymbolicLink " + Path.GetDirectoryName(vmPath.Path) + @"\");
 					// Creates a directory symbolic link between the snapshot folder and
 					// linkDirectory; the PathItem below reaches the file through linkDirectory.
-					File.CreateSymbolicLink(Path.GetDirectoryName(vmPath.Path) + @"\", linkDirectory, SymbolicLinkTarget.Directory);
+					File.CreateSymbolicLink(linkDirectory, Path.GetDirectoryName(vmPath.Path) + @"\", SymbolicLinkTarget.Directory);
 					// The list is created lazily, so Release has to accept a null LinkDirectories.
 					if (resources.LinkDirectories == null)
 						resources.LinkDirectories = new List<string>();
@@ -453,8 +469,9 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
                     ProcessInfo.UseShellExecute = false;
                     ProcessInfo.RedirectStandardOutput = true;
                     ProcessInfo.CreateNoWindow = true;
-                    Process process = Process.Start(ProcessInfo);
                     string callerror = "";
+                    using (Process process = Process.Start(ProcessInfo))
+                    {
                     // Output lines are joined without separators, so the word searches run over
                     // one long string.
                     while (!process.StandardOutput.EndOfStream)
@@ -465,9 +482,11 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
                     nlogger.Warn("Get-VM" + callerror);
 
                     // A non-zero exit aborts with the command's output as the exception message.
+                    process.WaitForExit();
                     if (process.ExitCode != 0)
                     {
                         throw new Exception(callerror);
+                    }
                     }
 
                     if (callerror.IndexOf("Running", StringComparison.InvariantCultureIgnoreCase) > 0 && status.Enabled)
@@ -835,8 +854,9 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
                 ProcessInfo.UseShellExecute = false;
                 ProcessInfo.RedirectStandardOutput = true;
                 ProcessInfo.CreateNoWindow = true;
-                Process process = Process.Start(ProcessInfo);
                 string callerror = "";
+                using (Process process = Process.Start(ProcessInfo))
+                {
                 while (!process.StandardOutput.EndOfStream)
                 {
                     callerror += process.StandardOutput.ReadLine();
@@ -849,9 +869,11 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
                 
                 nlogger.Warn("Get-VMSnapshot" + callerror);
 
+                process.WaitForExit();
                 if (process.ExitCode != 0)
                 {
                     throw new Exception(callerror);
+                }
                 }
 
             }
