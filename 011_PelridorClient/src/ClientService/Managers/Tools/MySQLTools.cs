@@ -29,9 +29,11 @@ namespace Pelridor.Client.ClientService.Managers.Tools
         {
             try
             {
-                MySqlConnection mc = new MySqlConnection(connectString);
-                mc.Open();
-                return true;
+                using (MySqlConnection mc = new MySqlConnection(connectString))
+                {
+                    mc.Open();
+                    return true;
+                }
             }
             catch (Exception ex)
             {
