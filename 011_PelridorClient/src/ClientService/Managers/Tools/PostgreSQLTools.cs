@@ -30,9 +30,11 @@ namespace Pelridor.Client.ClientService.Managers.Tools
         {
             try
             {
-                PgSqlConnection pc = new PgSqlConnection(connectString);
-                pc.Open();
-                return true;
+                using (PgSqlConnection pc = new PgSqlConnection(connectString))
+                {
+                    pc.Open();
+                    return true;
+                }
             }
             catch (Exception ex)
             {
@@ -129,10 +131,12 @@ namespace Pelridor.Client.ClientService.Managers.Tools
 
                 Directory.CreateDirectory(Path.GetDirectoryName(fullPath));
 
-                StreamWriter sw = new StreamWriter(backupSet.PathItem[0].Path);
-                psd.Backup(sw);
-                psd.IncludeDrop = true;
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(backupSet.PathItem[0].Path))
+                {
+                    psd.Backup(sw);
+                    psd.IncludeDrop = true;
+                    sw.Close();
+                }
 
                 conn.Close();
             }
