@@ -57,7 +57,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
             string user = string.Empty;
             if (!string.IsNullOrEmpty(backupSet.SystemStateBackup.User))
             {
-                user = string.Format("-user:{0} -password:{1}", backupSet.SystemStateBackup.User, backupSet.SystemStateBackup.Password);
+                user = string.Format("-user:{0} -password:{1}", quoteArgument(backupSet.SystemStateBackup.User), quoteArgument(backupSet.SystemStateBackup.Password));
             }
 
             ProcessStartInfo startInfo = new ProcessStartInfo("WBADMIN");
@@ -75,6 +75,10 @@ namespace Pelridor.Client.ClientService.Managers.Tools
                 {
                     addvolumes += ",";
                 }
+                else
+                {
+                    addvolumes = "-include:";
+                }
                 addvolumes += backupSet.SystemStateBackup.SystemReservedGuid;
             }
             string allCriticalStr = string.Empty;
@@ -88,7 +92,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
                 systemStateStr = "-systemstate";
             }
 
-            string arguments = string.Format("START BACKUP -backupTarget:{0}", target);
+            string arguments = string.Format("START BACKUP -backupTarget:{0}", quoteArgument(target));
             if (!string.IsNullOrEmpty(allCriticalStr))
             {
                 arguments += string.Format(" {0}", allCriticalStr);
@@ -130,7 +134,8 @@ namespace Pelridor.Client.ClientService.Managers.Tools
             startInfo.RedirectStandardOutput = true;
             startInfo.CreateNoWindow = true;
 
-            Process process = Process.Start(startInfo);
+            using (Process process = Process.Start(startInfo))
+            {
 
             string result = "";
             job.Progress = 0;
@@ -155,6 +160,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
                 }
             }
 
+            process.WaitForExit();
             if (process.ExitCode != 0)
             {
                 throw new Exception(result);
@@ -175,6 +181,12 @@ namespace Pelridor.Client.ClientService.Managers.Tools
             backupSet.Filter = null;
 
             process.WaitForExit();
+            }
+        }
+
+        private static string quoteArgument(string value)
+        {
+            return "\"" + Regex.Replace(Regex.Replace(value ?? string.Empty, @"(\\*)""", @"$1$1\"""), @"(\\+)$", @"$1$1") + "\"";
         }
 
         public static void WBAdminStopJob()
@@ -189,7 +201,8 @@ namespace Pelridor.Client.ClientService.Managers.Tools
                 startInfo.RedirectStandardOutput = true;
                 startInfo.CreateNoWindow = true;
 
-                Process process = Process.Start(startInfo);
+                using (Process process = Process.Start(startInfo))
+                {
 
                 string result;
                 while (!process.StandardOutput.EndOfStream)
@@ -199,6 +212,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
                 }
 
                 process.WaitForExit();
+                }
             }
             catch (Exception ex)
             {
