@@ -187,8 +187,9 @@ namespace Pelridor.Client.ClientService.Managers
                     versionString = xmlFileReader.GetValueAsString(updaterVersionStringXPath);
                 }
             }
-            catch (System.Exception)
+            catch (System.Exception exception)
             {
+                nlogger.ErrorException(exception.Message, exception);
             }
             finally
             {
@@ -384,6 +385,8 @@ namespace Pelridor.Client.ClientService.Managers
 
             if (download(getApplicationPackageUrl(), packageFilePath, taskState))
             {
+                try
+                {
                 using (ZipFile zipFile = new ZipFile(packageFilePath))
                 {
                     string directoryPath = Path.Combine(Pelridor.Client.Common.DynamicLoading.Utils.GetRootDirectory(), version.ToString());
@@ -407,6 +410,11 @@ namespace Pelridor.Client.ClientService.Managers
                         }
                         Directory.Move(temppath, directoryPath);
                     }
+                }
+                }
+                catch (System.Exception exception)
+                {
+                    nlogger.ErrorException(exception.Message, exception);
                 }
             }
 
