@@ -3,10 +3,12 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using System.Threading.Tasks;
 using Pelridor.Client.ClientApplication.Controls;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.Common.Entities;
+using Pelridor.Client.Net.Repository.UserLog;
 using Xunit;
 
 namespace Pelridor.Tests.ClientService
@@ -90,6 +92,30 @@ namespace Pelridor.Tests.ClientService
 
             Assert.Equal(typed, backupSet.MySQLBackup.ConnectStringAdvace);
             Assert.Equal(typed, backupSet.MySQLBackup.ConnectString);
+        }
+
+        [Fact]
+        public void ServiceStopsWhileTheNewProjectsUserLogWaitsForASession()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                SettingsManager.Instance.FilePath = path;
+                SettingsManager.Instance.CreateLocalAccount("demo", "hash", null, null, null, true, false);
+                typeof(CredentialsManager).GetField("username", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(CredentialsManager.Instance, "demo");
+
+                // The user log the GUI queues for a new project, while no session is signed in.
+                UserLogManager.Instance.Add(ActionIdUserLog.CreateProject, UserLogLevel.Info, new SettingsLogEntry { Name = "Docs", Type = "File" });
+                UserLogManager.Instance.Start();
+                Thread.Sleep(2500);
+
+                Assert.True(Task.Run(() => UserLogManager.Instance.Stop()).Wait(10000));
+            }
+            finally
+            {
+                File.Delete(path);
+                File.Delete(path + "bak");
+            }
         }
     }
 }

@@ -83,7 +83,7 @@ namespace Pelridor.Client.ClientService.Managers
                                     }
                                     else
                                     {
-                                        Thread.Sleep(nMinute);
+                                        abortedEvent.WaitOne(nMinute, false);
                                     }
                                 }
                                 catch (PelridorException pelridorException)
@@ -109,15 +109,15 @@ namespace Pelridor.Client.ClientService.Managers
                                         }
                                     }
 
-                                    Thread.Sleep(nMinute);
+                                    abortedEvent.WaitOne(nMinute, false);
                                 }
                                 catch (System.Exception exception)
                                 {
                                     nlogger.ErrorException(exception.Message, exception);
-                                    Thread.Sleep(nMinute);
+                                    abortedEvent.WaitOne(nMinute, false);
                                 }
                             }
-                        } while (userLogEntry != null);
+                        } while (userLogEntry != null && !taskState.IsAborted);
                         stopwatch.Reset();
                         stopwatch.Start();
                     }
