@@ -239,15 +239,22 @@ namespace Pelridor.Client.ClientService.Remote
                 else
                 {
                     // The first host that answers wins and the rest are skipped. An exception from
-                    // any host, such as a malformed Uri or a timeout, leaves the loop through the
-                    // catch with result false.
+                    // one host, such as a malformed Uri or a timeout, is logged and the next host
+                    // is tried.
                     string[] repositoryHosts = GlobalSettings.BrandServers.RepositoryHosts.Split(Pelridor.Common.Utils.TextSeparators.SemicolonChar);
                     foreach (string rh in repositoryHosts)
                     {
-                        if (getServerStatus(new Uri(rh)) != null)
+                        try
                         {
-                            result = true;
-                            break;
+                            if (getServerStatus(new Uri(rh)) != null)
+                            {
+                                result = true;
+                                break;
+                            }
+                        }
+                        catch (Exception hostEx)
+                        {
+                            nlogger.ErrorException("IsServerAvailable() " + rh, hostEx);
                         }
                     }
                 }
