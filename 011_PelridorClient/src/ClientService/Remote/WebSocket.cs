@@ -100,7 +100,7 @@ namespace Pelridor.Client.ClientService.Remote
 			{
 				nlogger.ErrorException("ConectWebSockets", ex);
 			}
-			return true;
+			return false;
 		}
 
 		void ConnectionClose()
@@ -542,7 +542,7 @@ namespace Pelridor.Client.ClientService.Remote
 				{
 					versionInfo.Add(versionInfoCM.GetVersionInfoCM());
 				}
-				if(versionInfo.Count == 0 )
+				if(versionInfo.Count == 0 && versionInfoCMPart != null)
 				{
 					versionInfo = versionInfoCMPart;
 				}
