@@ -109,7 +109,7 @@ namespace Pelridor.Client.ClientService
         {
             try
             {
-                ServiceController serviceController = new ServiceController(PelridorService.Name);
+                using (ServiceController serviceController = new ServiceController(PelridorService.Name))
                 // Only a running service is stopped. A wait timeout or a missing service ends in
                 // the catch below and is logged.
                 if (serviceController.Status == ServiceControllerStatus.Running)
@@ -145,7 +145,7 @@ namespace Pelridor.Client.ClientService
             // This controller is created outside any try, so an error reading the status fails the
             // after-install step. Only start and wait errors, including a wait timeout, are
             // logged.
-            ServiceController serviceController = new ServiceController(PelridorService.Name);
+            using (ServiceController serviceController = new ServiceController(PelridorService.Name))
             if (serviceController.Status == ServiceControllerStatus.Stopped)
             {
                 try
