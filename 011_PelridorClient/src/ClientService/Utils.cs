@@ -185,7 +185,7 @@ namespace Pelridor.Client.ClientService
 
             using (PrincipalContext qc = new PrincipalContext(ContextType.Domain))
             {
-                GroupPrincipal group = GroupPrincipal.FindByIdentity(qc, groupName);
+                using (GroupPrincipal group = GroupPrincipal.FindByIdentity(qc, groupName))
                 if (group != null)
                 {
                     using (UserPrincipal user = UserPrincipal.Current)
