@@ -254,9 +254,12 @@ namespace Pelridor.Client.Common
         protected virtual void AddInParametersToCommand(SqlCommand cmd, object[] parameterValues)
         {
             SqlParameter[] cachedParams = null;
-            // The read happens outside the lock, while the write below happens under it.
-            if (_cachedParams.ContainsKey(cmd.CommandText))
-                cachedParams = this._cachedParams[cmd.CommandText];
+            // The read happens under the same lock as the write below.
+            lock (_cachedParams)
+            {
+                if (_cachedParams.ContainsKey(cmd.CommandText))
+                    cachedParams = this._cachedParams[cmd.CommandText];
+            }
 
             int j;
 
