@@ -69,12 +69,18 @@ namespace Pelridor.Client.Common.DynamicLoading
                 if (fileName.Contains(DynamicLoadingConstants.ResourceFilePattern))
                 {
                     string cultureDirectory = null;
+                    string requestedCulture = this.currentCulture;
+                    CultureInfo requestedCultureInfo = new AssemblyName(args.Name).CultureInfo;
+                    if (requestedCultureInfo != null && requestedCultureInfo.Name != String.Empty)
+                    {
+                        requestedCulture = requestedCultureInfo.Name;
+                    }
 
                     // An exact culture folder wins; otherwise the first folder sharing the
                     // two-letter prefix, so "de-AT" can use "de".
-                    if (this.culturesDirectories.Contains(this.currentCulture))
+                    if (this.culturesDirectories.Contains(requestedCulture))
                     {
-                        cultureDirectory = Path.Combine(this.directory, this.currentCulture);
+                        cultureDirectory = Path.Combine(this.directory, requestedCulture);
                     }
                     else
                     {
@@ -82,7 +88,7 @@ namespace Pelridor.Client.Common.DynamicLoading
                         {
                             // Length checks guard the index reads for short or invariant culture
                             // names.
-                            if (2 <= item.Length && 2 <= this.currentCulture.Length && item[0] == this.currentCulture[0] && item[1] == this.currentCulture[1])
+                            if (2 <= item.Length && 2 <= requestedCulture.Length && item[0] == requestedCulture[0] && item[1] == requestedCulture[1])
                             {
                                 cultureDirectory = Path.Combine(this.directory, item);
                                 break;
