@@ -15,6 +15,9 @@ using DesktopUtils = desktop::Pelridor.Client.Common.DynamicLoading.Utils;
 using DesktopPackage = desktop::Pelridor.Client.Common.DynamicLoading.AssembliesPackage;
 using DesktopManifest = desktop::Pelridor.Client.Common.DynamicLoading.ModuleManifest;
 using DesktopModule = desktop::Pelridor.Client.Common.DynamicLoading.ModuleType;
+using ClientUtils = Pelridor.Client.Common.DynamicLoading.Utils;
+using ClientManifest = Pelridor.Client.Common.DynamicLoading.ModuleManifest;
+using ClientModule = Pelridor.Client.Common.DynamicLoading.ModuleType;
 
 namespace Pelridor.Tests.Launchers
 {
@@ -98,5 +101,20 @@ namespace Pelridor.Tests.Launchers
             Assert.False(DesktopManifest.IsExist(DesktopModule.ClientService, DesktopUtils.GetCurrentAssemblyDirectory(), desktopVersion));
         }
 
+        [Fact]
+        public void ServiceStartTakesAManifestLeftByAnEndedHolder()
+        {
+            Version version = new Version(9, 0, 0, 3);
+            abandon(() => new ClientManifest(ClientModule.ClientService, version));
+
+            using (new ClientManifest(ClientModule.ClientService, version))
+            {
+                bool held = false;
+                Thread probe = new Thread(() => held = ClientManifest.IsExist(ClientModule.ClientService, ClientUtils.GetCurrentAssemblyDirectory(), version));
+                probe.Start();
+                probe.Join();
+                Assert.True(held);
+            }
+        }
     }
 }

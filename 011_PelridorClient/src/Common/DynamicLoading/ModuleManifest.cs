@@ -20,6 +20,7 @@ namespace Pelridor.Client.Common.DynamicLoading
             if (this.mutex != null)
             {
                 this.mutex.ReleaseMutex();
+                this.mutex.Dispose();
                 this.mutex = null;
             }
         }
@@ -38,9 +39,19 @@ namespace Pelridor.Client.Common.DynamicLoading
             this.Module = module;
             this.Version = version;
             mutex = new Mutex(false, getName(module, Utils.GetCurrentAssemblyDirectory(), version));
-            // On timeout the manifest holds nothing, so Dispose does nothing.
-            if (!mutex.WaitOne(DynamicLoadingConstants.ModuleManifestMutexTimeout))
+            bool acquired;
+            try
             {
+                acquired = mutex.WaitOne(DynamicLoadingConstants.ModuleManifestMutexTimeout);
+            }
+            catch (AbandonedMutexException)
+            {
+                acquired = true;
+            }
+            // On timeout the manifest holds nothing, so Dispose does nothing.
+            if (!acquired)
+            {
+                mutex.Dispose();
                 mutex = null;
             }
         }
@@ -63,7 +74,16 @@ namespace Pelridor.Client.Common.DynamicLoading
                 using (Mutex mutex = new Mutex(false, getName(module, rootDirectory, version)))
                 {
                     // Taken at once means no holder, so release straight away.
-                    if (mutex.WaitOne(0, false))
+                    bool acquired;
+                    try
+                    {
+                        acquired = mutex.WaitOne(0, false);
+                    }
+                    catch (AbandonedMutexException)
+                    {
+                        acquired = true;
+                    }
+                    if (acquired)
                     {
                         mutex.ReleaseMutex();
                     }
