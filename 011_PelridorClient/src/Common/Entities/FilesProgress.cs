@@ -51,8 +51,7 @@ namespace Pelridor.Client.Common.Entities
         /// <param name="path"></param>
         public void Add(string path)
         {
-            // Any lock on the list is lost if Values replaces it, as a new list object is then
-            // used.
+            // Values refills this same list object, so the lock here stays on the list in use.
             lock (filesProgress)
             {
                 int index = getFreeSlot();
@@ -108,7 +107,9 @@ namespace Pelridor.Client.Common.Entities
                 lock (filesProgress)
                 {
                     // Copies the given array, so later changes to it do not reach this object.
-                    filesProgress = new List<FilesProgressItem>(value);
+                    List<FilesProgressItem> copy = new List<FilesProgressItem>(value);
+                    filesProgress.Clear();
+                    filesProgress.AddRange(copy);
                 }
             }
         }
