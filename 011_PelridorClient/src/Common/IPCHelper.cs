@@ -22,7 +22,7 @@ namespace Pelridor.Client.Common
     public static void SetupServer(Int32 portNumber, params System.Type[] servicesToRegister)
     {
       //Register as an IPC server
-      if (RegisterServerChannel(portNumber) == null)
+      if ((ipcService = RegisterServerChannel(portNumber)) == null)
       {
         return;
       }
@@ -130,7 +130,7 @@ namespace Pelridor.Client.Common
     {
       if ( CheckPort( portNumber ) )
       {
-        System.Runtime.Remoting.Channels.Ipc.IpcChannel chanel = new System.Runtime.Remoting.Channels.Ipc.IpcChannel("localhost:8888");
+        System.Runtime.Remoting.Channels.Ipc.IpcChannel chanel = new System.Runtime.Remoting.Channels.Ipc.IpcChannel("localhost:" + portNumber);
 
          
         System.Runtime.Remoting.Channels.ChannelServices.RegisterChannel( chanel, true);

@@ -10,9 +10,17 @@ namespace Pelridor.Tests.ClientService
     {
         private const int port = 18911;
 
+        private const int stoppedPort = 18912;
+
         private static void startService()
         {
             IPCHelper.SetupServer(port, typeof(Others));
+        }
+
+        private static void startAndStopService()
+        {
+            IPCHelper.SetupServer(stoppedPort, typeof(Others));
+            IPCHelper.StopServer();
         }
 
         [Fact]
@@ -29,6 +37,26 @@ namespace Pelridor.Tests.ClientService
                 OthersBase others = (OthersBase)IPCHelper.ConnectToService(typeof(OthersBase), "tcp://localhost:" + port + "/" + typeof(Others).Name);
 
                 Assert.True(others.ServiceWorking());
+            }
+            finally
+            {
+                IPCHelper.CloseClientChannel();
+                AppDomain.Unload(service);
+            }
+        }
+
+        [Fact]
+        public void StoppedServiceNoLongerAnswers()
+        {
+            AppDomain service = AppDomain.CreateDomain("service", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                service.DoCallBack(startAndStopService);
+
+                IPCHelper.SetupClient(null);
+                OthersBase others = (OthersBase)IPCHelper.ConnectToService(typeof(OthersBase), "tcp://localhost:" + stoppedPort + "/" + typeof(Others).Name);
+
+                Assert.ThrowsAny<Exception>(() => others.ServiceWorking());
             }
             finally
             {
