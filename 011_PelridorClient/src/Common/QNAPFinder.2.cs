@@ -59,7 +59,7 @@ namespace Pelridor.Client.Common
     // -------------------------------------------------------------------------
     static private Boolean certificateValidationCallback(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
     {          
-      return sslPolicyErrors == SslPolicyErrors.None ? true : GlobalSettings.BrandServers.SelfSignedCertificate;
+      return sslPolicyErrors == SslPolicyErrors.None ? true : (sslPolicyErrors == SslPolicyErrors.RemoteCertificateChainErrors && GlobalSettings.BrandServers.SelfSignedCertificate);
     }
 
     // -------------------------------------------------------------------------
@@ -241,11 +241,14 @@ namespace Pelridor.Client.Common
       try
       {
         PhysicalAddress mac = NetworkInterface.GetAllNetworkInterfaces()[0].GetPhysicalAddress();
-        tryAddDevice(new QNAPDevice(
-          Dns.GetHostName(),
-          String.Empty,
-          "localhost",
-          mac.ToString()));
+        lock (publicLock)
+        {
+          tryAddDevice(new QNAPDevice(
+            Dns.GetHostName(),
+            String.Empty,
+            "localhost",
+            mac.ToString()));
+        }
       }
       catch (Exception ex)
       {
