@@ -1,6 +1,6 @@
 /*
  * Finds storage devices on the local network by UDP broadcast. BeginFind binds a client on port
- * 7600 to the first IPv4 address of each up interface that is neither loopback nor Ethernet type,
+ * 7600 to the first IPv4 address of each up interface that is not loopback,
  * sends a two-byte probe to the limited broadcast address, and passes the clients to a thread-pool
  * loop. That loop reads waiting datagrams and splits each into CRLF-separated key/value lines. It
  * fills a QNAPDevice through SetProperty and raises DeviceFound, and it stops with
@@ -49,7 +49,7 @@ namespace Pelridor.Client.Common
             qnapFinderInfo.StartTime = DateTime.Now;
             foreach (NetworkInterface nwIf in NetworkInterface.GetAllNetworkInterfaces())
             {
-                if (nwIf.NetworkInterfaceType != NetworkInterfaceType.Loopback && nwIf.NetworkInterfaceType != NetworkInterfaceType.Ethernet
+                if (nwIf.NetworkInterfaceType != NetworkInterfaceType.Loopback
                     && nwIf.OperationalStatus == OperationalStatus.Up)
                 {
                     IPInterfaceProperties ipIf = nwIf.GetIPProperties();
@@ -66,12 +66,13 @@ namespace Pelridor.Client.Common
                     }
                     if (ipAdress == null)
                         continue;
+                    UdpClient udpClient = null;
                     try
                     {
                         // Binding to the interface address rather than Any ties the probe's source
                         // and the replies to that adapter. The client is kept in the list for the
                         // receive loop and is not closed here.
-                        UdpClient udpClient = new UdpClient(new IPEndPoint(ipAdress, QNAPCCMPort));
+                        udpClient = new UdpClient(new IPEndPoint(ipAdress, QNAPCCMPort));
                         byte[] msg = new byte[2] { 17, 85 };
                         // The limited broadcast address reaches every host on the adapter's
                         // segment without knowing its subnet.
@@ -82,6 +83,8 @@ namespace Pelridor.Client.Common
                     }
                     catch (Exception ex)
                     {
+                        if (udpClient != null)
+                            udpClient.Close();
                         if (SearchingFailed != null)
                             SearchingFailed(ex);
                     }
@@ -109,6 +112,7 @@ namespace Pelridor.Client.Common
                 // handlers must marshal to their own thread.
                 if (qnapFinderInfo.EndThread)
                 {
+                    closeClients(qnapFinderInfo);
                     if (SearchingCompleted != null)
                         SearchingCompleted();
                     break;
@@ -120,6 +124,7 @@ namespace Pelridor.Client.Common
                     // plus 10 seconds.
                     if ((DateTime.Now - qnapFinderInfo.StartTime).TotalSeconds >= 10.0)
                     {
+                        closeClients(qnapFinderInfo);
                         if (SearchingCompleted != null)
                             SearchingCompleted();
                         break;
@@ -161,8 +166,8 @@ namespace Pelridor.Client.Common
                         catch (System.Net.Sockets.SocketException ex)
                         {
                             //ERROR CODE 995   - The I/O operation has been aborted because of either a thread exit or an application request
-                            //ERROR CODE 10054 - Software caused connection abort (Only on Windows 7)
-                            if (!ex.SocketErrorCode.Equals(SocketError.OperationAborted) & !ex.SocketErrorCode.Equals(SocketError.ConnectionAborted))
+                            //ERROR CODE 10054 - Connection reset by remote host (Only on Windows 7)
+                            if (!ex.SocketErrorCode.Equals(SocketError.OperationAborted) & !ex.SocketErrorCode.Equals(SocketError.ConnectionReset))
                             {
                                 // Any other socket error is reported, and the loop carries on with
                                 // the next client.
@@ -183,6 +188,11 @@ namespace Pelridor.Client.Common
                 }
                 Thread.Sleep(0);
             }
+        }
+        private static void closeClients(QNAPFinderInfo info)
+        {
+            foreach (UdpClient udpClient in info.UdpClientList)
+                udpClient.Close();
         }
         /// <summary>
         /// Maps one reply key to a property. Keys are trimmed and matched case-sensitively, and
