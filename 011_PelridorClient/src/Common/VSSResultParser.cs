@@ -31,7 +31,7 @@ namespace Pelridor.Client.Common
             if (0 >= indexOfItem)
               break;
 
-            String path = lines[i].Remove(0, indexOfItem + fileItemPrefix.Length-1);
+            String path = lines[i].Remove(0, indexOfItem + fileItemPrefix.Length);
             path = path.Replace(fileItemNamePrefix, String.Empty);
             if (!String.IsNullOrEmpty(path))
             {
