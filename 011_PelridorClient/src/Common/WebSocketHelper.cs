@@ -47,7 +47,7 @@ namespace Pelridor.Client.Common
       }
       else
       {
-        websocketClient = null;
+        Close();
         return false;
       }
     }
@@ -123,19 +123,19 @@ namespace Pelridor.Client.Common
       message.Ticket = ticket;
       ticketWaiting = ticket;
       message.Event = new ManualResetEvent(false);
+      if (websocketClient == null)
+        throw new System.TimeoutException("WebSocet");
       lock (objLock)
       {
         messageWaiting.Add(ticket, message);
       }
-      if (websocketClient == null)
-        throw new System.TimeoutException("WebSocet");
 
       websocketClient.Send(message.GetJeson());
-      if (messageWaiting[ticket].Event.WaitOne(waitSecond * 1000))
+      if (message.Event.WaitOne(waitSecond * 1000))
       {
-        message.Message = messageWaiting[ticket].Message;
         lock (objLock)
         {
+          message.Message = messageWaiting[ticket].Message;
           messageWaiting.Remove(ticket);
         }
         return message.Message;
@@ -159,8 +159,11 @@ namespace Pelridor.Client.Common
           MessageReceived(WebMessage);
         else
         {
-          messageWaiting[WebMessage.Ticket].Message = WebMessage.Message;
-          messageWaiting[WebMessage.Ticket].Event.Set();
+          lock (objLock)
+          {
+            messageWaiting[WebMessage.Ticket].Message = WebMessage.Message;
+            messageWaiting[WebMessage.Ticket].Event.Set();
+          }
         }
       }
       catch (Exception)
