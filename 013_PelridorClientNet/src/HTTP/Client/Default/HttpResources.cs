@@ -157,7 +157,7 @@ namespace Pelridor.Client.Net.HTTP.Client.Default {
       exception = null;
       var manualResetEvent = new ManualResetEvent(false);
       var asynchronousResult = request.BeginGetResponse(getResponseCallback, manualResetEvent);
-      var registeredWaitHandle = ThreadPool.RegisterWaitForSingleObject(asynchronousResult.AsyncWaitHandle, timeoutCallback, manualResetEvent, requestTimeout, true);
+      var registeredWaitHandle = ThreadPool.RegisterWaitForSingleObject(asynchronousResult.AsyncWaitHandle, timeoutCallback, manualResetEvent, responseTimeout, true);
       manualResetEvent.WaitOne();
       registeredWaitHandle.Unregister(asynchronousResult.AsyncWaitHandle);
 
