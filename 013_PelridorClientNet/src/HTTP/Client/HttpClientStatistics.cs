@@ -215,16 +215,18 @@ namespace Pelridor.Client.Net.HTTP.Client {
     /// <returns></returns>
     public static HttpClientStatisticsData GetData() {
       HttpClientStatisticsData result = new HttpClientStatisticsData();
-      result.ErrorRatio = ErrorRatio;
-      result.ErrorsInARow = ErrorsInARow;
-      result.ExecutionError = ExecutionError;
-      result.RequestTimeout = RequestTimeout;
-      result.ResponseDecodingError = responseDecodingError;
-      result.ResponseTimeout = ResponseTimeout;
-      result.ServerTimeout = ServerTimeout;
-      result.ServerUnavailable = ServerUnavailable;
-      result.TotalErrors = TotalErrors;
-      result.SuccessfulRequests = SuccessfulRequests;
+      lock (publicLock) {
+        result.ErrorRatio = ErrorRatio;
+        result.ErrorsInARow = ErrorsInARow;
+        result.ExecutionError = ExecutionError;
+        result.RequestTimeout = RequestTimeout;
+        result.ResponseDecodingError = responseDecodingError;
+        result.ResponseTimeout = ResponseTimeout;
+        result.ServerTimeout = ServerTimeout;
+        result.ServerUnavailable = ServerUnavailable;
+        result.TotalErrors = TotalErrors;
+        result.SuccessfulRequests = SuccessfulRequests;
+      }
       return result;
     }
   }
