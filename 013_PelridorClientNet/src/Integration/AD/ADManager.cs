@@ -16,6 +16,23 @@ namespace Pelridor.Client.Net.Integration.AD
                        SecurityMasks = SecurityMasks.Group,
                    };
         }
+        static string escapeFilterValue(string value)
+        {
+            var sb = new System.Text.StringBuilder();
+            foreach (var c in value)
+            {
+                switch (c)
+                {
+                    case '\\': sb.Append("\\5c"); break;
+                    case '*': sb.Append("\\2a"); break;
+                    case '(': sb.Append("\\28"); break;
+                    case ')': sb.Append("\\29"); break;
+                    case '\0': sb.Append("\\00"); break;
+                    default: sb.Append(c); break;
+                }
+            }
+            return sb.ToString();
+        }
         static bool isGroupEntry(SearchResult item, string groupName)
         {
             var res = false;
@@ -36,8 +53,11 @@ namespace Pelridor.Client.Net.Integration.AD
         }
         static bool isGroupExist(string groupName)
         {
-            return
-            getGroup(groupName) != null;
+            using (var group = getGroup(groupName))
+            {
+                return
+                group != null;
+            }
         }
         static void createGroup(string groupName)
         {
@@ -56,12 +76,14 @@ namespace Pelridor.Client.Net.Integration.AD
         {
             var guid = Guid.Empty;
 
-            var group = getGroup(groupName);
-            if (group != null)
+            using (var group = getGroup(groupName))
             {
-                if (group.Guid.HasValue)
+                if (group != null)
                 {
-                    guid = group.Guid.Value;
+                    if (group.Guid.HasValue)
+                    {
+                        guid = group.Guid.Value;
+                    }
                 }
             }
             return guid.ToString();
@@ -73,25 +95,32 @@ namespace Pelridor.Client.Net.Integration.AD
             {
                 using (var finder = getGroupSearcher(connection))
                 {
+                    finder.Filter = "(&(objectClass=group)(cn=" + escapeFilterValue(groupName) + "))";
                     using (var result = finder.FindAll())
                     {
                         foreach (SearchResult item in result)
                         {
                             if (isGroupEntry(item, groupName))
                             {
-                                var entry = item.GetDirectoryEntry();
-                                if (shouldRead)
+                                using (var entry = item.GetDirectoryEntry())
                                 {
-                                    var val = System.Text.Encoding.UTF8.GetString(entry.Properties["userCertificate"].Value as byte[]);
-                                    value = Utils.Decode(val, BrandParameters.WindowsApplicationId);
-                                    break;
-                                }
-                                else
-                                {
-                                    var val = Utils.Encode(value, BrandParameters.WindowsApplicationId);
-                                    entry.Properties["userCertificate"].Value = val;
-                                    entry.CommitChanges();
-                                    break;
+                                    if (shouldRead)
+                                    {
+                                        var bytes = entry.Properties["userCertificate"].Value as byte[];
+                                        if (bytes != null)
+                                        {
+                                            var val = System.Text.Encoding.UTF8.GetString(bytes);
+                                            value = Utils.Decode(val, BrandParameters.WindowsApplicationId);
+                                        }
+                                        break;
+                                    }
+                                    else
+                                    {
+                                        var val = Utils.Encode(value, BrandParameters.WindowsApplicationId);
+                                        entry.Properties["userCertificate"].Value = val;
+                                        entry.CommitChanges();
+                                        break;
+                                    }
                                 }
                             }
                         }
