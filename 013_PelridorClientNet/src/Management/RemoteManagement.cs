@@ -1937,7 +1937,8 @@ namespace Pelridor.Client.Net.Management
                 int readerBufferSize = BackupHelper.GetBackgroundReaderBufferSize(info.DataSize);
 
                 MultipartDownloadStatus downloadStatus = new MultipartDownloadStatus();
-                using (BackgroundWriter writer = new BackgroundWriter(fileWriter, readerBufferSize))
+                BackgroundWriter writer;
+                using (writer = new BackgroundWriter(fileWriter, readerBufferSize))
                 {
                     while (downloadStatus.ReceivedDataSize < info.DataSize)
                     {
@@ -1955,6 +1956,9 @@ namespace Pelridor.Client.Net.Management
                     }
                 }
 
+                if (writer.ExecutionException != null)
+                    throw writer.ExecutionException;
+
                 fileWriter.Close();
                 fileWriter.ValidateData();
             }
@@ -1969,7 +1973,8 @@ namespace Pelridor.Client.Net.Management
                 for (int dataBlock = 0; dataBlock < info.DataBlocksUIDs.Length; dataBlock++)
                 {
                     int readerBufferSize = BackupHelper.GetBackgroundReaderBufferSize(info.DataSizes[dataBlock]);
-                    using (BackgroundWriter writer = new BackgroundWriter(fileWriter, readerBufferSize))
+                    BackgroundWriter writer;
+                    using (writer = new BackgroundWriter(fileWriter, readerBufferSize))
                     {
                         DataBlockInfo dataBlockInfo = new DataBlockInfo(info.UserContainerName, info.DataBlocksUIDs[dataBlock]);
                         PartialDataDescription partialDataDescription = RemoteStorage.DownloadPartialBlockDescription(dataBlockInfo, info.DescriptionSizes[dataBlock],
@@ -1992,6 +1997,9 @@ namespace Pelridor.Client.Net.Management
                             writer.Write(ms.ToArray());
                         }
                     }
+
+                    if (writer.ExecutionException != null)
+                        throw writer.ExecutionException;
 
                     if (downloadCallback(true, fileWriter.Progress, -1) == DownloadCallbackResult.Abort)
                         throw new PelridorHttpClientAbortException(String.Empty);
@@ -2018,6 +2026,7 @@ namespace Pelridor.Client.Net.Management
             };
 
             PartialRdiffRestoreInfo info = RemoteRepository.GetPartialRdiffRestoreInfo(versionInfo, encryptionKey, session);
+            using (abortCommandEvent)
             using (PatchPartialFileWriter fileWriter = Restoring.GetPatchPartialFileWriter(new FilePath(destinationPath), info, versionInfo, encryptionKey, abortCommandEvent, session))
             {
                 int readerBufferSize = BackupHelper.GetBackgroundReaderBufferSize(info.DataSize);
@@ -2027,7 +2036,7 @@ namespace Pelridor.Client.Net.Management
                 long allBytes = info.DataSize;
                 foreach (long coby_block in info.DeltaDataSizes)
                 {
-                    int coby_block_int = (int)coby_block;
+                    long coby_block_int = coby_block;
                     allBytes += coby_block_int;
                 }
 
