@@ -12,7 +12,7 @@ namespace Pelridor.Client.Net
     public class PelridorExecutionException : PelridorException
     {
         /// <summary>
-        /// Set only by the public constructor and exposed read-only through SystemResult.
+        /// Set by the public constructor or restored on deserialization, and exposed read-only through SystemResult.
         /// </summary>
         SystemResult systemResult;
 
@@ -33,6 +33,13 @@ namespace Pelridor.Client.Net
         protected PelridorExecutionException (SerializationInfo info, StreamingContext context)
             : base (info, context)
         {
+            this.systemResult = (SystemResult) info.GetValue ("SystemResult", typeof (SystemResult));
+        }
+
+        public override void GetObjectData (SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData (info, context);
+            info.AddValue ("SystemResult", systemResult, typeof (SystemResult));
         }
     }
 }

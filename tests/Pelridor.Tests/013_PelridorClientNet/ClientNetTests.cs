@@ -156,6 +156,23 @@ namespace Pelridor.Tests.PelridorClientNet
                 Assert.Equal(method, Converter.GetEncryptionMethod(Converter.GetEncryptionMethodEntry(method)));
         }
 
+        [Fact]
+        public void ExecutionExceptionKeepsItsSystemResultAcrossSerialization()
+        {
+            SystemResult systemResult = new SystemResult(ModuleType.ClientNetModule, FunctionType.ExecuteDataTransferFunction, ErrorType.ConnectionError);
+            System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+
+            using (MemoryStream stream = new MemoryStream())
+            {
+                formatter.Serialize(stream, new PelridorExecutionException(systemResult));
+                stream.Position = 0;
+                PelridorExecutionException copy = (PelridorExecutionException)formatter.Deserialize(stream);
+
+                Assert.Equal(ErrorType.ConnectionError, copy.SystemResult.ErrorType);
+                Assert.Equal(systemResult.ErrorId, copy.SystemResult.ErrorId);
+            }
+        }
+
         private static FileVersionEntryExt entry(string path, DateTime createdUTC, long size)
         {
             return new FileVersionEntryExt
