@@ -42,6 +42,18 @@ namespace Pelridor.Client.Net
         protected PelridorClientNetException(SerializationInfo info, StreamingContext context)
             : base(info, context)
         {
+            this.systemResult = (SystemResult)info.GetValue("SystemResult", typeof(SystemResult));
+        }
+
+        /// <summary>
+        /// Stores the exception data, including the system result, for serialization
+        /// </summary>
+        /// <param name="info">serialization info</param>
+        /// <param name="context">streaming context</param>
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("SystemResult", this.systemResult, typeof(SystemResult));
         }
     }
 }
