@@ -135,7 +135,7 @@ namespace Pelridor.Client.Net.Repository.Cache.Database
                             versionEntity.BlocksCount, versionEntity.EncryptionMethod, versionEntity.IsVirtualHost, SQLQueryValue.CorrectSyntaxNullable(versionEntity.Metadata), versionEntity.BackupMethod);
                     }
 
-                    if (commandsCount < 500 && 768 * 1024 > commandText.Length + singleCommandText.Length)
+                    if (commandsCount == 0 || (commandsCount < 500 && 768 * 1024 > commandText.Length + singleCommandText.Length))
                     {
                         commandsCount++;
                         commandText += singleCommandText;
