@@ -37,6 +37,10 @@ namespace Pelridor.Client.Net.Storage.Implementations
         {
             int result;
             long partSize = GetPartSize(size);
+            if (partSize == 0)
+            {
+                return 1;
+            }
             result = System.Convert.ToInt32(size / partSize);
             if ((size % partSize) > 0)
             {
