@@ -13,6 +13,7 @@ namespace Pelridor.Client.Net.Storage.Implementations
 
         private readonly PelridorDataStoresProperties properties;
         private static int serverAddressIndex = 0;
+        private static readonly object serverAddressIndexLock = new object();
 
         #endregion //Fields
 
@@ -21,7 +22,7 @@ namespace Pelridor.Client.Net.Storage.Implementations
         private Uri getNextServerAddress()
         {
             Uri result;
-            lock (this.properties)
+            lock (PelridorDataStoresConfiguration.serverAddressIndexLock)
             {
                 if (this.properties.Servers.Length <= PelridorDataStoresConfiguration.serverAddressIndex)
                 {
