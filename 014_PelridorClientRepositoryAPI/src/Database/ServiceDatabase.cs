@@ -100,6 +100,19 @@ namespace Pelridor.Client.RepositoryAPI.Database
           }
           catch (Exception exception)
           {
+            if (serviceDatabase != null)
+            {
+              try
+              {
+                serviceDatabase.Close();
+              }
+              catch
+              {
+              }
+
+              serviceDatabase = null;
+            }
+
             throw new PelridorClientRepositoryAPIException(Pelridor.Properties.GlobalResources.ServiceDatabaseAccessFailedFormat, exception, RepositoryAPIService.ServiceName, exception.Message);
           }
         }
