@@ -103,6 +103,8 @@ namespace Pelridor.Client.RepositoryAPI.Processor {
                 if (isOpen) {
                     worker.Abort();
                     worker.Close();
+                    startedEvent.Close();
+                    completedEvent.Close();
 
                     if (Session != null) {
                         try {
