@@ -10,10 +10,9 @@ namespace Pelridor.Common.Win32
         {
             string fileCopyScriptPath = Pelridor.Common.Utils.DirectoryName.GetFullPath(workingPath) + 
                                            Constants.FileCopyScriptFileName;
+            Process process = null;
             try
             {
-                Process process;
-
                 process = new Process();
                 process.StartInfo.FileName = fileCopyScriptPath;
                 process.StartInfo.WorkingDirectory = workingPath;
@@ -33,6 +32,13 @@ namespace Pelridor.Common.Win32
             catch (Exception exception)
             {
                 throw new PelridorCommonWin32Exception(Pelridor.Properties.GlobalResources.UnableToCopyFile, exception);
+            }
+            finally
+            {
+                if (process != null)
+                {
+                    process.Dispose();
+                }
             }
         } 
         #endregion
