@@ -20,11 +20,13 @@ namespace Pelridor.Common.Win32
             try
             {
                 string wmiQueryString = string.Format(Constants.WMIQueryStringFormat, wmiClassName);
-                ManagementObjectSearcher mgSearcher = new ManagementObjectSearcher(wmiQueryString);
-
-                foreach (var item in mgSearcher.Get())
+                using (ManagementObjectSearcher mgSearcher = new ManagementObjectSearcher(wmiQueryString))
+                using (ManagementObjectCollection collection = mgSearcher.Get())
                 {
-                    result.Add(item.Properties);
+                    foreach (var item in collection)
+                    {
+                        result.Add(item.Properties);
+                    }
                 }
             }
             catch (Exception ex)
