@@ -133,6 +133,10 @@ namespace Pelridor.Common.Win32
                 {
                     CloseHandle(dupeTokenHandle);
                 }
+                if (wi != null)
+                {
+                    wi.Dispose();
+                }
             }
         }
 
@@ -145,6 +149,8 @@ namespace Pelridor.Common.Win32
             if (impersonationContext != null)
             {
                 impersonationContext.Undo();
+                impersonationContext.Dispose();
+                impersonationContext = null;
             }
         }
 
