@@ -53,36 +53,38 @@ namespace Pelridor.Common.Win32
 
             try
             {
-                Process process = new Process();
+                using (Process process = new Process())
+                {
                 
-                process.StartInfo.FileName = Pelridor.Common.Win32.Constants.NetworkShareApplicationFileName;
-                if (false == string.IsNullOrEmpty(userName))
-                {
-                    process.StartInfo.Arguments = string.Format(
-                        Pelridor.Common.Win32.Constants.NetworkShareCreateCommandArgumentsFormat,
-                        escapeArgument(this.networkPath),
-                        quoteArgument(userName),
-                        quoteArgument(password));
-                }
-                else
-                {
-                    process.StartInfo.Arguments = string.Format(
-                        Pelridor.Common.Win32.Constants.NetworkShareCreateNoUserCommandArgumentsFormat,
-                        escapeArgument(this.networkPath));
-                }
-                process.StartInfo.CreateNoWindow = true;
-                process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                    process.StartInfo.FileName = Pelridor.Common.Win32.Constants.NetworkShareApplicationFileName;
+                    if (false == string.IsNullOrEmpty(userName))
+                    {
+                        process.StartInfo.Arguments = string.Format(
+                            Pelridor.Common.Win32.Constants.NetworkShareCreateCommandArgumentsFormat,
+                            escapeArgument(this.networkPath),
+                            quoteArgument(userName),
+                            quoteArgument(password));
+                    }
+                    else
+                    {
+                        process.StartInfo.Arguments = string.Format(
+                            Pelridor.Common.Win32.Constants.NetworkShareCreateNoUserCommandArgumentsFormat,
+                            escapeArgument(this.networkPath));
+                    }
+                    process.StartInfo.CreateNoWindow = true;
+                    process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 
-                process.StartInfo.RedirectStandardOutput = true;
-                process.StartInfo.UseShellExecute = false;
-                process.Start();
-                nlogger.Error(process.StandardOutput.ReadToEnd());
-                process.WaitForExit();
+                    process.StartInfo.RedirectStandardOutput = true;
+                    process.StartInfo.UseShellExecute = false;
+                    process.Start();
+                    nlogger.Error(process.StandardOutput.ReadToEnd());
+                    process.WaitForExit();
 
-                // 0 = Success
-                if (0 == process.ExitCode)
-                {
-                    result = true;
+                    // 0 = Success
+                    if (0 == process.ExitCode)
+                    {
+                        result = true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -97,20 +99,22 @@ namespace Pelridor.Common.Win32
             try
             {
                 // Start the child process
-                Process process = new Process();
-
-                process.StartInfo.FileName = Pelridor.Common.Win32.Constants.NetworkShareApplicationFileName;
-                process.StartInfo.Arguments = string.Format(
-                    Pelridor.Common.Win32.Constants.NetworkShareDeleteCommandArgumentsFormat,
-                    escapeArgument(this.networkPath));
-                process.StartInfo.CreateNoWindow = true;
-                process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-
-                process.Start();
-                if (false == process.WaitForExit(Pelridor.Common.Win32.Constants.NetworkShareCommandTimeout))
+                using (Process process = new Process())
                 {
-                    // Kill the process because its taking + 3s and we need the application to respond quickly
-                    process.Kill();
+
+                    process.StartInfo.FileName = Pelridor.Common.Win32.Constants.NetworkShareApplicationFileName;
+                    process.StartInfo.Arguments = string.Format(
+                        Pelridor.Common.Win32.Constants.NetworkShareDeleteCommandArgumentsFormat,
+                        escapeArgument(this.networkPath));
+                    process.StartInfo.CreateNoWindow = true;
+                    process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+
+                    process.Start();
+                    if (false == process.WaitForExit(Pelridor.Common.Win32.Constants.NetworkShareCommandTimeout))
+                    {
+                        // Kill the process because its taking + 3s and we need the application to respond quickly
+                        process.Kill();
+                    }
                 }
             }
             catch (Exception ex)
@@ -173,47 +177,49 @@ namespace Pelridor.Common.Win32
         public ArrayList GetComputersInTheCurrentDomain()
         {
             ArrayList result = new ArrayList();
-            Process process = new Process();
-
-            // The computers are read from the net view command output.
-            process.StartInfo.FileName = Pelridor.Common.Win32.Constants.NetworkShareApplicationFileName;
-            process.StartInfo.Arguments = "view";
-            process.StartInfo.CreateNoWindow = true;
-            process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-
-            //If you want to read the process output
-            process.StartInfo.RedirectStandardOutput = true;
-            process.StartInfo.UseShellExecute = false;
-
-            process.StartInfo.RedirectStandardError = true;
-            process.Start();
-            try
+            using (Process process = new Process())
             {
-                //Read the output of the command
-                using (StreamReader myStreamReader = new StreamReader(process.StandardOutput.BaseStream, process.StandardOutput.CurrentEncoding))
+
+                // The computers are read from the net view command output.
+                process.StartInfo.FileName = Pelridor.Common.Win32.Constants.NetworkShareApplicationFileName;
+                process.StartInfo.Arguments = "view";
+                process.StartInfo.CreateNoWindow = true;
+                process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+
+                //If you want to read the process output
+                process.StartInfo.RedirectStandardOutput = true;
+                process.StartInfo.UseShellExecute = false;
+
+                process.StartInfo.RedirectStandardError = true;
+                process.Start();
+                try
                 {
-                    string line;
-                    while ((line = myStreamReader.ReadLine()) != null)
+                    //Read the output of the command
+                    using (StreamReader myStreamReader = new StreamReader(process.StandardOutput.BaseStream, process.StandardOutput.CurrentEncoding))
                     {
-                        if (line.StartsWith("\\"))
+                        string line;
+                        while ((line = myStreamReader.ReadLine()) != null)
                         {
-                            string nameOfComputer = line.Substring(0, line.IndexOf(" "));
-                            result.Add(nameOfComputer);
+                            if (line.StartsWith("\\"))
+                            {
+                                string nameOfComputer = line.IndexOf(" ") < 0 ? line : line.Substring(0, line.IndexOf(" "));
+                                result.Add(nameOfComputer);
+                            }
+
                         }
 
                     }
-
                 }
+                catch (Exception ex)
+                {
+                    nlogger.ErrorException(ex.GetBaseException().Message, ex.GetBaseException());
+                }
+                if (false == process.WaitForExit(Pelridor.Common.Win32.Constants.NetworkShareCommandTimeout))
+                {
+                    process.Kill();
+                }
+                return result;
             }
-            catch (Exception ex)
-            {
-                nlogger.ErrorException(ex.GetBaseException().Message, ex.GetBaseException());
-            }
-            if (false == process.WaitForExit(Pelridor.Common.Win32.Constants.NetworkShareCommandTimeout))
-            {
-                process.Kill();
-            }
-            return result;
         }
         /// <summary>
         /// Gets the shared folders from computer.
@@ -223,52 +229,54 @@ namespace Pelridor.Common.Win32
         public ArrayList GetSharedFoldersFromComputer(string computerIp)
         {
             ArrayList result = new ArrayList();
-            Process process = new Process();
-
-            process.StartInfo.FileName = Pelridor.Common.Win32.Constants.NetworkShareApplicationFileName;
-            process.StartInfo.Arguments = "view " + quoteArgument(computerIp);
-            process.StartInfo.CreateNoWindow = true;
-            process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-            process.StartInfo.RedirectStandardOutput = true;
-            process.StartInfo.UseShellExecute = false;
-            process.StartInfo.RedirectStandardError = true;
-            process.Start();
-
-            try
+            using (Process process = new Process())
             {
-                //Read the output of the command
-                using (StreamReader myStreamReader = new StreamReader(process.StandardOutput.BaseStream, process.StandardOutput.CurrentEncoding))
-                {
-                    bool beginReadingLines = false;
 
-                    string line;
-                    while ((line = myStreamReader.ReadLine()) != null)
+                process.StartInfo.FileName = Pelridor.Common.Win32.Constants.NetworkShareApplicationFileName;
+                process.StartInfo.Arguments = "view " + quoteArgument(computerIp);
+                process.StartInfo.CreateNoWindow = true;
+                process.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                process.StartInfo.RedirectStandardOutput = true;
+                process.StartInfo.UseShellExecute = false;
+                process.StartInfo.RedirectStandardError = true;
+                process.Start();
+
+                try
+                {
+                    //Read the output of the command
+                    using (StreamReader myStreamReader = new StreamReader(process.StandardOutput.BaseStream, process.StandardOutput.CurrentEncoding))
                     {
-                        if (line.Contains("--------"))
+                        bool beginReadingLines = false;
+
+                        string line;
+                        while ((line = myStreamReader.ReadLine()) != null)
                         {
-                            beginReadingLines = true;
-                        }
-                        else
-                        {
-                            if ((beginReadingLines) && (line.Contains("  ")))
+                            if (line.Contains("--------"))
                             {
-                                string nameOfComputer = line.Substring(0, line.IndexOf("  "));
-                                result.Add(nameOfComputer);
+                                beginReadingLines = true;
+                            }
+                            else
+                            {
+                                if ((beginReadingLines) && (line.Contains("  ")))
+                                {
+                                    string nameOfComputer = line.Substring(0, line.IndexOf("  "));
+                                    result.Add(nameOfComputer);
+                                }
                             }
                         }
-                    }
 
+                    }
                 }
+                catch (Exception ex)
+                {
+                    nlogger.ErrorException(ex.GetBaseException().Message, ex.GetBaseException());
+                }
+                if (false == process.WaitForExit(Pelridor.Common.Win32.Constants.NetworkShareCommandTimeout))
+                {
+                    process.Kill();
+                }
+                return result;
             }
-            catch (Exception ex)
-            {
-                nlogger.ErrorException(ex.GetBaseException().Message, ex.GetBaseException());
-            }
-            if (false == process.WaitForExit(Pelridor.Common.Win32.Constants.NetworkShareCommandTimeout))
-            {
-                process.Kill();
-            }
-            return result;
         } 
         #endregion
         #region Attributes
