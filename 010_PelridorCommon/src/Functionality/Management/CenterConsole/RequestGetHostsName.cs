@@ -4,6 +4,7 @@ using Pelridor.Common.Diagnostics;
 
 namespace Pelridor.Common.Functionality.Management.CenterConsole
 {
+    [DataContract]
     public class RequestGetHostsName : RequestBasicAuth
     {
         public const string RelativeUri = "centerConsole/getHostsName";
