@@ -6,6 +6,7 @@ using Pelridor.Common.Serialization;
 
 namespace Pelridor.Common.Functionality.Management.CenterConsole
 {
+    [DataContract]
     public class RequestGetSharedFoldersAndDisksOnQnap : RequestBasicAuth
     {
         public const string RelativeUri = "centerConsole/getSharedFoldersAndDisksOnQnap";
