@@ -1,9 +1,11 @@
 using System;
+using System.Runtime.Serialization;
 using Pelridor.Common.Diagnostics;
 using Pelridor.Common.Functionality;
 
 namespace Pelridor.Common.Functionality.Management.CenterConsole
 {
+    [DataContract]
     public class RequestGetQNAPSerialNumber : RequestBasicAuth
     {
         #region Public members
