@@ -137,7 +137,7 @@ namespace Pelridor.Client.ClientApplication.Forms
 				{
 					// A write-and-delete probe; any exception shows the warning and leaves the
 					// text box unchanged.
-					string testFile = Path.Combine(briefcaseFolder, "test.txt");
+					string testFile = Path.Combine(briefcaseFolder, Path.GetRandomFileName());
 					File.WriteAllText(testFile, "test");
 					File.Delete(testFile);
 				}
