@@ -36,7 +36,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
         }
 
         private void FolderSel_Click(object sender, EventArgs e) {
-            FolderBrowserDialog fd = new FolderBrowserDialog();
+            using (FolderBrowserDialog fd = new FolderBrowserDialog())
             if (fd.ShowDialog(   ) == DialogResult.OK)
             {
                 select_Folder.Text = fd.SelectedPath;
@@ -45,7 +45,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
 
         private void FolderSelectImport_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog fd = new FolderBrowserDialog();
+            using (FolderBrowserDialog fd = new FolderBrowserDialog())
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 select_folderHV.Text = fd.SelectedPath;
