@@ -349,16 +349,18 @@ namespace Pelridor.Client.ClientApplication.Forms
 			foreach (string file in files)
 			{
 				FileInfo f = null;
+				long length;
 				try
 				{
 					f = new FileInfo(file);
+					length = f.Length;
 				}
 				catch
 				{
 					continue;
 				}
-				result += f.Length; 
-				calculatedSize += f.Length;
+				result += length; 
+				calculatedSize += length;
 				// Cancellation is checked after each file, so a restart stops the walk quickly.
 				if (bw.CancellationPending) {
 					return -1;
