@@ -124,7 +124,7 @@ namespace Pelridor.Client.FileSystem
         #region ITransformationReader Members
         public override int Read(byte[] buffer, int offset, int count)
         {
-            int ib = stream.Read(buffer, offset, count);
+            int bytesRead = stream.Read(buffer, offset, count);
 
             // With compression, the compressor's count of input consumed is used, because the
             // bytes returned by Read are encoded bytes, not source bytes.
@@ -133,7 +133,7 @@ namespace Pelridor.Client.FileSystem
             else
                 bytesReadFromSource = transparentStream.BytesRead;
 
-            return ib;
+            return bytesRead;
         }
 
         /// <summary>

@@ -93,11 +93,11 @@ namespace Pelridor.Client.FileSystem
         void readChecksumToEnd()
         {
             // Reads the rest of the source into the hash.
-            int ib;
+            int bytesRead;
 
             do
-                ib = checksumStream.Read(tempBuffer, 0, Constants.BufferSize);
-            while (0 < ib);
+                bytesRead = checksumStream.Read(tempBuffer, 0, Constants.BufferSize);
+            while (0 < bytesRead);
         }
 
         void processSource()
@@ -236,7 +236,7 @@ namespace Pelridor.Client.FileSystem
             if (deltaFile == null)
                 processSource();
 
-            int ib = stream.Read(buffer, offset, count);
+            int bytesRead = stream.Read(buffer, offset, count);
 
             if (compressionStream != null)
                 bytesReadFromDelta = compressionStream.BytesReadFromSource;
@@ -246,7 +246,7 @@ namespace Pelridor.Client.FileSystem
             // Moves the source hash forward to match the new delta progress.
             readChecksum();
 
-            return ib;
+            return bytesRead;
         }
 
         /// <summary>

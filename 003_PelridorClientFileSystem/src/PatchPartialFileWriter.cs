@@ -90,7 +90,7 @@ namespace Pelridor.Client.FileSystem
                 {
                     long destinationFileSize = destinationStream.Length;
 
-                    int ib;
+                    int bytesRead;
                     
                     //check size and checksum
                     FileChecksumStream checksumStream;
@@ -101,9 +101,9 @@ namespace Pelridor.Client.FileSystem
                     {
                         do
                         {
-                            ib = checksumStream.Read(tempBuffer, 0, Constants.BufferSize);
+                            bytesRead = checksumStream.Read(tempBuffer, 0, Constants.BufferSize);
                         }
-                        while (0 < ib);
+                        while (0 < bytesRead);
                     }
 
                     // Both the length taken before hashing and the hash must match for the file to
