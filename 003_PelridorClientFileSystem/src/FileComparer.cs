@@ -68,14 +68,12 @@ namespace Pelridor.Client.FileSystem
             {
                 // The caller's callback receives a progress value, and returning false aborts the
                 // work.
-                bool ib = compareCallback.Invoke(fileChecksumCalculator.Progress);
-
-                return ib ? CallbackResult.Continue : CallbackResult.Abort;
+                return compareCallback.Invoke(fileChecksumCalculator.Progress) ? CallbackResult.Continue : CallbackResult.Abort;
             }
 
-            bool isb = compareCallback.Invoke(partialFileComparer.Progress);
+            bool shouldContinue = compareCallback.Invoke(partialFileComparer.Progress);
 
-            if (isb)
+            if (shouldContinue)
                 return CallbackResult.Continue;
 
             // In partial mode, the comparer is also told of the abort through this static call
