@@ -91,10 +91,8 @@ namespace Pelridor.Common.SQLite {
 
         private static int getSQLiteErrorCode(Exception exception) {
             //get the SQLite error code (declared by the provider's exception, which hides the inherited ErrorCode)
-            int sQLiteErrorCode = Convert.ToInt32(exceptionType.GetProperty(Constants.SQLiteErrorCodePropertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+            return Convert.ToInt32(exceptionType.GetProperty(Constants.SQLiteErrorCodePropertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
                 .GetValue(exception, null));
-
-            return sQLiteErrorCode;
         }
 
         private static DbConnection createConnection(string connectionString) {
@@ -109,9 +107,7 @@ namespace Pelridor.Common.SQLite {
             try {
                 using (DbCommand command = createCommand(connection)) {
                     command.CommandText = commandText;
-                    int ret = command.ExecuteNonQuery();
-
-                    return ret;
+                    return command.ExecuteNonQuery();
                 }
             } catch (Exception exception) {
                 //if this is a SQLite exception
@@ -128,9 +124,7 @@ namespace Pelridor.Common.SQLite {
             try {
                 using (DbCommand command = createCommand(connection)) {
                     command.CommandText = commandText;
-                    object ret = command.ExecuteScalar();
-
-                    return ret;
+                    return command.ExecuteScalar();
                 }
             } catch (Exception exception) {
                 //if this is a SQLite exception
