@@ -34,7 +34,7 @@ namespace Pelridor.Common.Functionality.Storage
 			{
 				keys.Add(key);
 			}
-			this.DataDescription = DataDescriptionBase.Parse(Uri.UnescapeDataString(headers[Constants.DataDescriptionHeaderKey]), ((object)requestBase as RequestHeadersDownloadData).DataType);
+			this.DataDescription = DataDescriptionBase.Parse(Uri.UnescapeDataString(headers[Constants.DataDescriptionHeaderKey]), (requestBase as RequestHeadersDownloadData).DataType);
 		}
 
 		/// <summary>
