@@ -348,7 +348,7 @@ namespace Pelridor.Client.FileSystem
         {
             if (0 < processedDataSize)
             {
-                long dataSize = Convert.ToInt64(((double)processedBytesRead / (double)processedDataSize) * sourceDataSize);
+                long dataSize = Convert.ToInt64(((double)processedBytesRead / processedDataSize) * sourceDataSize);
 
                 return Pelridor.Common.Math.Percentage.GetPercentage(_prevBytesReadFromRegions + dataSize, regionsSize);
             }

@@ -148,7 +148,7 @@ namespace Pelridor.Client.FileSystem
         {
             if (0 < processedDataSize)
             {
-                long dataSize = Convert.ToInt64(((double)processedBytesRead / (double)processedDataSize) * sourceDataSize);
+                long dataSize = Convert.ToInt64(((double)processedBytesRead / processedDataSize) * sourceDataSize);
 
                 return Percentage.GetPercentage(_prevBytesReadFromSource + dataSize, sourceSize);
             }
