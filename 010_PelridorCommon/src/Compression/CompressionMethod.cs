@@ -23,6 +23,5 @@ namespace Pelridor.Common.Compression
         Uncompressed = None,
         Normal = Deflate,
         Gzip = Deflate,
-        ArcFourHuffSortZipFlate = Deflate,
     }
 }

@@ -288,7 +288,7 @@ namespace Pelridor.Client.ClientService.Managers
                                     }
                                     else
                                     {
-                                        compress = CompressionMethod.ArcFourHuffSortZipFlate;
+                                        compress = CompressionMethod.Deflate;
                                     }
                                 }
                                 else
