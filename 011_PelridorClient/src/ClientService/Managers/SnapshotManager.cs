@@ -180,7 +180,7 @@ namespace Pelridor.Client.ClientService.Managers
 
             Utils.RepositoryReady();
 
-            #region GetFilters // SkipFilesBySize settings DRR-2441
+            #region GetFilters // SkipFilesBySize settings
 
             DateTime? filterTime = null;
             if (backupSet.SkipOlderFiles)
@@ -264,7 +264,7 @@ namespace Pelridor.Client.ClientService.Managers
             }
             Utils.RepositoryReady();
 
-            #region DRR-2084 use pre-saved repository content
+            #region use pre-saved repository content
 
             nlogger.Info("GetLatestVersionsList:Load cache");
             IFileInfo[] serverFilesList =
@@ -487,7 +487,7 @@ namespace Pelridor.Client.ClientService.Managers
                     backupJob.FilesToBackup[i].CopyFilePath = sourcePath;
                 }
 
-                //DRR-2726 Improve performance of Microsoft Outlook backup
+                //Improve performance of Microsoft Outlook backup
 
                 if (!string.IsNullOrEmpty(backupSet.Outlook_Folder))
                 {
@@ -533,7 +533,7 @@ namespace Pelridor.Client.ClientService.Managers
 
             }
             nlogger.Info("GetLatestVersionsList.IsFileChanged.Ignore.count:" + countIgnore);
-            // remove possible duplicates DRR-2717
+            // remove possible duplicates
             var filesToBackupDup = new Dictionary<string, FileToBackup>();
             int countNull = 0;
             foreach (var file in backupJob.FilesToBackup)
@@ -673,7 +673,7 @@ namespace Pelridor.Client.ClientService.Managers
                         return;
                     }
 
-                    #region DRR-3638 Excluded backup folders
+                    #region Excluded backup folders
 
                     // The excluded paths are stored as lines separated by newlines. A trailing
                     // '\r' is trimmed so that CRLF text also matches. The check is a substring
@@ -723,7 +723,7 @@ namespace Pelridor.Client.ClientService.Managers
 
                             if (!foundToIgnore)
                             {
-                                //DRR-3638 if VSS is not present we need to make this check, but if VSS exists - skip this logic as it only imposes ":\VSS..\" stops backup "C:\VSS..\-path-to-backup\" as well!
+                                //if VSS is not present we need to make this check, but if VSS exists - skip this logic as it only imposes ":\VSS..\" stops backup "C:\VSS..\-path-to-backup\" as well!
                                 if(volumeShadowCopies.Values.Count == 0 &&pathItem.Path.IndexOf("\\VSS") > 0)
                                 {
                                     //this is probably actually hyper-V type light weight Hyper-V backup using VSS
@@ -1053,7 +1053,7 @@ namespace Pelridor.Client.ClientService.Managers
                                         break;
                                     }
                             }
-                            comparisonResult = RemoteRepository.CompareProjectFile(comparer, fileStream, sourcePath/*DRR-4299 use PC path for cache*/, File.GetLastWriteTime(sourcePath), host, backupSet.Name, key, compareCallback, 100, Cache.Value, CurrentSession.Value);
+                            comparisonResult = RemoteRepository.CompareProjectFile(comparer, fileStream, sourcePath/*use PC path for cache*/, File.GetLastWriteTime(sourcePath), host, backupSet.Name, key, compareCallback, 100, Cache.Value, CurrentSession.Value);
                         }
                     }
                     finally

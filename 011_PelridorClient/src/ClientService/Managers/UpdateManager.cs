@@ -390,7 +390,7 @@ namespace Pelridor.Client.ClientService.Managers
                 using (ZipFile zipFile = new ZipFile(packageFilePath))
                 {
                     string directoryPath = Path.Combine(Pelridor.Client.Common.DynamicLoading.Utils.GetRootDirectory(), version.ToString());
-                    string temppath = directoryPath + ".tmp"; //RAW-6063 prepare new package in separate folder and after that move it
+                    string temppath = directoryPath + ".tmp"; // prepare new package in separate folder and after that move it
                     if (!Directory.Exists(directoryPath))
                     {
                         if (Directory.Exists(temppath))

@@ -15,7 +15,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools
         private static Logger nlogger = LogManager.GetCurrentClassLogger();
 
         static FtpClient ftpClient;
-        private const int COPY_BUFFER_SIZE = 100 * 1024; // RAW-1355: This buffer is used for download and used for upload
+        private const int COPY_BUFFER_SIZE = 100 * 1024; // This buffer is used for download and used for upload
 
         public static bool TestConnect(FtpBackupSetConfig ftpBackupSet)
         {
