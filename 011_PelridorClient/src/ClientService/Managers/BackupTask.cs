@@ -72,22 +72,22 @@ namespace Pelridor.Client.ClientService.Managers
                 // Turns the percentage into bytes sent so far. For example, a 2,000,000-byte file
                 // at 35% gives 700,000. If the previous call recorded 500,000, the job gets
                 // 200,000 more.
-                long num = (this.fileSize * progress) / ((long)100);
-                long num2 = num - this.lastSendData;
-                this.backupJob.AddSendDataSize(num2);
+                long sentData = (this.fileSize * progress) / 100;
+                long sentSinceLastCall = sentData - this.lastSendData;
+                this.backupJob.AddSendDataSize(sentSinceLastCall);
                 this.backupJob.Progress = Pelridor.Common.Math.Percentage.GetPercentage(this.backupJob.SendDataSize + this.backupJob.DuplicatesSize, this.backupJob.DataToSend, true);
-                this.lastSendData = num;
-                long num3 = System.DateTime.Now.Ticks - this.backupJob.Start.Ticks;
-                TimeSpan span = new TimeSpan(num3);
+                this.lastSendData = sentData;
+                long elapsedTicks = System.DateTime.Now.Ticks - this.backupJob.Start.Ticks;
+                TimeSpan span = new TimeSpan(elapsedTicks);
                 try
                 {
                     // Speed is measured over the whole job, not just this file, and is skipped
                     // during the first half-second to avoid dividing by zero. Overflow in the
                     // conversion is swallowed, so the last speed value stays in place.
-                    int num5 = Convert.ToInt32(span.TotalSeconds);
-                    if (num5 > 0)
+                    int elapsedSeconds = Convert.ToInt32(span.TotalSeconds);
+                    if (elapsedSeconds > 0)
                     {
-                        this.backupJob.TransferSpeed = Convert.ToInt32((int)(this.backupJob.SendDataSize / ((long)num5)));
+                        this.backupJob.TransferSpeed = Convert.ToInt32((int)(this.backupJob.SendDataSize / elapsedSeconds));
                     }
                 }
                 catch (Exception)
