@@ -1974,7 +1974,7 @@ namespace Pelridor.Client.ClientService.Managers
                     }
 
                     List<long> ListFilesProgress = new List<long>();
-                    long min50File = 10485760;
+                    long largeFileThreshold = 10485760;
 
                     List<BackupTaskParams> fileParalelList = new List<BackupTaskParams>();
 
@@ -2008,7 +2008,7 @@ namespace Pelridor.Client.ClientService.Managers
                             ListFilesProgress.Clear();
                             for (int id = 0; id < threadCount; id++)
                             {
-                                if (this.backupJob.FilesProgress[id].GetUse() && this.backupJob.FilesProgress[id].FileSize > min50File)
+                                if (this.backupJob.FilesProgress[id].GetUse() && this.backupJob.FilesProgress[id].FileSize > largeFileThreshold)
                                 {
                                     ListFilesProgress.Add(this.backupJob.FilesProgress[id].FileSize);
                                     filesProgress++;
@@ -2018,7 +2018,7 @@ namespace Pelridor.Client.ClientService.Managers
                             // The first file always comes from the front. The next threadCount
                             // files come from the back. After that, the front is taken only while
                             // fewer than (threadCount - halfMinus) / 2 workers are busy with files
-                            // larger than min50File. Example: with 4 threads, halfMinus is 1, so
+                            // larger than largeFileThreshold. Example: with 4 threads, halfMinus is 1, so
                             // the front is used while fewer than 1 such file is in progress.
                             if (fileToBackupIndex == 0)
                             {
@@ -2054,9 +2054,9 @@ namespace Pelridor.Client.ClientService.Managers
                                         // Each time a front file under the threshold is picked,
                                         // the threshold halves, starting at 10485760 bytes (10
                                         // MiB). For example 10485760 becomes 5242880.
-                                        if (this.backupJob.FilesToBackup[i].FileSize < min50File)
+                                        if (this.backupJob.FilesToBackup[i].FileSize < largeFileThreshold)
                                         {
-                                            min50File = min50File >> 1;
+                                            largeFileThreshold = largeFileThreshold >> 1;
                                         }
 
                                     }
