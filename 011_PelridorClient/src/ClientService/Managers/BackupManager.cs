@@ -3124,9 +3124,7 @@ namespace Pelridor.Client.ClientService.Managers
                 cleanLogs.Add(entry);
             }
 
-            List<LogDetailesEntry> logDetailesEntries = cleanLogs.OrderBy(p => p.CreationDate).ToList();
-
-            return logDetailesEntries;
+            return cleanLogs.OrderBy(p => p.CreationDate).ToList();
         }
 
         void CopyFileFTP(BackupSet backupSet, string copyFilePath, string snapshotFilePath, PathItem PathItem)

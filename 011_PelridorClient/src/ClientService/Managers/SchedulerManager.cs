@@ -33,8 +33,7 @@ namespace Pelridor.Client.ClientService.Managers
             // next-run time.
             if (!string.IsNullOrEmpty(backupSet.BriefcasePath))
             {
-                DateTime? nextBriefcaseRun = SettingsManager.Instance.GetBriefcaseNextRun();
-                return nextBriefcaseRun;
+                return SettingsManager.Instance.GetBriefcaseNextRun();
             }
 
             if (backupSet.Schedule == null)

@@ -58,8 +58,7 @@ namespace Pelridor.Client.ClientService.Managers
                     return -1; // move it towards the head
                 }
 
-                var result = versionB.FileSize.CompareTo(versionA.FileSize);
-                return result;
+                return versionB.FileSize.CompareTo(versionA.FileSize);
             }
             #endregion
         }
@@ -93,9 +92,7 @@ namespace Pelridor.Client.ClientService.Managers
 
                 var a1 = Convert.ToInt32(a);
                 var b1 = Convert.ToInt32(b);
-                var result = a1.CompareTo(b1);
-
-                return result;
+                return a1.CompareTo(b1);
             }
             #endregion
         }

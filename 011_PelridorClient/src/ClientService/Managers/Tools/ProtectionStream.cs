@@ -15,15 +15,13 @@ namespace Pelridor.Client.ClientService.Managers.Tools
         public static EncryptionStream GetEncryptionStream(Stream source, string password)
         {
             Cipher c = getCipher(password);
-            EncryptionStream es = new EncryptionStream(source, c);
-            return es;
+            return new EncryptionStream(source, c);
         }
 
         public static DecryptionStream GetDecryptionStream(Stream destination, string password)
         {
             Cipher c = getCipher(password);
-            DecryptionStream ds = new DecryptionStream(destination, c);
-            return ds;
+            return new DecryptionStream(destination, c);
         }
 
         public static byte[] Encrypt(byte[] data, string password)
