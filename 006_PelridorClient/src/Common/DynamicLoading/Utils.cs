@@ -20,11 +20,9 @@ namespace Pelridor.Client.Common.DynamicLoading
 
         public static string GetRootDirectory()
         {
-            DirectoryInfo info = new DirectoryInfo(getCurrentProcessDirectory());
-
             // FullName gives an absolute path, which GetNonDefaultPackages strips from each
             // subfolder path.
-            return info.FullName;
+            return new DirectoryInfo(getCurrentProcessDirectory()).FullName;
         }
 
         public static string GetAssemblyPath(string assemblyName, string directory)

@@ -56,15 +56,13 @@ namespace Pelridor.Client.Common.DynamicLoading
 
             var rootDirectory = Utils.GetRootDirectory();
             var infos = new List<string>();
-            char directorySeparator;
             foreach (var directory in System.IO.Directory.GetDirectories(rootDirectory))
             {
                 // Strips the root prefix and separators to leave just the folder name for version
                 // parsing.
                 var name = directory.Replace(rootDirectory, string.Empty);
-                directorySeparator = Path.DirectorySeparatorChar;
 
-                var version = Utils.TryParseVersion(name.Replace(directorySeparator.ToString(), string.Empty));
+                var version = Utils.TryParseVersion(name.Replace(Path.DirectorySeparatorChar.ToString(), string.Empty));
                 if (version != null)
                 {
                     // A folder whose main assembly is missing or carries an unparsable product

@@ -14,9 +14,7 @@ namespace Pelridor.Client.Common.DynamicLoading
 
         public static string GetRootDirectory()
         {
-            var path = new DirectoryInfo(getCurrentProcessDirectory()).FullName;
-
-            return path;
+            return new DirectoryInfo(getCurrentProcessDirectory()).FullName;
         }
 
         public static string GetAssemblyPath(string assemblyName, string directory)
