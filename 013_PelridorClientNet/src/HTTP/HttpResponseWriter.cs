@@ -210,7 +210,7 @@ namespace Pelridor.Client.Net.HTTP
         {
             var buffer = new byte[Constants.HttpClientBufferSize];
 
-            int readFool;
+            int bytesRead;
             long limit;
 
             if (sizeLimit != -1)
@@ -226,16 +226,16 @@ namespace Pelridor.Client.Net.HTTP
             {
                 var nextSize = Pelridor.Common.Math.MathExt.Min(limit, Constants.HttpClientBufferSize);
 
-                readFool = source.Read(buffer, 0, nextSize);
-                if (0 < readFool)
+                bytesRead = source.Read(buffer, 0, nextSize);
+                if (0 < bytesRead)
                 {
-                    write(buffer, 0, readFool);
+                    write(buffer, 0, bytesRead);
                     if (sizeLimit != -1)
                     {
-                        limit -= readFool;
+                        limit -= bytesRead;
                     }
                 }
-            } while ((0 < readFool) && (0 < limit));
+            } while ((0 < bytesRead) && (0 < limit));
         }
     }
 }
