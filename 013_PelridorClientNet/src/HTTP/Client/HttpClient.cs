@@ -319,13 +319,13 @@ namespace Pelridor.Client.Net.HTTP.Client
 
                         HttpClientStatistics.IncreaseSuccessfulRequests();
 
-                        SystemResult response_sr = response.GetSystemResult();
-                        if (response_sr.ErrorType != ErrorType.Success)
+                        SystemResult responseSystemResult = response.GetSystemResult();
+                        if (responseSystemResult.ErrorType != ErrorType.Success)
                         {
                             HttpClientStatistics.IncreaseExecutionError();
                         }
 
-                        HttpClientErrorReporting.ReportSystemResult(response_sr);
+                        HttpClientErrorReporting.ReportSystemResult(responseSystemResult);
                     }
                     catch (Exception exception)
                     {
