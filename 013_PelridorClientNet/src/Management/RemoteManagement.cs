@@ -2034,10 +2034,9 @@ namespace Pelridor.Client.Net.Management
                 DirectoryPath directoryPath = new DirectoryPath(Path.GetDirectoryName(destinationPath));
                 long downloadedBytes = 0;
                 long allBytes = info.DataSize;
-                foreach (long coby_block in info.DeltaDataSizes)
+                foreach (long deltaDataSize in info.DeltaDataSizes)
                 {
-                    long coby_block_int = coby_block;
-                    allBytes += coby_block_int;
+                    allBytes += deltaDataSize;
                 }
 
                 using (writer = new BackgroundWriter(fileWriter, readerBufferSize))
