@@ -42,7 +42,7 @@ namespace Pelridor.Client.Net.Storage
             return new HttpCallback(
                 delegate(int progress, int bytesPerSecond)
                 {
-                    return (int)(uploadCallback(true, progress, bytesPerSecond)) == 0 ? HttpCallbackResult.Continue : HttpCallbackResult.Abort;
+                    return uploadCallback(true, progress, bytesPerSecond) == UploadCallbackResult.Continue ? HttpCallbackResult.Continue : HttpCallbackResult.Abort;
                 });
         }
 
@@ -51,7 +51,7 @@ namespace Pelridor.Client.Net.Storage
             return new HttpCallback(
                 delegate(int progress, int bytesPerSecond)
                 {
-                    return (int)(downloadCallback(true, progress, bytesPerSecond)) == 0 ? HttpCallbackResult.Continue : HttpCallbackResult.Abort;
+                    return downloadCallback(true, progress, bytesPerSecond) == DownloadCallbackResult.Continue ? HttpCallbackResult.Continue : HttpCallbackResult.Abort;
                 });
         }
 
