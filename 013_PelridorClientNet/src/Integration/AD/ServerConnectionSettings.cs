@@ -27,7 +27,7 @@ namespace Pelridor.Client.Net.Integration.AD
                 return new ServerConnectionSettings
                        {
                            Server = string.Empty,
-                           Port = 443,
+                           Port = Pelridor.Common.Constants.HttpsProtocolDefaultPort,
                            Protocol = "https",
                            UserName = string.Empty,
                            Password = string.Empty,
