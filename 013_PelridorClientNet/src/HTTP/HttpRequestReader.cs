@@ -107,8 +107,7 @@ namespace Pelridor.Client.Net.HTTP {
     /// <param name="limit">Specifies the limit on bytes to read.</param>
     /// <returns><see cref="HttpRequestReader"/> instance.</returns>
     public HttpRequestReader GetLimited(long limit) {
-      var result = new HttpRequestReader(new LimitedSourceReader(reader, true, limit), sourceInfo, callback, speedLimit);
-      return result;
+      return new HttpRequestReader(new LimitedSourceReader(reader, true, limit), sourceInfo, callback, speedLimit);
     }
 
     #region IEncodedReader Members

@@ -48,8 +48,7 @@ namespace Pelridor.Client.Net.Repository
 			if (runDates != null)
 				runDatesText = runDates.Value.ToUniversalTime().ToString(Constants.ScheduledTaskTimeFormat);
 
-			string result = string.Format(Constants.ScheduledTaskFormat, projectName, runDatesText);
-			return result;
+			return string.Format(Constants.ScheduledTaskFormat, projectName, runDatesText);
 		}
 	}
 }

@@ -36,8 +36,7 @@ namespace Pelridor.Client.Net.HTTP.Client {
     }
 
     private static int getTotalErrors() {
-      int result = serverUnavailable + requestTimeout + serverTimeout + responseTimeout + responseDecodingError + executionError;
-      return result;
+      return serverUnavailable + requestTimeout + serverTimeout + responseTimeout + responseDecodingError + executionError;
     }
 
     static HttpClientStatistics() {
@@ -195,8 +194,7 @@ namespace Pelridor.Client.Net.HTTP.Client {
       get {
         int failed = getTotalErrors();
         int total = failed + successfulRequests;
-        int result = Pelridor.Common.Math.Percentage.GetPercentage(failed, total);
-        return result;
+        return Pelridor.Common.Math.Percentage.GetPercentage(failed, total);
       }
     }
 

@@ -47,8 +47,7 @@ namespace Pelridor.Client.Net.Integration.AD
         {
             using (var context = new PrincipalContext(ContextType.Domain))
             {
-                var group = GroupPrincipal.FindByIdentity(context, groupName);
-                return group;
+                return GroupPrincipal.FindByIdentity(context, groupName);
             }
         }
         static bool isGroupExist(string groupName)

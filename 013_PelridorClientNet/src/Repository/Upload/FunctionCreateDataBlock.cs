@@ -10,8 +10,7 @@ namespace Pelridor.Client.Net.Repository.Upload
 	{
 		private static Common.Functionality.Repository.Upload.RequestCreateDataBlock createRequest(Guid versionUID, Session session)
 		{
-			var request = new Common.Functionality.Repository.Upload.RequestCreateDataBlock { VersionUID = versionUID, SessionUID = session.SessionUID };
-			return request;
+			return new Common.Functionality.Repository.Upload.RequestCreateDataBlock { VersionUID = versionUID, SessionUID = session.SessionUID };
 		}
 
 		private static DataBlockInfo processResponse(Common.Functionality.Repository.Upload.ResponseCreateDataBlock response, Session session)
@@ -20,8 +19,7 @@ namespace Pelridor.Client.Net.Repository.Upload
 
 			if (response.SystemResult.ErrorType == Pelridor.Common.Diagnostics.ErrorType.NoError)
 			{
-				var dataBlockInfo = new DataBlockInfo(response.UserContainerName, response.DataBlockUID);
-				return dataBlockInfo;
+				return new DataBlockInfo(response.UserContainerName, response.DataBlockUID);
 			}
 
 			throw new PelridorExecutionException(response.SystemResult);

@@ -16,8 +16,7 @@ namespace Pelridor.Client.Net.Repository.Upload
 
 			if (response.SystemResult.ErrorType == Pelridor.Common.Diagnostics.ErrorType.NoError)
 			{
-				var taskUID = response.TaskUID;
-				return taskUID;
+				return response.TaskUID;
 			}
 
 			throw new PelridorExecutionException(response.SystemResult);

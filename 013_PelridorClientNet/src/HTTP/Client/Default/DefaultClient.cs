@@ -131,8 +131,7 @@ namespace Pelridor.Client.Net.HTTP.Client.Default {
           httpRequestSent = true;
 
           try {
-            var result = ResponseBase.Create(response, actualRequest);
-            return result;
+            return ResponseBase.Create(response, actualRequest);
           } catch (Exception ex) {
             systemResult.ErrorType = ErrorType.UnknownError;
             systemResult.ExceptionInfo = new ExceptionInfo(ex.GetType().Name, ex.Message, ex.StackTrace);

@@ -138,8 +138,7 @@ namespace Pelridor.Client.Net.HTTP.Client.OpenStack {
       }
 
       systemResult.ErrorType = Pelridor.Common.Diagnostics.ErrorType.NoError;
-      var result = new OpenStackResponse(systemResult);
-      return result;
+      return new OpenStackResponse(systemResult);
     }
 
     /// <summary>

@@ -25,8 +25,7 @@ namespace Pelridor.Client.Net.HTTP.Client.OpenStack {
     #region OpenStackRequest Members
 
     public override Dictionary<string, string> GetHeaders() {
-      var result = new Dictionary<string, string>() { { rangeHeaderKey, "bytes=" + Convert.ToString(Offset) + "-" } };
-      return result;
+      return new Dictionary<string, string>() { { rangeHeaderKey, "bytes=" + Convert.ToString(Offset) + "-" } };
     }
 
     #endregion OpenStackRequest Members

@@ -26,8 +26,7 @@ namespace Pelridor.Client.Net.HTTP.Client.OpenStack {
     }
 
     public virtual Dictionary<string, string> GetHeaders() {
-      var result = new Dictionary<string, string>();
-      return result;
+      return new Dictionary<string, string>();
     }
 
     #region IRequest Members

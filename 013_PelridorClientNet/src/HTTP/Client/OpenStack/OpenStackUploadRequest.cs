@@ -29,8 +29,7 @@ namespace Pelridor.Client.Net.HTTP.Client.OpenStack {
     public override Dictionary<string, string> GetHeaders() {
       if (IsManifest) {
         string manifestObject = ResourcePath.GetAbsolutePath(this.ContainerName + ResourcePath.UnixPathSeparator, ObjectName);
-        var result = new Dictionary<string, string>() { { manifestHeaderKey, manifestObject } };
-        return result;
+        return new Dictionary<string, string>() { { manifestHeaderKey, manifestObject } };
       } else {
         return base.GetHeaders();
       }

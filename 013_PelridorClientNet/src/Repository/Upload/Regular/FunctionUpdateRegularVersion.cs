@@ -10,8 +10,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Regular
 	{
 		private static Common.Functionality.Repository.Upload.Regular.RequestUpdateRegularVersion createRequest(RegularVersionUpdateInfo updateInfo, Guid taskUID, Session session)
 		{
-			var request = new Common.Functionality.Repository.Upload.Regular.RequestUpdateRegularVersion { Size = updateInfo.Size, Checksum = updateInfo.Checksum, DataBlockUID = updateInfo.DataBlockUID, VersionUID = updateInfo.UploadVersionInfo.VersionUID, TaskUID = taskUID, SessionUID = session.SessionUID };
-			return request;
+			return new Common.Functionality.Repository.Upload.Regular.RequestUpdateRegularVersion { Size = updateInfo.Size, Checksum = updateInfo.Checksum, DataBlockUID = updateInfo.DataBlockUID, VersionUID = updateInfo.UploadVersionInfo.VersionUID, TaskUID = taskUID, SessionUID = session.SessionUID };
 		}
 
 		private static void processResponse(Common.Functionality.Repository.Upload.Regular.ResponseUpdateRegularVersion response, Session session)
