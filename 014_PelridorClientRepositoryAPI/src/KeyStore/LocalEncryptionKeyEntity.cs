@@ -14,15 +14,13 @@ namespace Pelridor.Client.RepositoryAPI.KeyStore
 
         public ResponseBase Set(RequestSetLocalEncryptionKey request)
         {
-            var response = (ResponseBase)RepositoryAPIService.Execute(request, typeof(ResponseBase));
-            return response;
+            return RepositoryAPIService.Execute(request, typeof(ResponseBase));
         }
 
         public ResponseGetLocalEncryptionKey Get(RequestGetLocalEncryptionKey request)
         {
-            var response = (ResponseGetLocalEncryptionKey)RepositoryAPIService.Execute(request,
+            return (ResponseGetLocalEncryptionKey)RepositoryAPIService.Execute(request,
                 typeof(ResponseGetLocalEncryptionKey));
-            return response;
         }
     }
 }

@@ -10,20 +10,17 @@ namespace Pelridor.Client.RepositoryAPI.Manager
 
         public ResponseBase Create(RequestCreateUser request)
         {
-            var response = (ResponseBase)RepositoryAPIService.Execute(request, typeof(ResponseBase));
-            return response;
+            return RepositoryAPIService.Execute(request, typeof(ResponseBase));
         }
 
         public ResponseBase Delete(RequestDeleteUser request)
         {
-            var response = (ResponseBase)RepositoryAPIService.Execute(request, typeof(ResponseBase));
-            return response;
+            return RepositoryAPIService.Execute(request, typeof(ResponseBase));
         }
 
         public ResponseBase Update(RequestUpdateUser request)
         {
-            var response = (ResponseBase)RepositoryAPIService.Execute(request, typeof(ResponseBase));
-            return response;
+            return RepositoryAPIService.Execute(request, typeof(ResponseBase));
         }
     }
 }

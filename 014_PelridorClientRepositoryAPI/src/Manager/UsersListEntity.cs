@@ -11,8 +11,7 @@ namespace Pelridor.Client.RepositoryAPI.Manager
         public ResponseGetUsersList Get()
         {
             var request = new RequestGetUsersList();
-            var response = (ResponseGetUsersList)RepositoryAPIService.Execute(request, typeof(ResponseGetUsersList));
-            return response;
+            return (ResponseGetUsersList)RepositoryAPIService.Execute(request, typeof(ResponseGetUsersList));
         }
     }
 }

@@ -10,27 +10,23 @@ namespace Pelridor.Client.RepositoryAPI.Repository
 
         public ResponseBase Set(RequestSetEncryptionKey request)
         {
-            var response = (ResponseBase)RepositoryAPIService.Execute(request, typeof(ResponseBase));
-            return response;
+            return RepositoryAPIService.Execute(request, typeof(ResponseBase));
         }
 
         public ResponseGetEncryptionKey Get(RequestGetEncryptionKey request)
         {
-            var response = (ResponseGetEncryptionKey)RepositoryAPIService.Execute(request, typeof(ResponseGetEncryptionKey));
-            return response;
+            return (ResponseGetEncryptionKey)RepositoryAPIService.Execute(request, typeof(ResponseGetEncryptionKey));
         }
 
         public ResponseBase Delete(RequestDeleteEncryptionKey request)
         {
-            var response = (ResponseBase)RepositoryAPIService.Execute(request, typeof(ResponseBase));
-            return response;
+            return RepositoryAPIService.Execute(request, typeof(ResponseBase));
         }
 
         public ResponseCompareEncryptionKey Compare(RequestCompareEncryptionKey request)
         {
-            var response = (ResponseCompareEncryptionKey)RepositoryAPIService.Execute(request,
+            return (ResponseCompareEncryptionKey)RepositoryAPIService.Execute(request,
                 typeof(ResponseCompareEncryptionKey));
-            return response;
         }
     }
 }

@@ -10,14 +10,12 @@ namespace Pelridor.Client.RepositoryAPI.Repository
 
         public ResponseCreateFile Create(RequestCreateFile request)
         {
-            var response = (ResponseCreateFile)RepositoryAPIService.Execute(request, typeof(ResponseCreateFile));
-            return response;
+            return (ResponseCreateFile)RepositoryAPIService.Execute(request, typeof(ResponseCreateFile));
         }
 
         public ResponseGetFile Get(RequestGetFile request)
         {
-            var response = (ResponseGetFile)RepositoryAPIService.Execute(request, typeof(ResponseGetFile));
-            return response;
+            return (ResponseGetFile)RepositoryAPIService.Execute(request, typeof(ResponseGetFile));
         }
     }
 }

@@ -10,8 +10,7 @@ namespace Pelridor.Client.RepositoryAPI.Repository
 
         public ResponseGetFilesList Get(RequestGetFilesList request)
         {
-            var response = (ResponseGetFilesList)RepositoryAPIService.Execute(request, typeof(ResponseGetFilesList));
-            return response;
+            return (ResponseGetFilesList)RepositoryAPIService.Execute(request, typeof(ResponseGetFilesList));
         }
     }
 }

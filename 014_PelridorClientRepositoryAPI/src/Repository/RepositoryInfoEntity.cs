@@ -10,8 +10,7 @@ namespace Pelridor.Client.RepositoryAPI.Repository
 
         public ResponseGetCurrentTime GetCurrentTime(RequestGetCurrentTime request)
         {
-            var response = (ResponseGetCurrentTime)RepositoryAPIService.Execute(request, typeof(ResponseGetCurrentTime));
-            return response;
+            return (ResponseGetCurrentTime)RepositoryAPIService.Execute(request, typeof(ResponseGetCurrentTime));
         }
     }
 }

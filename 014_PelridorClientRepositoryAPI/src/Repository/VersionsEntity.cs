@@ -10,8 +10,7 @@ namespace Pelridor.Client.RepositoryAPI.Repository
 
         public ResponseGetVersion Get(RequestGetVersion request)
         {
-            var response = (ResponseGetVersion)RepositoryAPIService.Execute(request, typeof(ResponseGetVersion));
-            return response;
+            return (ResponseGetVersion)RepositoryAPIService.Execute(request, typeof(ResponseGetVersion));
         }
     }
 }

@@ -10,8 +10,7 @@ namespace Pelridor.Client.RepositoryAPI.Repository
 
         public ResponseGetVersionsList Get(RequestGetVersionsList request)
         {
-            var response = (ResponseGetVersionsList)RepositoryAPIService.Execute(request, typeof(ResponseGetVersionsList));
-            return response;
+            return (ResponseGetVersionsList)RepositoryAPIService.Execute(request, typeof(ResponseGetVersionsList));
         }
     }
 }

@@ -11,8 +11,7 @@ namespace Pelridor.Client.RepositoryAPI.Service
         public ResponseGetServiceInfo Get()
         {
             var request = new RequestGetServiceInfo();
-            var response = (ResponseGetServiceInfo)RepositoryAPIService.Execute(request, typeof(ResponseGetServiceInfo));
-            return response;
+            return (ResponseGetServiceInfo)RepositoryAPIService.Execute(request, typeof(ResponseGetServiceInfo));
         }
     }
 }
