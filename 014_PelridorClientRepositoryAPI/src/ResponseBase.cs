@@ -35,8 +35,7 @@ namespace Pelridor.Client.RepositoryAPI
 
         public override object GetSampleResponse()
         {
-            var response = new ResponseBase(ResultCode.Success);
-            return response;
+            return new ResponseBase(ResultCode.Success);
         }
     }
 }

@@ -29,8 +29,7 @@ namespace Pelridor.Client.RepositoryAPI.KeyStore
 
         public override object GetSampleResponse()
         {
-            var response = new ResponseGetLocalEncryptionKey(EncryptionKeyType.Custom);
-            return response;
+            return new ResponseGetLocalEncryptionKey(EncryptionKeyType.Custom);
         }
     }
 }

@@ -33,9 +33,8 @@ namespace Pelridor.Client.RepositoryAPI.Service
 
         public override object GetSampleResponse()
         {
-            var response = new ResponseGetServiceInfo(new ResultsDescription(), new EncryptionKeyTypesDescription(),
+            return new ResponseGetServiceInfo(new ResultsDescription(), new EncryptionKeyTypesDescription(),
                 new EKComparisonResultsDescription());
-            return response;
         }
     }
 }

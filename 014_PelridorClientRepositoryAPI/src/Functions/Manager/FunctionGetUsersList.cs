@@ -18,8 +18,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Manager
 
         public override ResponseBase Execute()
         {
-            var response = new ResponseGetUsersList(ServiceDatabase.GetUsersNames());
-            return response;
+            return new ResponseGetUsersList(ServiceDatabase.GetUsersNames());
         }
     }
 }

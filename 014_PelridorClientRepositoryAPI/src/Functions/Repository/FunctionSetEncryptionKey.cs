@@ -21,8 +21,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
                     session.GetCustomEncryptionKey(request.EncryptionKeyPassword).Checksum :
                     null;
             var sharedEK = session.GetSharedEncryptionKey().Checksum;
-            var result = new NewEncryptionSettings(defaultEK, customEK, sharedEK);
-            return result;
+            return new NewEncryptionSettings(defaultEK, customEK, sharedEK);
         }
 
         protected override ResponseBase execute(ResultCode prepareRepositoryResult,

@@ -17,9 +17,8 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Service
 
         public override ResponseBase Execute()
         {
-            var response = new ResponseGetServiceInfo(new ResultsDescription(), new EncryptionKeyTypesDescription(),
+            return new ResponseGetServiceInfo(new ResultsDescription(), new EncryptionKeyTypesDescription(),
                 new EKComparisonResultsDescription());
-            return response;
         }
     }
 }
