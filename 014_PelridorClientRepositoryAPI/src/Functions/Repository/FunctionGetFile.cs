@@ -39,7 +39,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
                     var tempFile = AllocatedResources.CreateTempFile(userProcessor);
                     try
                     {
-                        var fileInfoArray = RemoteRepository.GetLatestVersionsList((Host)briefcaseSettings.Host,
+                        var fileInfoArray = RemoteRepository.GetLatestVersionsList(briefcaseSettings.Host,
                             briefcaseSettings.ProjectName, VersionsRange.DefaultValue, null, userProcessor.Session);
                         IVersionInfo fileVersion = null;
                         foreach (var fileInfo in fileInfoArray)

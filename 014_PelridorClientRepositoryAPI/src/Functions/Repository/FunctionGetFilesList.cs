@@ -20,7 +20,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
             {
                 if (isEncryptionKeyDefined)
                 {
-                    var fileInfoArray = RemoteRepository.GetLatestVersionsList((Host)briefcaseSettings.Host,
+                    var fileInfoArray = RemoteRepository.GetLatestVersionsList(briefcaseSettings.Host,
                         briefcaseSettings.ProjectName, VersionsRange.DefaultValue, null, userProcessor.Session);
                     var result = new List<FileInfoEntry>();
                     foreach (var fileInfo in fileInfoArray)

@@ -21,7 +21,7 @@ namespace Pelridor.Client.RepositoryAPI.Functions.Repository
             {
                 if (isEncryptionKeyDefined)
                 {
-                    var versionInfoArray = RemoteRepository.GetVersionsList(request.Path, (Host)briefcaseSettings.Host,
+                    var versionInfoArray = RemoteRepository.GetVersionsList(request.Path, briefcaseSettings.Host,
                         briefcaseSettings.ProjectName, userProcessor.Session);
                     var result = new List<VersionInfoEntry>();
                     foreach (var versionInfo in versionInfoArray)
