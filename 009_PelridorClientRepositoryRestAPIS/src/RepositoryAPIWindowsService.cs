@@ -31,8 +31,7 @@ namespace Pelridor.Client.RepositoryRestAPISCMService
                 throw new PelridorException(GlobalResources.UnableToReadConfigurationFile);
             }
             //Create and return the service.
-            RepositoryRestAPIService service = new RepositoryRestAPIService(serviceURL);
-            return service;
+            return new RepositoryRestAPIService(serviceURL);
         }
         /// <summary>
         /// Constructor.
