@@ -172,9 +172,9 @@ namespace Pelridor.Client.RepositoryRestAPI
         {
             ServiceEndpoint sdkEndpoint = webServiceHost.AddServiceEndpoint(typeof(IRepositoryRestAPIContract), binding, RepositoryRestAPIService.sdkUri);
             WebHttpBehavior sdkBehaviour = new WebHttpBehavior();
-            AutodocsBehavior sdkBehaviour2 = new AutodocsBehavior();
+            AutodocsBehavior sdkDocsBehaviour = new AutodocsBehavior();
             sdkEndpoint.Behaviors.Add(sdkBehaviour);
-            sdkEndpoint.Behaviors.Add(sdkBehaviour2);
+            sdkEndpoint.Behaviors.Add(sdkDocsBehaviour);
         }
 
         #endregion
