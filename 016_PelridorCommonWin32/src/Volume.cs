@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Management;
 using Pelridor.Common.Runtime;
+using Pelridor.Common.Utils;
 
 namespace Pelridor.Common.Win32
 {
@@ -102,9 +103,9 @@ namespace Pelridor.Common.Win32
             double value = size;
             int unit = 0;
 
-            while (value >= 1024 && unit < sizeUnits.Length - 1)
+            while (value >= SizeUnit.KB && unit < sizeUnits.Length - 1)
             {
-                value /= 1024;
+                value /= SizeUnit.KB;
                 unit++;
             }
             return string.Format("{0:0.##} {1}", value, sizeUnits[unit]);
