@@ -90,7 +90,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Partial
 		/// <exception cref="Pelridor.Common.Exceptions.PelridorExecutionException" />
 		public static void Execute(long size, long updatedSize, string checksum, Guid newDataBlockUID, Guid? signatureVersionUID, Guid versionUID, Guid taskUID, Session session, int timeout, int maxSendAttempts)
 		{
-			Guid s = signatureVersionUID.HasValue ? signatureVersionUID.Value : Guid.Empty;
+			Guid signatureUID = signatureVersionUID.HasValue ? signatureVersionUID.Value : Guid.Empty;
 
 			RequestUpdatePartialRdiffVersion request =
 				new RequestUpdatePartialRdiffVersion {
@@ -98,7 +98,7 @@ namespace Pelridor.Client.Net.Repository.Upload.Partial
 					UpdatedSize = updatedSize,
 					Checksum = checksum,
 					NewDataBlockUID = newDataBlockUID,
-					SignatureVersionUID = s,
+					SignatureVersionUID = signatureUID,
 					VersionUID = versionUID,
 					TaskUID = taskUID,
 					SessionUID = session.SessionUID
