@@ -427,8 +427,8 @@ namespace Pelridor.Client.ClientApplication.Controls
 
                     do
                     {
-                        ClientFileInfoArray fialertrow = RemoteServices.Instance.BackupSets.GetAllFilesNextPart(out hasNextPart);
-                        fis.AddRange(fialertrow.Items);
+                        ClientFileInfoArray nextPart = RemoteServices.Instance.BackupSets.GetAllFilesNextPart(out hasNextPart);
+                        fis.AddRange(nextPart.Items);
                     } while (!hasNextPart);
 
                     fileInfos = fis.ToArray();

@@ -105,16 +105,16 @@ namespace Pelridor.Client.ClientApplication.Forms
                 backupPercentageVisible = false;
                 backupProgressBarVisible = false;
 
-                string kqString;
+                string filesStat;
                 if (this.job.SendFilesCount > 0)
                 {
-                    kqString = string.Format(Properties.AppResources.FILESSTAT,
+                    filesStat = string.Format(Properties.AppResources.FILESSTAT,
                         (this.job.SendFilesCount + this.job.DuplicatesCount),
                         this.job.PlannedSendFilesCount, Utils.SizeToHumanReadable(this.job.SendFilesSize + this.job.DuplicatesSize));
                 }
                 else
                 {
-                    kqString = string.Format(Properties.AppResources.FILESSTAT3,
+                    filesStat = string.Format(Properties.AppResources.FILESSTAT3,
                         (this.job.SendFilesCount + this.job.DuplicatesCount), this.job.PlannedSendFilesCount,
                         Utils.SizeToHumanReadable(this.job.SendFilesSize + this.job.DuplicatesSize));
                 }
@@ -139,12 +139,12 @@ namespace Pelridor.Client.ClientApplication.Forms
                         if (backupSet.LogEntryType == LogEntryType.Error)
                         {
                             this.statusNameLabel.ForeColor = Color.Red;
-                            this.statusNameLabel.Text = Properties.AppResources.BS_ERROR + kqString;
+                            this.statusNameLabel.Text = Properties.AppResources.BS_ERROR + filesStat;
                         }
                         else if (backupSet.LogEntryType == LogEntryType.Warning)
                         {
                             this.statusNameLabel.ForeColor = Color.Orange;
-                            this.statusNameLabel.Text = Properties.AppResources.BS_WARNING + kqString;
+                            this.statusNameLabel.Text = Properties.AppResources.BS_WARNING + filesStat;
                         }
 
                         this.dataGridViewFile.RowCount = 0;
@@ -164,12 +164,12 @@ namespace Pelridor.Client.ClientApplication.Forms
                         if (this.job.Aborted)
                         {
                             this.statusNameLabel.ForeColor = Color.Gray;
-                            this.statusNameLabel.Text = Properties.AppResources.BACKUPBREAK + kqString;
+                            this.statusNameLabel.Text = Properties.AppResources.BACKUPBREAK + filesStat;
                         }
                         else
                         {
                             this.statusNameLabel.ForeColor = Color.Green;
-                            this.statusNameLabel.Text = Properties.AppResources.BS_OK + kqString;
+                            this.statusNameLabel.Text = Properties.AppResources.BS_OK + filesStat;
                         }
                         this.dataGridViewFile.RowCount = 0;
                         break;
