@@ -58,7 +58,7 @@ namespace Pelridor.Client.ClientApplication
         }
 
         /// <summary>
-        /// Hotfix for DatastoreInfo null pointer - #10088 
+        /// Hotfix for DatastoreInfo null pointer.
         /// </summary>
         public BackupSet FirstToRunBackupSet
         {
