@@ -90,40 +90,39 @@ namespace Pelridor.Client.ClientApplication.Forms
     }
 
     /// <summary>
-    /// Each call rebuilds visibility from local flags applied at the end: flag1 errors button,
-    /// flag2 cancel, flag3 OK, flag4 percentage, flag5 progress bar, flag6 speed.
+    /// Each call rebuilds visibility from local flags applied at the end.
     /// </summary>
     private void InitializeUI()
     {
       RestoreJob restoreJob = Cache.Instance.RestoreJob;
       if (restoreJob == null)
         return;
-      bool flag1 = false;
-      bool flag2 = false;
-      bool flag3 = true;
+      bool errorsVisible = false;
+      bool cancelVisible = false;
+      bool okVisible = true;
       okButton.Text = AppResources.HIDEWIZZARDS;
-      bool flag4 = true;
-      bool flag5 = true;
-      bool flag6 = false;
+      bool backupPercentageVisible = true;
+      bool backupProgressBarVisible = true;
+      bool speedVisible = false;
       labelOk.Visible = false;
       pictureBoxImagaOK.Visible = false;
       // Running branch: every state except None and Error, so Aborted still shows progress and its
       // label, but not cancel.
       if (restoreJob.State != RestoreState.NotRunning && restoreJob.State != RestoreState.Error)
       {
-        flag4 = true;
-        flag5 = true;
+        backupPercentageVisible = true;
+        backupProgressBarVisible = true;
         backupProgressBar.Value = restoreJob.Progress;
         backupPercentage.Text = (object) restoreJob.Progress + "%";
         switch (restoreJob.State)
         {
           case RestoreState.Initializing:
           case RestoreState.Suspended:
-            flag2 = true;
+            cancelVisible = true;
             break;
           case RestoreState.Downloading:
-            flag2 = true;
-            flag6 = true;
+            cancelVisible = true;
+            speedVisible = true;
             // Speed appears only above 1000 bytes per second; at 800, the label keeps whatever
             // text it already had.
             if (restoreJob.TransferSpeed > 1000L)
@@ -152,9 +151,9 @@ namespace Pelridor.Client.ClientApplication.Forms
       {
         // None or Error counts as done; the summary appends sent and planned file counts and the
         // human-readable sent size to the status text.
-        flag4 = false;
-        flag5 = false;
-        flag3 = true;
+        backupPercentageVisible = false;
+        backupProgressBarVisible = false;
+        okVisible = true;
         okButton.Text = AppResources.TEXT_OK;
         // Setting RowCount to zero empties the per-file grid.
         dataGridViewFile.RowCount = 0;
@@ -164,7 +163,7 @@ namespace Pelridor.Client.ClientApplication.Forms
           case RestoreState.Error:
             statusNameLabel.ForeColor = Color.Red;
             statusNameLabel.Text = AppResources.RS_ERROR + str;
-            flag1 = true;
+            errorsVisible = true;
             break;
           // The None state splits on the Aborted flag: a gray break summary, or the success label
           // and image.
@@ -187,17 +186,15 @@ namespace Pelridor.Client.ClientApplication.Forms
         }
       }
       // Every refresh hides the pause button, whatever the state.
-      errorsButton.Visible = flag1;
+      errorsButton.Visible = errorsVisible;
       pauseButton.Visible = false;
-      cancelButton.Visible = flag2;
-      okButton.Visible = flag3;
-      backupPercentage.Visible = flag4;
-      backupProgressBar.Visible = flag5;
-      speedLabel.Visible = flag6;
-      FlatButton flatButton1 = cancelButton;
+      cancelButton.Visible = cancelVisible;
+      okButton.Visible = okVisible;
+      backupPercentage.Visible = backupPercentageVisible;
+      backupProgressBar.Visible = backupProgressBarVisible;
+      speedLabel.Visible = speedVisible;
       // Chained assignment: one permission value enables cancel, pause and Exchange together.
-      bool flag7 = pauseButton.Enabled = flatButtonExchange.Enabled = Pelridor.Client.ClientApplication.Controller.UserPermissions.RestoreManagement;
-      flatButton1.Enabled = flag7;
+      cancelButton.Enabled = pauseButton.Enabled = flatButtonExchange.Enabled = Pelridor.Client.ClientApplication.Controller.UserPermissions.RestoreManagement;
     }
 
     /// <summary>
