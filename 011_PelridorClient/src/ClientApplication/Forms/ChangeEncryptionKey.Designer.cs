@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace Pelridor.Client.ClientApplication.Forms {
   partial class ChangeEncryptionKey {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private TextBox passwordTextBox;
     private Label emailLabel;
     private Label label1;
@@ -62,12 +62,12 @@ namespace Pelridor.Client.ClientApplication.Forms {
       resources.ApplyResources(this.label1, "label1");
       this.label1.ForeColor = Color.Black;
       this.label1.Name = "label1";
-      this.newPasswordErrorProvider.ContainerControl = (ContainerControl) this;
-      this.pictureBox2.Image = (Image) global::Pelridor.Properties.AppResources.ZmianaKlucza;
+      this.newPasswordErrorProvider.ContainerControl = this;
+      this.pictureBox2.Image = global::Pelridor.Properties.AppResources.ZmianaKlucza;
       resources.ApplyResources(this.pictureBox2, "pictureBox2");
       this.pictureBox2.Name = "pictureBox2";
       this.pictureBox2.TabStop = false;
-      this.blackPanel.Controls.Add((Control) this.label2);
+      this.blackPanel.Controls.Add(this.label2);
       resources.ApplyResources(this.blackPanel, "blackPanel");
       this.blackPanel.Name = "blackPanel";
       resources.ApplyResources(this.label2, "label2");
@@ -78,7 +78,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
       resources.ApplyResources(this.panel4, "panel4");
       this.panel4.Name = "panel4";
       this.panel1.BackColor = Color.White;
-      this.panel1.Controls.Add((Control) this.pictureBoxLogo);
+      this.panel1.Controls.Add(this.pictureBoxLogo);
       resources.ApplyResources(this.panel1, "panel1");
       this.panel1.Name = "panel1";
       resources.ApplyResources(this.pictureBoxLogo, "pictureBoxLogo");
@@ -88,10 +88,10 @@ namespace Pelridor.Client.ClientApplication.Forms {
       resources.ApplyResources(this.panel10, "panel10");
       this.panel10.Name = "panel10";
       this.panel11.BackColor = Color.White;
-      this.panel11.Controls.Add((Control) this.flatButtonCancel);
-      this.panel11.Controls.Add((Control) this.flatButton1);
-      this.panel11.Controls.Add((Control) this.flatButton2);
-      this.panel11.Controls.Add((Control) this.flatButtonOK);
+      this.panel11.Controls.Add(this.flatButtonCancel);
+      this.panel11.Controls.Add(this.flatButton1);
+      this.panel11.Controls.Add(this.flatButton2);
+      this.panel11.Controls.Add(this.flatButtonOK);
       resources.ApplyResources(this.panel11, "panel11");
       this.panel11.Name = "panel11";
       resources.ApplyResources(this.flatButtonCancel, "flatButtonCancel");
@@ -102,7 +102,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
       this.flatButtonCancel.FlatAppearance.MouseDownBackColor = Color.FromArgb(76, 142, 251);
       this.flatButtonCancel.FlatAppearance.MouseOverBackColor = Color.FromArgb(76, 142, 251);
       this.flatButtonCancel.ForeColor = Color.White;
-      this.flatButtonCancel.Image = (Image) global::Pelridor.Properties.AppResources.arrow;
+      this.flatButtonCancel.Image = global::Pelridor.Properties.AppResources.arrow;
       this.flatButtonCancel.Name = "flatButtonCancel";
       this.flatButtonCancel.UseVisualStyleBackColor = false;
       this.flatButton1.BackColor = Color.FromArgb(76, 142, 251);
@@ -113,7 +113,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
       this.flatButton1.FlatAppearance.MouseOverBackColor = Color.FromArgb(76, 142, 251);
       resources.ApplyResources(this.flatButton1, "flatButton1");
       this.flatButton1.ForeColor = Color.White;
-      this.flatButton1.Image = (Image) global::Pelridor.Properties.AppResources.arrow;
+      this.flatButton1.Image = global::Pelridor.Properties.AppResources.arrow;
       this.flatButton1.Name = "flatButton1";
       this.flatButton1.UseVisualStyleBackColor = false;
       this.flatButton2.BackColor = Color.FromArgb(76, 142, 251);
@@ -123,7 +123,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
       this.flatButton2.FlatAppearance.MouseOverBackColor = Color.FromArgb(76, 142, 251);
       resources.ApplyResources(this.flatButton2, "flatButton2");
       this.flatButton2.ForeColor = Color.White;
-      this.flatButton2.Image = (Image) global::Pelridor.Properties.AppResources.arrow;
+      this.flatButton2.Image = global::Pelridor.Properties.AppResources.arrow;
       this.flatButton2.Name = "flatButton2";
       this.flatButton2.UseVisualStyleBackColor = false;
       resources.ApplyResources(this.flatButtonOK, "flatButtonOK");
@@ -133,22 +133,22 @@ namespace Pelridor.Client.ClientApplication.Forms {
       this.flatButtonOK.FlatAppearance.MouseDownBackColor = Color.FromArgb(76, 142, 251);
       this.flatButtonOK.FlatAppearance.MouseOverBackColor = Color.FromArgb(76, 142, 251);
       this.flatButtonOK.ForeColor = Color.White;
-      this.flatButtonOK.Image = (Image) global::Pelridor.Properties.AppResources.arrow;
+      this.flatButtonOK.Image = global::Pelridor.Properties.AppResources.arrow;
       this.flatButtonOK.Name = "flatButtonOK";
       this.flatButtonOK.UseVisualStyleBackColor = false;
       this.flatButtonOK.Click += new System.EventHandler(this.okButton_Click);
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.FromArgb(239, 243, 250);
       resources.ApplyResources(this, "$this");
-      this.Controls.Add((Control) this.panel10);
-      this.Controls.Add((Control) this.panel11);
-      this.Controls.Add((Control) this.blackPanel);
-      this.Controls.Add((Control) this.panel4);
-      this.Controls.Add((Control) this.panel1);
-      this.Controls.Add((Control) this.pictureBox2);
-      this.Controls.Add((Control) this.passwordTextBox);
-      this.Controls.Add((Control) this.emailLabel);
-      this.Controls.Add((Control) this.label1);
+      this.Controls.Add(this.panel10);
+      this.Controls.Add(this.panel11);
+      this.Controls.Add(this.blackPanel);
+      this.Controls.Add(this.panel4);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.pictureBox2);
+      this.Controls.Add(this.passwordTextBox);
+      this.Controls.Add(this.emailLabel);
+      this.Controls.Add(this.label1);
       this.DoubleBuffered = true;
       this.ForeColor = Color.FromArgb(90, 90, 90);
       this.FormBorderStyle = FormBorderStyle.FixedDialog;

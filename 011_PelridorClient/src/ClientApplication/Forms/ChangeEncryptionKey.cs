@@ -32,7 +32,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
     private bool ValidateForm() {
       this.newPasswordErrorProvider.Clear();
       if (!Remote.RemoteServices.Instance.Account.ValidatePassword(passwordTextBox.Text)) {
-        this.newPasswordErrorProvider.SetError(this.passwordTextBox, (string) Properties.AppResources.INVALID_PASSWORD);
+        this.newPasswordErrorProvider.SetError(this.passwordTextBox, Properties.AppResources.INVALID_PASSWORD);
         return false;
       }
       return true;

@@ -4,7 +4,7 @@ using System.Drawing;
 
 namespace Pelridor.Client.ClientApplication.Forms {
   partial class ChangePassword {
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
     private Panel blackPanel;
     private Label backupName;
     private TextBox passwordTextBox;
@@ -55,7 +55,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
       ((ISupportInitialize) this.pictureBox1).BeginInit();
       this.panel11.SuspendLayout();
       this.SuspendLayout();
-      this.blackPanel.Controls.Add((Control) this.backupName);
+      this.blackPanel.Controls.Add(this.backupName);
       resources.ApplyResources(this.blackPanel, "blackPanel");
       this.blackPanel.Name = "blackPanel";
       resources.ApplyResources(this.backupName, "backupName");
@@ -72,12 +72,12 @@ namespace Pelridor.Client.ClientApplication.Forms {
       resources.ApplyResources(this.emailLabel, "emailLabel");
       this.emailLabel.ForeColor = Color.Black;
       this.emailLabel.Name = "emailLabel";
-      this.newPasswordErrorProvider.ContainerControl = (ContainerControl) this;
+      this.newPasswordErrorProvider.ContainerControl = this;
       this.panel4.BackColor = Color.FromArgb(215, 221, 230);
       resources.ApplyResources(this.panel4, "panel4");
       this.panel4.Name = "panel4";
       this.panel1.BackColor = Color.White;
-      this.panel1.Controls.Add((Control) this.pictureBox1);
+      this.panel1.Controls.Add(this.pictureBox1);
       resources.ApplyResources(this.panel1, "panel1");
       this.panel1.Name = "panel1";
       resources.ApplyResources(this.pictureBox1, "pictureBox1");
@@ -87,9 +87,9 @@ namespace Pelridor.Client.ClientApplication.Forms {
       resources.ApplyResources(this.panel10, "panel10");
       this.panel10.Name = "panel10";
       this.panel11.BackColor = Color.White;
-      this.panel11.Controls.Add((Control) this.flatButtonCancel);
-      this.panel11.Controls.Add((Control) this.flatButton2);
-      this.panel11.Controls.Add((Control) this.flatButtonOK);
+      this.panel11.Controls.Add(this.flatButtonCancel);
+      this.panel11.Controls.Add(this.flatButton2);
+      this.panel11.Controls.Add(this.flatButtonOK);
       resources.ApplyResources(this.panel11, "panel11");
       this.panel11.Name = "panel11";
       resources.ApplyResources(this.flatButtonCancel, "flatButtonCancel");
@@ -100,7 +100,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
       this.flatButtonCancel.FlatAppearance.MouseDownBackColor = Color.FromArgb(76, 142, 251);
       this.flatButtonCancel.FlatAppearance.MouseOverBackColor = Color.FromArgb(76, 142, 251);
       this.flatButtonCancel.ForeColor = Color.White;
-      this.flatButtonCancel.Image = (Image) global::Pelridor.Properties.AppResources.arrow;
+      this.flatButtonCancel.Image = global::Pelridor.Properties.AppResources.arrow;
       this.flatButtonCancel.Name = "flatButtonCancel";
       this.flatButtonCancel.UseVisualStyleBackColor = false;
       this.flatButton2.BackColor = Color.FromArgb(76, 142, 251);
@@ -110,7 +110,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
       this.flatButton2.FlatAppearance.MouseOverBackColor = Color.FromArgb(76, 142, 251);
       resources.ApplyResources(this.flatButton2, "flatButton2");
       this.flatButton2.ForeColor = Color.White;
-      this.flatButton2.Image = (Image) global::Pelridor.Properties.AppResources.arrow;
+      this.flatButton2.Image = global::Pelridor.Properties.AppResources.arrow;
       this.flatButton2.Name = "flatButton2";
       this.flatButton2.UseVisualStyleBackColor = false;
       resources.ApplyResources(this.flatButtonOK, "flatButtonOK");
@@ -120,7 +120,7 @@ namespace Pelridor.Client.ClientApplication.Forms {
       this.flatButtonOK.FlatAppearance.MouseDownBackColor = Color.FromArgb(76, 142, 251);
       this.flatButtonOK.FlatAppearance.MouseOverBackColor = Color.FromArgb(76, 142, 251);
       this.flatButtonOK.ForeColor = Color.White;
-      this.flatButtonOK.Image = (Image) global::Pelridor.Properties.AppResources.arrow;
+      this.flatButtonOK.Image = global::Pelridor.Properties.AppResources.arrow;
       this.flatButtonOK.Name = "flatButtonOK";
       this.flatButtonOK.UseVisualStyleBackColor = false;
       this.flatButtonOK.Click += new System.EventHandler(this.okButton_Click);
@@ -132,17 +132,17 @@ namespace Pelridor.Client.ClientApplication.Forms {
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.FromArgb(239, 243, 250);
       resources.ApplyResources(this, "$this");
-      this.Controls.Add((Control) this.textBoxOld);
-      this.Controls.Add((Control) this.label1);
-      this.Controls.Add((Control) this.panel10);
-      this.Controls.Add((Control) this.panel11);
-      this.Controls.Add((Control) this.blackPanel);
-      this.Controls.Add((Control) this.panel4);
-      this.Controls.Add((Control) this.panel1);
-      this.Controls.Add((Control) this.passwordTextBox);
-      this.Controls.Add((Control) this.passwordLabel);
-      this.Controls.Add((Control) this.passwordTextBox2);
-      this.Controls.Add((Control) this.emailLabel);
+      this.Controls.Add(this.textBoxOld);
+      this.Controls.Add(this.label1);
+      this.Controls.Add(this.panel10);
+      this.Controls.Add(this.panel11);
+      this.Controls.Add(this.blackPanel);
+      this.Controls.Add(this.panel4);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.passwordTextBox);
+      this.Controls.Add(this.passwordLabel);
+      this.Controls.Add(this.passwordTextBox2);
+      this.Controls.Add(this.emailLabel);
       this.DoubleBuffered = true;
       this.FormBorderStyle = FormBorderStyle.FixedDialog;
       this.MaximizeBox = false;

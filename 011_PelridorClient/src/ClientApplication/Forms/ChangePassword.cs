@@ -39,17 +39,17 @@ namespace Pelridor.Client.ClientApplication.Forms {
       // Removes icons left by an earlier attempt before checking again.
       this.newPasswordErrorProvider.Clear();
       if (!Remote.RemoteServices.Instance.Account.ValidatePassword(this.textBoxOld.Text)) {
-        this.newPasswordErrorProvider.SetError((Control) this.textBoxOld, (string) Properties.AppResources.INVALID_PASSWORD);
+        this.newPasswordErrorProvider.SetError(this.textBoxOld, Properties.AppResources.INVALID_PASSWORD);
         return false;
       }
       if (!this.passwordTextBox2.Text.Equals(this.passwordTextBox.Text)) {
-        this.newPasswordErrorProvider.SetError((Control) this.passwordTextBox, (string) Properties.AppResources.DIFFERENT_PASSWORDS);
+        this.newPasswordErrorProvider.SetError(this.passwordTextBox, Properties.AppResources.DIFFERENT_PASSWORDS);
         return false;
       }
       // Length is tested after the match check, so either box gives the same count. A
       // five-character entry such as abc12 fails here.
       if (this.passwordTextBox2.Text.Length < 6) {
-        this.newPasswordErrorProvider.SetError((Control) this.passwordTextBox, (string) Properties.AppResources.TOOSHORT_PASSWORD);
+        this.newPasswordErrorProvider.SetError(this.passwordTextBox, Properties.AppResources.TOOSHORT_PASSWORD);
         return false;
       }
       return true;

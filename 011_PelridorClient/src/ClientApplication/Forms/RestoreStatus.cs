@@ -13,7 +13,6 @@ using Pelridor.Client.GlobalSettings;
 using Pelridor.Common.Runtime;
 using Pelridor.Properties;
 using System;
-using System.Collections;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -78,13 +77,13 @@ namespace Pelridor.Client.ClientApplication.Forms
     public RestoreStatus()
     {
       InitializeComponent();
-      Utils.BrendButton((Button) cancelButton);
-      Utils.BrendButton((Button) pauseButton);
-      Utils.BrendButton((Button) flatButtonExchange);
-      Utils.BrendButton((Button) okButton);
+      Utils.BrendButton(cancelButton);
+      Utils.BrendButton(pauseButton);
+      Utils.BrendButton(flatButtonExchange);
+      Utils.BrendButton(okButton);
       speedLabel.Text = "";
       isInitialized = false;
-      Text = string.Format(AppResources.RestoreStatusFormTitleFormat, (object) BrandParameters.ProductName);
+      Text = string.Format(AppResources.RestoreStatusFormTitleFormat, BrandParameters.ProductName);
       Icon = BrandIcons.Main;
       pictureBoxLogo.Image = BrandImages.LoginLogo;
     }
@@ -113,7 +112,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         backupPercentageVisible = true;
         backupProgressBarVisible = true;
         backupProgressBar.Value = restoreJob.Progress;
-        backupPercentage.Text = (object) restoreJob.Progress + "%";
+        backupPercentage.Text = restoreJob.Progress + "%";
         switch (restoreJob.State)
         {
           case RestoreState.Initializing:
@@ -157,7 +156,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         okButton.Text = AppResources.TEXT_OK;
         // Setting RowCount to zero empties the per-file grid.
         dataGridViewFile.RowCount = 0;
-        string str = string.Format(AppResources.FILESSTAT2, (object) restoreJob.SendFilesCount, (object) restoreJob.PlannedSendFilesCount, (object) Utils.SizeToHumanReadable(restoreJob.SendFilesSize));
+        string str = string.Format(AppResources.FILESSTAT2, restoreJob.SendFilesCount, restoreJob.PlannedSendFilesCount, Utils.SizeToHumanReadable(restoreJob.SendFilesSize));
         switch (restoreJob.State)
         {
           case RestoreState.Error:
@@ -204,10 +203,10 @@ namespace Pelridor.Client.ClientApplication.Forms
     private void ShowRestoringItems(FilesProgressItem[] items)
     {
       dataGridViewFile.RowCount = items.Length;
-      foreach (DataGridViewRow row in (IEnumerable) dataGridViewFile.Rows)
+      foreach (DataGridViewRow row in dataGridViewFile.Rows)
       {
-        row.Cells["FileName"].Value = items[row.Index] == null ? (object) string.Empty : (object) items[row.Index].Path;
-        row.Cells["Progress"].Value = items[row.Index] == null ? (object) 0 : (object) items[row.Index].Progress;
+        row.Cells["FileName"].Value = items[row.Index] == null ? string.Empty : items[row.Index].Path;
+        row.Cells["Progress"].Value = items[row.Index] == null ? 0 : items[row.Index].Progress;
       }
     }
 
@@ -372,7 +371,7 @@ namespace Pelridor.Client.ClientApplication.Forms
     /// </summary>
     private void InitializeComponent()
     {
-      this.components = (System.ComponentModel.IContainer) new System.ComponentModel.Container();
+      this.components = new System.ComponentModel.Container();
       System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof (RestoreStatus));
       this.statusNameLabel = new System.Windows.Forms.Label();
       this.backupPercentage = new System.Windows.Forms.Label();
@@ -400,37 +399,37 @@ namespace Pelridor.Client.ClientApplication.Forms
       ((System.ComponentModel.ISupportInitialize) this.pictureBoxImagaOK).BeginInit();
       ((System.ComponentModel.ISupportInitialize) this.dataGridViewFile).BeginInit();
       this.SuspendLayout();
-      componentResourceManager.ApplyResources((object) this.statusNameLabel, "statusNameLabel");
+      componentResourceManager.ApplyResources(this.statusNameLabel, "statusNameLabel");
       this.statusNameLabel.Name = "statusNameLabel";
-      componentResourceManager.ApplyResources((object) this.backupPercentage, "backupPercentage");
+      componentResourceManager.ApplyResources(this.backupPercentage, "backupPercentage");
       this.backupPercentage.ForeColor = System.Drawing.Color.FromArgb(90, 90, 90);
       this.backupPercentage.Name = "backupPercentage";
-      componentResourceManager.ApplyResources((object) this.backupProgressBar, "backupProgressBar");
+      componentResourceManager.ApplyResources(this.backupProgressBar, "backupProgressBar");
       this.backupProgressBar.Name = "backupProgressBar";
       this.timer1.Enabled = true;
       this.timer1.Interval = 1000;
       this.timer1.Tick += new System.EventHandler(this.timer1_Tick);
-      componentResourceManager.ApplyResources((object) this.speedLabel, "speedLabel");
+      componentResourceManager.ApplyResources(this.speedLabel, "speedLabel");
       this.speedLabel.ForeColor = System.Drawing.Color.Gray;
       this.speedLabel.Name = "speedLabel";
-      componentResourceManager.ApplyResources((object) this.errorsButton, "errorsButton");
+      componentResourceManager.ApplyResources(this.errorsButton, "errorsButton");
       this.errorsButton.Cursor = System.Windows.Forms.Cursors.Hand;
       this.errorsButton.ForeColor = System.Drawing.Color.FromArgb(90, 90, 90);
       this.errorsButton.Name = "errorsButton";
       this.errorsButton.UseVisualStyleBackColor = true;
       this.errorsButton.Click += new System.EventHandler(this.errorsButton_Click);
-      componentResourceManager.ApplyResources((object) this.panel10, "panel10");
+      componentResourceManager.ApplyResources(this.panel10, "panel10");
       this.panel10.BackColor = System.Drawing.Color.FromArgb(215, 221, 230);
       this.panel10.Name = "panel10";
-      componentResourceManager.ApplyResources((object) this.panel11, "panel11");
+      componentResourceManager.ApplyResources(this.panel11, "panel11");
       this.panel11.BackColor = System.Drawing.Color.White;
-      this.panel11.Controls.Add((System.Windows.Forms.Control) this.flatButtonExchange);
-      this.panel11.Controls.Add((System.Windows.Forms.Control) this.okButton);
-      this.panel11.Controls.Add((System.Windows.Forms.Control) this.cancelButton);
-      this.panel11.Controls.Add((System.Windows.Forms.Control) this.pauseButton);
+      this.panel11.Controls.Add(this.flatButtonExchange);
+      this.panel11.Controls.Add(this.okButton);
+      this.panel11.Controls.Add(this.cancelButton);
+      this.panel11.Controls.Add(this.pauseButton);
       this.panel11.Name = "panel11";
       this.panel11.Paint += new System.Windows.Forms.PaintEventHandler(this.panel11_Paint);
-      componentResourceManager.ApplyResources((object) this.flatButtonExchange, "flatButtonExchange");
+      componentResourceManager.ApplyResources(this.flatButtonExchange, "flatButtonExchange");
       this.flatButtonExchange.BackColor = System.Drawing.Color.FromArgb(76, 142, 251);
       this.flatButtonExchange.Cursor = System.Windows.Forms.Cursors.Hand;
       this.flatButtonExchange.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(48, 121, 237);
@@ -440,7 +439,7 @@ namespace Pelridor.Client.ClientApplication.Forms
       this.flatButtonExchange.Name = "flatButtonExchange";
       this.flatButtonExchange.UseVisualStyleBackColor = false;
       this.flatButtonExchange.Click += new System.EventHandler(this.flatButtonExchange_Click);
-      componentResourceManager.ApplyResources((object) this.okButton, "okButton");
+      componentResourceManager.ApplyResources(this.okButton, "okButton");
       this.okButton.BackColor = System.Drawing.Color.FromArgb(76, 142, 251);
       this.okButton.Cursor = System.Windows.Forms.Cursors.Hand;
       this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -450,7 +449,7 @@ namespace Pelridor.Client.ClientApplication.Forms
       this.okButton.ForeColor = System.Drawing.Color.White;
       this.okButton.Name = "okButton";
       this.okButton.UseVisualStyleBackColor = false;
-      componentResourceManager.ApplyResources((object) this.cancelButton, "cancelButton");
+      componentResourceManager.ApplyResources(this.cancelButton, "cancelButton");
       this.cancelButton.BackColor = System.Drawing.Color.FromArgb(76, 142, 251);
       this.cancelButton.Cursor = System.Windows.Forms.Cursors.Hand;
       this.cancelButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(48, 121, 237);
@@ -460,7 +459,7 @@ namespace Pelridor.Client.ClientApplication.Forms
       this.cancelButton.Name = "cancelButton";
       this.cancelButton.UseVisualStyleBackColor = false;
       this.cancelButton.Click += new System.EventHandler(this.cancelButton_Click);
-      componentResourceManager.ApplyResources((object) this.pauseButton, "pauseButton");
+      componentResourceManager.ApplyResources(this.pauseButton, "pauseButton");
       this.pauseButton.BackColor = System.Drawing.Color.FromArgb(76, 142, 251);
       this.pauseButton.Cursor = System.Windows.Forms.Cursors.Hand;
       this.pauseButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(48, 121, 237);
@@ -470,30 +469,30 @@ namespace Pelridor.Client.ClientApplication.Forms
       this.pauseButton.Name = "pauseButton";
       this.pauseButton.UseVisualStyleBackColor = false;
       this.pauseButton.Click += new System.EventHandler(this.pauseButton_Click);
-      componentResourceManager.ApplyResources((object) this.panel1, "panel1");
+      componentResourceManager.ApplyResources(this.panel1, "panel1");
       this.panel1.BackColor = System.Drawing.Color.White;
-      this.panel1.Controls.Add((System.Windows.Forms.Control) this.pictureBoxLogo);
-      this.panel1.Controls.Add((System.Windows.Forms.Control) this.errorsButton);
+      this.panel1.Controls.Add(this.pictureBoxLogo);
+      this.panel1.Controls.Add(this.errorsButton);
       this.panel1.Name = "panel1";
-      componentResourceManager.ApplyResources((object) this.pictureBoxLogo, "pictureBoxLogo");
+      componentResourceManager.ApplyResources(this.pictureBoxLogo, "pictureBoxLogo");
       this.pictureBoxLogo.Name = "pictureBoxLogo";
       this.pictureBoxLogo.TabStop = false;
-      componentResourceManager.ApplyResources((object) this.panel3, "panel3");
+      componentResourceManager.ApplyResources(this.panel3, "panel3");
       this.panel3.BackColor = System.Drawing.Color.FromArgb(215, 221, 230);
       this.panel3.Name = "panel3";
-      componentResourceManager.ApplyResources((object) this.pictureBoxImagaOK, "pictureBoxImagaOK");
+      componentResourceManager.ApplyResources(this.pictureBoxImagaOK, "pictureBoxImagaOK");
       this.pictureBoxImagaOK.Name = "pictureBoxImagaOK";
       this.pictureBoxImagaOK.TabStop = false;
-      componentResourceManager.ApplyResources((object) this.labelOk, "labelOk");
+      componentResourceManager.ApplyResources(this.labelOk, "labelOk");
       this.labelOk.Name = "labelOk";
       this.labelOk.UseWaitCursor = true;
-      componentResourceManager.ApplyResources((object) this.dataGridViewFile, "dataGridViewFile");
+      componentResourceManager.ApplyResources(this.dataGridViewFile, "dataGridViewFile");
       this.dataGridViewFile.AllowUserToAddRows = false;
       this.dataGridViewFile.AllowUserToDeleteRows = false;
       this.dataGridViewFile.AllowUserToResizeColumns = false;
       this.dataGridViewFile.AllowUserToResizeRows = false;
       this.dataGridViewFile.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-      this.dataGridViewFile.Columns.AddRange((System.Windows.Forms.DataGridViewColumn) this.FileName, (System.Windows.Forms.DataGridViewColumn) this.Progress);
+      this.dataGridViewFile.Columns.AddRange(this.FileName, this.Progress);
       this.dataGridViewFile.MultiSelect = false;
       this.dataGridViewFile.Name = "dataGridViewFile";
       this.dataGridViewFile.ReadOnly = true;
@@ -501,27 +500,27 @@ namespace Pelridor.Client.ClientApplication.Forms
       this.dataGridViewFile.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
       this.FileName.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
       this.FileName.FillWeight = 115f;
-      componentResourceManager.ApplyResources((object) this.FileName, "FileName");
+      componentResourceManager.ApplyResources(this.FileName, "FileName");
       this.FileName.Name = "FileName";
       this.FileName.ReadOnly = true;
       this.FileName.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-      componentResourceManager.ApplyResources((object) this.Progress, "Progress");
+      componentResourceManager.ApplyResources(this.Progress, "Progress");
       this.Progress.Name = "Progress";
       this.Progress.ReadOnly = true;
-      componentResourceManager.ApplyResources((object) this, "$this");
+      componentResourceManager.ApplyResources(this, "$this");
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
       this.BackColor = System.Drawing.Color.FromArgb(239, 243, 250);
-      this.Controls.Add((System.Windows.Forms.Control) this.dataGridViewFile);
-      this.Controls.Add((System.Windows.Forms.Control) this.panel3);
-      this.Controls.Add((System.Windows.Forms.Control) this.panel1);
-      this.Controls.Add((System.Windows.Forms.Control) this.panel10);
-      this.Controls.Add((System.Windows.Forms.Control) this.panel11);
-      this.Controls.Add((System.Windows.Forms.Control) this.speedLabel);
-      this.Controls.Add((System.Windows.Forms.Control) this.statusNameLabel);
-      this.Controls.Add((System.Windows.Forms.Control) this.backupPercentage);
-      this.Controls.Add((System.Windows.Forms.Control) this.backupProgressBar);
-      this.Controls.Add((System.Windows.Forms.Control) this.pictureBoxImagaOK);
-      this.Controls.Add((System.Windows.Forms.Control) this.labelOk);
+      this.Controls.Add(this.dataGridViewFile);
+      this.Controls.Add(this.panel3);
+      this.Controls.Add(this.panel1);
+      this.Controls.Add(this.panel10);
+      this.Controls.Add(this.panel11);
+      this.Controls.Add(this.speedLabel);
+      this.Controls.Add(this.statusNameLabel);
+      this.Controls.Add(this.backupPercentage);
+      this.Controls.Add(this.backupProgressBar);
+      this.Controls.Add(this.pictureBoxImagaOK);
+      this.Controls.Add(this.labelOk);
       this.DoubleBuffered = true;
       this.MaximizeBox = false;
       this.MinimizeBox = false;
