@@ -62,7 +62,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         /// </summary>
         private const int nSecond = 1000;
         private const int nMinute = 60000;
-        private const int nHour = 60000 * 60;
+        private const int nHour = nMinute * 60;
         /// <summary>
         /// Set to false by VerifyEncryptionKey or by backgroundWorkerLogin when the key check
         /// fails. The main worker then shows an error once and restarts the application.
@@ -105,7 +105,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         /// <summary>
         /// One hour in milliseconds, used as the interval between update checks.
         /// </summary>
-        const int updatesCheckingsInterval = 3600000;
+        const int updatesCheckingsInterval = nHour;
         /// <summary>
         /// Disconnect threshold, read from the ErrorsInRowDisconect app setting on the first tick
         /// while it is still 0. If the setting is absent, int.Parse throws and the surrounding
