@@ -123,7 +123,7 @@ namespace Pelridor.Client.ClientApplication.Forms
         /// Wait in milliseconds between cache refresh passes. The error backoff raises it, and a
         /// successful pass resets it to minSleepTime.
         /// </summary>
-        private int sleepTime = 2000;
+        private int sleepTime = minSleepTime;
         /// <summary>
         /// NLog's GetCurrentClassLogger returns the logger named after this class, so every caller
         /// writes to the same logger.
