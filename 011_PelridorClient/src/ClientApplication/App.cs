@@ -876,7 +876,7 @@ namespace Pelridor.Client.ClientApplication
                     // default skip max file size 4GByte
                     set.SkipFilesBySize = true;
                     // 4 GiB, which is 4 × 1024³ = 4,294,967,296 bytes; larger files are skipped.
-                    set.SizeFilter = (Int64?)(4L * 1024L * 1024L * 1024L);
+                    set.SizeFilter = 4L * 1024L * 1024L * 1024L;
                     RemoteServices.Instance.BackupSets.AddBackupSet(set);
 
                 }
@@ -918,7 +918,7 @@ namespace Pelridor.Client.ClientApplication
                         }
                         // default skip max file size 4GByte
                         set.SkipFilesBySize = true;
-                        set.SizeFilter = (Int64?)(4L * 1024L * 1024L * 1024L);
+                        set.SizeFilter = 4L * 1024L * 1024L * 1024L;
                         RemoteServices.Instance.BackupSets.AddBackupSet(set);
                     }
                     else if (sets.Length == 1)

@@ -64,7 +64,7 @@ namespace Pelridor.Client.GlobalSettings
 			{
 				using (XMLFileWriter writer = new XMLFileWriter(this.path, rootElement))
 				{
-					writer.SetValue(autoRunXPath, (bool)this.autoRun);
+					writer.SetValue(autoRunXPath, this.autoRun);
 					writer.Close();
 				}
 			}

@@ -279,7 +279,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                     XmlNode nameNode = templateConfig.SelectSingleNode("//Script/@name");
                     if (nameNode == null || scriptHashtable.ContainsKey(nameNode.Value))
                         continue;
-                    string name = (string)nameNode.Value;
+                    string name = nameNode.Value;
                     scriptHashtable.Add(name, templateConfig);
                 }
             }

@@ -478,7 +478,7 @@ namespace Pelridor.Client.ClientApplication.Forms
             {
                 // Delete stays available unless this job is the cached running job and that job
                 // has not ended in Error or Completed.
-                if (((Guid)(BackupSet.Id)).Equals(Cache.Instance.BackupJob.BackupSetId))
+                if (BackupSet.Id.Equals(Cache.Instance.BackupJob.BackupSetId))
                 {
                     // is running, dont allow the delete of this project
                     if (Cache.Instance.BackupJob.State != BackupState.Error && Cache.Instance.BackupJob.State != BackupState.NotRunning)

@@ -507,10 +507,10 @@ namespace Pelridor.Client.ClientApplication.Forms
 						 // used of 120 GB gives 3000 / 120 = 25. Below 35 percent the text goes on
 						 // the background button, because the filled bar is narrow (34 px at 25%);
 						 // from 35 up it is drawn on the bar.
-						 precentageUsed = (int)((accountInfo.UsedSpace * (long)100) / accountInfo.Capacity);
+						 precentageUsed = (int)((accountInfo.UsedSpace * 100) / accountInfo.Capacity);
 						// Maps 0 to 100 percent onto 0 to 136 pixels, for example 25 to 34 and 100
 						// to 136.
-						int size = (int)((136 * precentageUsed) / 100);
+						int size = (136 * precentageUsed) / 100;
 						if (precentageUsed < 35)
 						{
 							flattButonUseBoxBackgrund.Text = precentageUsed.ToString() + "%";

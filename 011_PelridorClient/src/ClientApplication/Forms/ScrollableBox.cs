@@ -62,7 +62,7 @@ namespace Pelridor.Client.ClientApplication.Forms
     public ScrollableBox()
     {
       InitializeComponent();
-      Utils.BrendButton((Button) okButton);
+      Utils.BrendButton(okButton);
       ActiveControl = okButton;
       Icon = BrandIcons.Main;
     }
@@ -100,7 +100,7 @@ namespace Pelridor.Client.ClientApplication.Forms
       this.labelMessage.Text = "Message";
       this.panel1.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
       this.panel1.AutoScroll = true;
-      this.panel1.Controls.Add((System.Windows.Forms.Control) this.textBoxBody);
+      this.panel1.Controls.Add(this.textBoxBody);
       this.panel1.Location = new System.Drawing.Point(12, 30);
       this.panel1.Name = "panel1";
       this.panel1.Size = new System.Drawing.Size(363, 181);
@@ -137,9 +137,9 @@ namespace Pelridor.Client.ClientApplication.Forms
       this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.ClientSize = new System.Drawing.Size(387, 252);
-      this.Controls.Add((System.Windows.Forms.Control) this.okButton);
-      this.Controls.Add((System.Windows.Forms.Control) this.labelMessage);
-      this.Controls.Add((System.Windows.Forms.Control) this.panel1);
+      this.Controls.Add(this.okButton);
+      this.Controls.Add(this.labelMessage);
+      this.Controls.Add(this.panel1);
       this.Name = "ScrollableBox";
       this.Text = "ScrollableBox";
       this.panel1.ResumeLayout(false);

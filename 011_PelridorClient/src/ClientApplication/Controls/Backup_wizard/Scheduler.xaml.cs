@@ -223,7 +223,7 @@ namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
 
 					// The next run is counted from now, not from the last run. For example, 10:00
 					// with a value of 120 gives 12:00.
-					_dateTime = _now.AddMinutes((double)_backupSet.Schedule.CyclicMin.Value);
+					_dateTime = _now.AddMinutes(_backupSet.Schedule.CyclicMin.Value);
 
 					break;
 				default:
