@@ -211,12 +211,10 @@ namespace Pelridor.Client.ClientApplication.Controls
             }
             finally
             {
-                FlatButton flatButton = flatButtonAddProject;
-                bool enabled;
                 // Runs even after a failed load, so the delete, add and start buttons always
                 // follow the ProjectManagement permission.
                 this.flatButtonDellProject.Enabled = this.flatButtonNearestBackup.Enabled = 
-                flatButton.Enabled = enabled = Controller.UserPermissions.ProjectManagement;
+                this.flatButtonAddProject.Enabled = Controller.UserPermissions.ProjectManagement;
                 
                 // Pairs with the SuspendDrawing call above; leaving it out would keep the control
                 // frozen.
