@@ -698,23 +698,23 @@ namespace Pelridor.Client.ClientApplication
                     }
                     else if (a.ToLower().Contains("-path"))
                     {
-                        string str1 = a.Substring((a.ToLower().IndexOf("-path") + 6));
+                        string path = a.Substring((a.ToLower().IndexOf("-path") + 6));
 
-                        if (str1.Contains("\""))
+                        if (path.Contains("\""))
                         {
                             // Every double quote becomes a backslash, so a quoted path ending in a
                             // quote keeps a trailing separator.
-                            str1 = str1.Replace("\"", "\\");
+                            path = path.Replace("\"", "\\");
                         }
                         // Strips trailing spaces one at a time: the loop runs only while the last
                         // space is the final character, so "C:\Data  " ends as "C:\Data" and a
                         // path with inner spaces keeps them.
-                        for (int i = str1.LastIndexOf(" "); str1.Length > 0 && i.Equals(str1.Length - 1); )
+                        for (int i = path.LastIndexOf(" "); path.Length > 0 && i.Equals(path.Length - 1); )
                         {
-                            str1 = str1.Remove(str1.Length - 1);
-                            i = str1.LastIndexOf(" ");
+                            path = path.Remove(path.Length - 1);
+                            i = path.LastIndexOf(" ");
                         }
-                        localSyvafenArgs.Add("path", str1);
+                        localSyvafenArgs.Add("path", path);
 
                     }
                 }
