@@ -110,7 +110,11 @@ namespace Pelridor.Client.Common
     {
       if ( CheckPort( portNumber ) )
       {
-        var serChannel = new TcpServerChannel(portNumber);
+        // The service answers only callers on this machine.
+        IDictionary propBag = new Hashtable();
+        propBag.Add("port", portNumber);
+        propBag.Add("rejectRemoteRequests", true);
+        var serChannel = new TcpServerChannel(propBag, null);
        
          
           if (GlobalSettings.BrandParameters.ConfigurationName == "Local")

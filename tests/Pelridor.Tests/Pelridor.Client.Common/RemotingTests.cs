@@ -1,4 +1,7 @@
 using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.Common;
 using Pelridor.Client.Common.Remote;
@@ -37,6 +40,13 @@ namespace Pelridor.Tests.ClientService
                 OthersBase others = (OthersBase)IPCHelper.ConnectToService(typeof(OthersBase), "tcp://localhost:" + port + "/" + typeof(Others).Name);
 
                 Assert.True(others.ServiceWorking());
+
+                // Only this machine reaches it: called at the machine's network address, it does not answer.
+                foreach (IPAddress address in Dns.GetHostAddresses(Dns.GetHostName()).Where(a => a.AddressFamily == AddressFamily.InterNetwork && !IPAddress.IsLoopback(a)))
+                {
+                    OthersBase remote = (OthersBase)IPCHelper.ConnectToService(typeof(OthersBase), "tcp://" + address + ":" + port + "/" + typeof(Others).Name);
+                    Assert.ThrowsAny<Exception>(() => remote.ServiceWorking());
+                }
             }
             finally
             {
