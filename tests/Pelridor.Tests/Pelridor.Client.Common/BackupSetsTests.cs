@@ -95,6 +95,20 @@ namespace Pelridor.Tests.ClientService
         }
 
         [Fact]
+        public void EditedFirebirdProjectKeepsItsServer()
+        {
+            BackupSet backupSet = new BackupSet { Firebird_Server = "db1", Firebird_Port = 3050, Firebird_DbName = "shop", Firebird_Folder = "/tmp" };
+
+            using (BWFirebirdControl page = new BWFirebirdControl())
+            {
+                page.SetBackupSet(backupSet);
+                page.UpdateBackupSet();
+            }
+
+            Assert.Equal("db1", backupSet.Firebird_Server);
+        }
+
+        [Fact]
         public void ServiceStopsWhileTheNewProjectsUserLogWaitsForASession()
         {
             string path = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");

@@ -41,9 +41,8 @@ namespace Pelridor.Client.ClientApplication.Controls
 			{
 				firebird_FileDirectly.Checked = false;
 
-				// The server box is always reset to localhost here; any stored server value is not
-				// shown.
-				firebird_Server.Text = "localhost";
+				// A set with no stored server shows localhost.
+				firebird_Server.Text = backupSet.Firebird_Server ?? "localhost";
 				firebird_Port.Value = backupSet.Firebird_Port;
 				firebird_DBName.Text = backupSet.Firebird_DbName;
 			}
@@ -64,7 +63,7 @@ namespace Pelridor.Client.ClientApplication.Controls
 			}
 			else
 			{
-				backupSet.Firebird_Server = "localhost";
+				backupSet.Firebird_Server = firebird_Server.Text;
 				backupSet.Firebird_Port = (int)firebird_Port.Value;
 				backupSet.Firebird_DbName = firebird_DBName.Text;
 				backupSet.Firebird_FilePath = null;
