@@ -331,8 +331,8 @@ namespace Pelridor.Client.ClientApplication.Controls
 
         /// <summary>
         /// Needs ProjectManagement and is a no-op on Mono. A set confirmed in the wizard is added
-        /// remotely, the list is rebuilt and scrolled to it, and ResetRefresh then reloads again
-        /// whether or not the dialog was confirmed.
+        /// remotely, the list is rebuilt and scrolled to it (a failed add is only logged), and
+        /// ResetRefresh then reloads again whether or not the dialog was confirmed.
         /// </summary>
         private void addButton_Click(object sender, EventArgs e)
         {
@@ -359,6 +359,10 @@ namespace Pelridor.Client.ClientApplication.Controls
                         Utils.SuspendDrawing(this);
                         InitializeUI();
                         ScrollToBackupSet(backupSet);
+                    }
+                    catch (Exception exception)
+                    {
+                        nlogger.ErrorException(exception.Message, exception);
                     }
                     finally
                     {
