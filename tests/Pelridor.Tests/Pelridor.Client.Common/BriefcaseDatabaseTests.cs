@@ -1,6 +1,10 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Threading;
+using Pelridor.Client.ClientApplication;
+using Pelridor.Client.ClientApplication.Controls;
+using Pelridor.Client.ClientApplication.Remote;
 using Pelridor.Client.ClientService.BriefcaseDB;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Client.Common.Entities;
@@ -43,6 +47,40 @@ namespace Pelridor.Tests.ClientService
                 BriefcaseDatabase.DeleteAll();
                 Assert.Empty(BriefcaseDatabase.GetQueue());
                 Assert.Empty(BriefcaseDatabase.GetHistory(10));
+            }
+            finally
+            {
+                BriefcaseDatabase.Close();
+                Directory.Delete(directory, true);
+            }
+        }
+
+        [Fact]
+        public void PauseButtonPausesThenResumesSynchronization()
+        {
+            string directory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "briefcase-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                SettingsManager.Instance.FilePath = Path.Combine(directory, "settings.dat");
+                SettingsManager.Instance.CreateLocalAccount("demo", "hash", null, null, null, true, false);
+                typeof(CredentialsManager).GetField("username", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(CredentialsManager.Instance, "demo");
+                // The signed-in service keeps the user's briefcase queue open.
+                BriefcaseDatabase.Open(directory, "demo");
+                RemoteServices.Instance.ConnectToServices();
+                Cache.Instance.BackupJob = new BackupJob();
+                MethodInfo click = typeof(BriefcaseView).GetMethod("flatButtonNearestBackup_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                using (BriefcaseView view = new BriefcaseView())
+                {
+                    // As the main window's refresh leaves it while synchronization runs.
+                    view.DisplayBrifcaseStatus(true);
+
+                    click.Invoke(view, new object[] { null, EventArgs.Empty });
+                    Assert.False(SettingsManager.Instance.GetUserSettings().IsSynchronizationEnabled);
+
+                    click.Invoke(view, new object[] { null, EventArgs.Empty });
+                    Assert.True(SettingsManager.Instance.GetUserSettings().IsSynchronizationEnabled);
+                }
             }
             finally
             {

@@ -289,14 +289,14 @@ namespace Pelridor.Client.ClientApplication.Controls
 		/// <summary>
 		/// When the flag is true, this pauses: a running briefcase job is marked Aborted and
 		/// repainted at once, the remote stop runs off the UI thread, and synchronization is
-		/// disabled. Otherwise synchronization is enabled. Both paths pass true to
-		/// DisplayBrifcaseStatus, so the flag stays true until a caller reports false.
+		/// disabled. Otherwise synchronization is enabled. Each path passes the new state to
+		/// DisplayBrifcaseStatus, so the next click does the opposite.
 		/// </summary>
 		private void flatButtonNearestBackup_Click(object sender, EventArgs e)
 		{
 			if (this.brifcaseIsSynhronized)
 			{
-				this.DisplayBrifcaseStatus(true);
+				this.DisplayBrifcaseStatus(false);
 				BackupJob backupJob = Cache.Instance.BackupJob;
 
 				if (backupJob != null)
