@@ -569,7 +569,7 @@ namespace Pelridor.Client.ClientApplication.Controls
                     bool delete = false;
                     foreach (TreeNode node in nodesToDelete)
                     {
-                        if (((ClientFileInfoTree) node.Tag).ClientFileInfo != null)
+                        if (node != null && ((ClientFileInfoTree) node.Tag).ClientFileInfo != null)
                         {
                             ClientFileInfo dfi = ((ClientFileInfoTree) node.Tag).ClientFileInfo;
                             if (String.Equals(fi.ProjectName, dfi.ProjectName, StringComparison.OrdinalIgnoreCase) &&
@@ -1805,22 +1805,22 @@ namespace Pelridor.Client.ClientApplication.Controls
         }
 
         /// <summary>
-        /// Runs only when a node ends up unchecked, and keeps the "Exchange" root and the other
+        /// Runs only when a node ends up checked, and keeps the "Exchange" root and the other
         /// roots from staying checked together.
         /// </summary>
         private void filesTreeView_AfterCheck(object sender, TreeViewEventArgs e)
         {
             var node = (TriStateTreeNode) e.Node;
-            if (node.CheckState != CheckState.Unchecked)
+            if (node.CheckState == CheckState.Unchecked)
                 return;
 
             // The node is the "Exchange" root or one of its direct children: every other root that
-            // is not unchecked gets unchecked.
+            // is not unchecked, the "Exchange" root aside, gets unchecked.
             if (e.Node.FullPath.ToLower().Equals("exchange") || (e.Node.Parent!=null && e.Node.Parent.FullPath.ToLower().Equals("exchange")))
             {
                 foreach (TriStateTreeNode tn in filesTreeView.Nodes)
                 {
-                    if (tn != e.Node && tn.CheckState != CheckState.Unchecked)
+                    if (tn != e.Node && tn != e.Node.Parent && tn.CheckState != CheckState.Unchecked)
                         tn.Checked = false;
                 }
             }
