@@ -372,10 +372,10 @@ namespace Pelridor.Client.ClientApplication.Forms {
         /// </summary>
         public void ShowBackupState()
         {
-            refreshView();
-            ShowAccountInfo();
             try
             {
+                refreshView();
+                ShowAccountInfo();
                 Pelridor.Client.Common.Entities.BackupJob backupJob = Cache.Instance.BackupJob;
                 if (backupJob == null)
                     return;
@@ -727,7 +727,8 @@ namespace Pelridor.Client.ClientApplication.Forms {
         /// <summary>
         /// When the briefcase is on, it opens the briefcase folder in the shell if the folder
         /// exists, and otherwise does nothing. When it is off, it runs the first-run wizard's
-        /// briefcase setup, using the Mono variant on that runtime.
+        /// briefcase setup, using the Mono variant on that runtime. Before the user settings are
+        /// available it does nothing.
         /// </summary>
         private void panelBrefcase_Click(object sender, EventArgs e)
         {
@@ -735,12 +736,12 @@ namespace Pelridor.Client.ClientApplication.Forms {
             {
                 return;
             }
+            if (RemoteServices.Instance.Account.GetUserSettings() == null)
+            {
+                return;
+            }
             if (RemoteServices.Instance.Account.GetUserSettings().BriefcaseOn)
             {
-                if (RemoteServices.Instance.Account.GetUserSettings() == null)
-                {
-                    return;
-                }
                 string Directory = RemoteServices.Instance.Account.GetUserSettings().BriefcaseDirectory;
 
                 if (Directory != null && System.IO.Directory.Exists(Directory))
