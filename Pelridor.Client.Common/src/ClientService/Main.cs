@@ -248,21 +248,22 @@ namespace Pelridor.Client.ClientService
                                         LocalAccount account = SettingsManager.Instance.GetActiveLocalAccount();
                                         // The backup starts only if the account is not bound to a
                                         // host, or is bound to the default or to this machine's
-                                        // hardware id; otherwise the set is still marked handled
-                                        // and is skipped.
+                                        // hardware id. Only a set whose worker started is marked
+                                        // handled; one that is skipped or not started (an expired
+                                        // account, an error) waits for the next pass.
                                         if (account.Host == null || account.Host.HardwareId.Value.Equals(HardwareId.DefaultValue.Value)
                                             || account.Host.HardwareId.Value.Equals(HardwareId.CurrentMachine.Value))
                                         {
                                             try
                                             {
                                                 BackupManager.Instance.BackupStart(backupSet.Id, true);
+                                                backupSetHandled = BackupManager.Instance.WorkerThread != null;
                                             }
                                             catch (Exception ex)
                                             {
                                                 nlogger.ErrorException(ex.Message, ex);
                                             }
                                         }
-                                        backupSetHandled = true;
                                         break;
                                     }
                                 }
