@@ -103,7 +103,8 @@ namespace Pelridor.Client.ClientService.Managers
 		/// <summary>
 		/// Runs a remote call until it returns. Timeouts retry the same call. Missing-file and
 		/// checksum errors switch to safeExecuteDelegate for every later attempt. An authorization
-		/// error signs in again before the next attempt. Any other error of these two types is
+		/// error signs in again before the next attempt, and a call that met the session cleared by
+		/// another thread's sign-in waits for it and runs again. Any other error of these two types is
 		/// logged and rethrown. There is no retry limit, so repeated timeouts or repeated auth
 		/// errors loop without end.
 		/// </summary>
@@ -113,6 +114,7 @@ namespace Pelridor.Client.ClientService.Managers
 			bool isExecuted = false;
 			bool isSafeMode = false;
 			bool isAuthNeeded = false;
+			Session usedSession = null;
 
 			do
 			{
@@ -138,6 +140,7 @@ namespace Pelridor.Client.ClientService.Managers
 							// caller.
 							isAuthNeeded = false;
 						}
+						usedSession = CurrentSession.Value;
 					}
 
 					if (isSafeMode)
@@ -174,6 +177,11 @@ namespace Pelridor.Client.ClientService.Managers
 						throw ex;
 					}
 				}
+				catch (NullReferenceException) when (usedSession != CurrentSession.Value)
+				{
+					// A sign-in on another thread cleared the session while this call ran; the
+					// call is tried again once that sign-in ends.
+				}
 				catch (PelridorExecutionException ex)
 				{
 					if (ex.SystemResult.ErrorType == ErrorType.OpClAuthorizationError)
@@ -203,6 +211,7 @@ namespace Pelridor.Client.ClientService.Managers
 			bool isExecuted = false;
 			bool isSafeMode = false;
 			bool isAuthNeeded = false;
+			Session usedSession = null;
 
 			do
 			{
@@ -218,6 +227,7 @@ namespace Pelridor.Client.ClientService.Managers
 							authenticate();
 							isAuthNeeded = false;
 						}
+						usedSession = CurrentSession.Value;
 					}
 
 					if (isSafeMode)
@@ -264,6 +274,11 @@ namespace Pelridor.Client.ClientService.Managers
 						nlogger.ErrorException(ex.Message, ex);
 						throw ex;
 					}
+				}
+				catch (NullReferenceException) when (usedSession != CurrentSession.Value)
+				{
+					// A sign-in on another thread cleared the session while this call ran; the
+					// call is tried again once that sign-in ends.
 				}
 				catch (PelridorExecutionException ex)
 				{
