@@ -25,10 +25,16 @@ namespace Pelridor.Client.ClientService.Managers.Tools
                 imp = ImpersonationUser(loginInpersonalize, password);
             }
             Database.Instance.ConnectionString = connectString;
-            Database.Instance.ExecuteEntities("SELECT  name FROM master.dbo.sysdatabases");
-            if (imp != null)
+            try
             {
-                imp.Dispose();
+                Database.Instance.ExecuteEntities("SELECT  name FROM master.dbo.sysdatabases");
+            }
+            finally
+            {
+                if (imp != null)
+                {
+                    imp.Dispose();
+                }
             }
             return true;
         }
@@ -42,14 +48,19 @@ namespace Pelridor.Client.ClientService.Managers.Tools
             Database.Instance.ConnectionString = connectString;
 
             List<string> dbs = new List<string>();
-            foreach (Pelridor.Client.Common.Entity e in Database.Instance.ExecuteEntities("SELECT [name] FROM master.dbo.sysdatabases where name not in ('Master','tempdb','model','msdb')"))
+            try
             {
-                dbs.Add((string)e["name"]);
+                foreach (Pelridor.Client.Common.Entity e in Database.Instance.ExecuteEntities("SELECT [name] FROM master.dbo.sysdatabases where name not in ('Master','tempdb','model','msdb')"))
+                {
+                    dbs.Add((string)e["name"]);
+                }
             }
-
-            if (imp != null)
+            finally
             {
-                imp.Dispose();
+                if (imp != null)
+                {
+                    imp.Dispose();
+                }
             }
 
             return dbs.ToArray();
