@@ -247,9 +247,10 @@ namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
 					case TaskRepeat.daily:
 						nextStartTime = schedule.DailyTime[0];
 
+						// Each stored time is taken on today's date, whatever day it was picked on.
 						// Times are sorted by hour only, so two times in the same hour keep their
 						// stored order.
-						var times = schedule.DailyTime.OrderBy(x => x.Hour).ToArray();
+						var times = schedule.DailyTime.Select(x => now.Date + x.TimeOfDay).OrderBy(x => x.Hour).ToArray();
 						var nextTime = times[0];
 
 						if (nextTime > now)
@@ -293,7 +294,7 @@ namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
 
 							if (dayDistance == 0)
 							{
-								if (nextStartTime < now)
+								if (nextStartTime.TimeOfDay < now.TimeOfDay)
 								{
 									// Today is the target day but the time has passed, so the run
 									// moves a week ahead.
