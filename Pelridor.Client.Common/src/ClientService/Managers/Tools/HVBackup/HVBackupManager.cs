@@ -591,7 +591,7 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
 		}
 
 		/// <summary>
-		/// True for major version 6 with minor of at least 2, such as 6.2 or 6.3, which selects the
+		/// True from version 6.2 on, such as 6.2, 6.3 or 10.0, which selects the
 		/// root\virtualization\v2 namespace; 6.1 uses root\virtualization.
 		/// </summary>
 		private static bool useWMIV2NameSpace
@@ -599,8 +599,8 @@ namespace Pelridor.Client.ClientService.Managers.Tools.HVBackup
 			get
 			{
 				Version ver = Environment.OSVersion.Version;
-                nlogger.Info("getPaths.useWMIV2NameSpace:" + (ver.Major >= 6 && ver.Minor >= 2).ToString());
-				return ver.Major >= 6 && ver.Minor >= 2;
+                nlogger.Info("getPaths.useWMIV2NameSpace:" + (ver >= new Version(6, 2)).ToString());
+				return ver >= new Version(6, 2);
 			}
 		}
 
