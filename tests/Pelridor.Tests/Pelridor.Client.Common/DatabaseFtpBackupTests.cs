@@ -93,7 +93,9 @@ namespace Pelridor.Tests.ClientService
                 set.PathItem = new[] { new PathItem(Path.Combine(dir, name + ".bak")) };
                 PostgreSQLTools.BackupPostgreSQL(set);
 
-                Assert.Contains("postgres row", File.ReadAllText(set.PathItem[0].Path));
+                string dump = File.ReadAllText(set.PathItem[0].Path);
+                Assert.Contains("postgres row", dump);
+                Assert.Contains("DROP TABLE", dump);
             }
             finally
             {

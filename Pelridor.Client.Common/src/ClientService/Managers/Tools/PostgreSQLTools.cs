@@ -133,8 +133,8 @@ namespace Pelridor.Client.ClientService.Managers.Tools
 
                 using (StreamWriter sw = new StreamWriter(backupSet.PathItem[0].Path))
                 {
-                    psd.Backup(sw);
                     psd.IncludeDrop = true;
+                    psd.Backup(sw);
                     sw.Close();
                 }
 
