@@ -341,7 +341,7 @@ namespace Pelridor.Client.ClientApplication.Controls.Backup_wizard
 						else if (days == (int)WeekOfMonth.Fourth + 1)
 							days = 22;
 
-						var day = new DateTime(nextStartTime.Year, nextStartTime.Month, days, nextStartTime.Hour, nextStartTime.Minute, nextStartTime.Second, nextStartTime.Millisecond);
+						var day = new DateTime(now.Year, now.Month, days, nextStartTime.Hour, nextStartTime.Minute, nextStartTime.Second, nextStartTime.Millisecond);
 
 						while (day.DayOfWeek != schedule.EveryMonthDay)
 							day = day.AddDays(1);
