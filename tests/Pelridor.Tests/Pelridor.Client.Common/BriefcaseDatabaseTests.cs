@@ -47,6 +47,12 @@ namespace Pelridor.Tests.ClientService
                 BriefcaseDatabase.DeleteAll();
                 Assert.Empty(BriefcaseDatabase.GetQueue());
                 Assert.Empty(BriefcaseDatabase.GetHistory(10));
+
+                // A closed store is reopened and still emptied.
+                BriefcaseDatabase.InsertToHistory(new HistoryItem(@"C:\brief\c.txt", created, created.AddMinutes(1), QueueItemOperationType.Delete));
+                BriefcaseDatabase.Close();
+                BriefcaseDatabase.DeleteAll();
+                Assert.Empty(BriefcaseDatabase.GetHistory(10));
             }
             finally
             {

@@ -520,7 +520,7 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
 
         /// <summary>
         /// A code-11 repair already leaves an empty store, so the delete is not retried. When the
-        /// store is closed this only reopens it and deletes nothing.
+        /// store is closed it is reopened first, as the other calls do.
         /// </summary>
         public static void DeleteAll()
         {
@@ -545,7 +545,7 @@ namespace Pelridor.Client.ClientService.BriefcaseDB
                     }
                 }
                 Open(workingDirectoryDB, userNameDB);
-
+                DeleteAll();
             }
             finally
             {
