@@ -983,67 +983,76 @@ namespace Pelridor.Client.ClientApplication.Forms
 
         /// <summary>
         /// The timer is disabled during the check, so the update dialogs cannot let another tick
-        /// re-enter this method, and it is re-enabled at the end.
+        /// re-enter this method, and it is re-enabled at the end, also after a failed check, which
+        /// is logged.
         /// </summary>
         private void OnCheckUpdates(Object myObject, EventArgs myEventArgs)
         {
             timerUpdates.Enabled = false;
 
-            if (!RemoteServices.Instance.Others.IsUpdatePostponed())
+            try
             {
-               // Proceeds only when the update manager could be paused. Each successful pause is
-               // matched by ResumeUpdateManager in the finally block, unless an installer was
-               // launched.
-               if (RemoteServices.Instance.Others.TryPauseUpdateManager())
-               {
-                  var mustResume = true;
-                  try
-                  {
-                     if (RemoteServices.Instance.Others.IsUpdateAvailable)
-                     {
-                        // Yes runs the installer, and Abort postpones updates until the same time
-                        // tomorrow. Any other answer leaves things as they are, so the next hourly
-                        // tick asks again.
-                        var res = Updater.AskInstallUpdate(this);
-                        if (res == System.Windows.Forms.DialogResult.Yes)
-                        {
-                            if (Updater.RunUpdate(RemoteServices.Instance.Others.ManifestFilePath, RemoteServices.Instance.Others.SetupFilePath))
+                if (!RemoteServices.Instance.Others.IsUpdatePostponed())
+                {
+                   // Proceeds only when the update manager could be paused. Each successful pause is
+                   // matched by ResumeUpdateManager in the finally block, unless an installer was
+                   // launched.
+                   if (RemoteServices.Instance.Others.TryPauseUpdateManager())
+                   {
+                      var mustResume = true;
+                      try
+                      {
+                         if (RemoteServices.Instance.Others.IsUpdateAvailable)
+                         {
+                            // Yes runs the installer, and Abort postpones updates until the same time
+                            // tomorrow. Any other answer leaves things as they are, so the next hourly
+                            // tick asks again.
+                            var res = Updater.AskInstallUpdate(this);
+                            if (res == System.Windows.Forms.DialogResult.Yes)
                             {
-                               // After the installer starts, the update manager stays paused,
-                               // polling stops and exitApp ends the cache loop.
-                               mustResume = false;
-                               StopCacheRefreshWorker();
-                               timerUpdates.Stop();
-                               timerRefresh.Stop();
-                               exitApp = true;
+                                if (Updater.RunUpdate(RemoteServices.Instance.Others.ManifestFilePath, RemoteServices.Instance.Others.SetupFilePath))
+                                {
+                                   // After the installer starts, the update manager stays paused,
+                                   // polling stops and exitApp ends the cache loop.
+                                   mustResume = false;
+                                   StopCacheRefreshWorker();
+                                   timerUpdates.Stop();
+                                   timerRefresh.Stop();
+                                   exitApp = true;
+                                }
+                                else
+                                {
+                                    Updater.ShowUpdateFailed(this);
+                                }
                             }
-                            else
+                            else if (res == System.Windows.Forms.DialogResult.Abort)
                             {
-                                Updater.ShowUpdateFailed(this);
+                                RemoteServices.Instance.Others.PostponeUpdate(DateTime.Now.AddDays(1));
                             }
-                        }
-                        else if (res == System.Windows.Forms.DialogResult.Abort)
-                        {
-                            RemoteServices.Instance.Others.PostponeUpdate(DateTime.Now.AddDays(1));
-                        }
-                     }
-                  }
-                  finally
-                  {
-                     if (mustResume)
-                     {
-                        try
-                        {
-                            RemoteServices.Instance.Others.ResumeUpdateManager();
-                        }
-                        catch (Exception ex)
-                        {
-                            createLogger();
-                            nlogger.ErrorException(ex.Message, ex);
-                        }
-                     }
-                  }
-               }
+                         }
+                      }
+                      finally
+                      {
+                         if (mustResume)
+                         {
+                            try
+                            {
+                                RemoteServices.Instance.Others.ResumeUpdateManager();
+                            }
+                            catch (Exception ex)
+                            {
+                                createLogger();
+                                nlogger.ErrorException(ex.Message, ex);
+                            }
+                         }
+                      }
+                   }
+                }
+            }
+            catch (Exception ex)
+            {
+                createLogger();
+                nlogger.ErrorException(ex.Message, ex);
             }
 
             timerUpdates.Enabled = true;
@@ -1580,9 +1589,10 @@ namespace Pelridor.Client.ClientApplication.Forms
         }
 
         /// <summary>
-        /// Drops every path that starts, ignoring case, with another different path. Example:
-        /// C:\Data and C:\Data\Docs reduce to C:\Data. Exact duplicates are skipped by the Equals
-        /// check, so both copies stay. Each path is compared against every other.
+        /// Drops every path that lies, ignoring case, under another different path. Example:
+        /// C:\Data and C:\Data\Docs reduce to C:\Data, while C:\Data2 stays. Exact duplicates are
+        /// skipped by the Equals check, so both copies stay. Each path is compared against every
+        /// other.
         /// </summary>
         private PathItem[] RemoveOverlappedPaths(PathItem[] paths)
         {
@@ -1595,7 +1605,7 @@ namespace Pelridor.Client.ClientApplication.Forms
                 {
                     if (filtered[i] != null)
                     {
-                        if (!filtered[i].Path.Equals(p.Path, StringComparison.OrdinalIgnoreCase) && filtered[i].Path.StartsWith(p.Path, StringComparison.OrdinalIgnoreCase))
+                        if (!filtered[i].Path.Equals(p.Path, StringComparison.OrdinalIgnoreCase) && filtered[i].Path.StartsWith(p.Path.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
                         {
                             filtered[i] = null;
                         }
