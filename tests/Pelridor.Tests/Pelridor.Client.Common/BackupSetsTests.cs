@@ -2,9 +2,11 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.Serialization;
 using System.Threading;
 using System.Threading.Tasks;
 using Pelridor.Client.ClientApplication.Controls;
+using Pelridor.Client.ClientApplication.Forms;
 using Pelridor.Client.ClientService.Managers;
 using Pelridor.Client.ClientService.Remote;
 using Pelridor.Client.Common.Entities;
@@ -106,6 +108,18 @@ namespace Pelridor.Tests.ClientService
             }
 
             Assert.Equal("db1", backupSet.Firebird_Server);
+        }
+
+        [Fact]
+        public void FolderAddedFromTheShellKeepsASiblingWithTheSameBeginning()
+        {
+            // What shelMenuProject merges: the project's folders, then the folders it was handed.
+            PathItem[] paths = { new PathItem("/tmp/me/ab"), new PathItem("/tmp/me/a/b"), new PathItem("/tmp/me/a") };
+            MethodInfo removeOverlapped = typeof(MainSplash).GetMethod("RemoveOverlappedPaths", BindingFlags.NonPublic | BindingFlags.Instance);
+
+            PathItem[] kept = (PathItem[])removeOverlapped.Invoke(FormatterServices.GetUninitializedObject(typeof(MainSplash)), new object[] { paths });
+
+            Assert.Equal(new[] { "/tmp/me/ab", "/tmp/me/a" }, kept.Select(p => p.Path));
         }
 
         [Fact]
